@@ -1,0 +1,58 @@
+using System;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using System.Xml.Serialization;
+using BugTrackerApi.JiraConnect;
+
+namespace BugTrackerApi.JiraConnect
+{
+    /// <summary>
+    /// Static helpers for signing in to the hosted tracker through the generated SOAP proxy.
+    /// </summary>
+    public class JiraConnect
+    {
+        /// <summary>
+        /// url to the jira instance
+        /// </summary>
+        public static string JiraUrl
+        {
+            // The value keeps its trailing slash, so callers should append paths without a leading
+            // one.
+            get
+            {
+                return "https://jira.example/";
+            }
+        }
+
+
+        /// <summary>
+        /// logs into Jira and returns a token that is valid for 16 hours that
+        /// can then be used to access the project in Jira.
+        /// </summary>
+        public static string login()
+        {
+            // A new proxy is created on every call, so each login is a separate SOAP request with
+            // no shared client state.
+            JiraSoapServiceService svc = new JiraSoapServiceService();
+            string jira_user = "jira_admin@example.com";
+            string jira_pass = "YOUR_PASSWORD";
+            string authToken;
+            
+            // A failed login throws from the proxy call.
+            try
+            {
+                //log in to jira and get authentication token for this session.
+                authToken = svc.login(jira_user, jira_pass);
+            } 
+            catch (Exception e)
+            {
+                // On failure the exception message comes back in place of a token, so callers
+                // cannot tell the two apart by type and must not pass this value on as a token.
+                return e.Message;
+            }
+            
+            //return token
+            return authToken;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace DevExpress.Web.ASPxRichEdit.Export {
+	/// <summary>
+	/// Marker run with no data beyond the base run fields.
+	/// </summary>
+	public class FieldCodeEndRunExporter : RunBaseExporter {
+		protected override WebRunType Type { get { return WebRunType.FieldCodeEndRun; } }
+	}
+}

@@ -1,0 +1,4 @@
+namespace DevExpress.Web.ASPxRichEdit {
+	internal class ToolboxBitmapAccess {
+	}
+}
