@@ -69,9 +69,9 @@ namespace DalvoVo
         {
             switch (userDisplayMode)
             {
-                case UserDisplayMode.AccountName:
+                case Microsoft.TeamFoundation.WorkItemTracking.Client.UserDisplayMode.AccountName:
                     return TfsUserDisplayMode.AccountName;
-                case UserDisplayMode.FriendlyName:
+                case Microsoft.TeamFoundation.WorkItemTracking.Client.UserDisplayMode.FriendlyName:
                     return TfsUserDisplayMode.FriendlyName;
                 default:
                     throw new ArgumentOutOfRangeException("userDisplayMode");
@@ -122,8 +122,9 @@ namespace DalvoVo
         /// <param name="id">Work item id</param>
         public TfsWorkItem GetWorkItem(int id)
         {
-            // The result is always a new wrapper, so this method never returns null itself.
-            return new TfsWorkItem(_store.GetWorkItem(id));
+            // Null when the server has no work item with that ID.
+            var workItem = _store.GetWorkItem(id);
+            return workItem == null ? null : new TfsWorkItem(workItem);
         }
 
         /// <summary>

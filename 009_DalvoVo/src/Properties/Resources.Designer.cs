@@ -44,7 +44,7 @@ namespace DalvoVo.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Could not update the value of field &apos;{0}&apos;..
+        ///   Looks up a localized string similar to Could not update the value of field &apos;{0}&apos; (value now: &apos;{1}&apos;): {2}.
         /// </summary>
         internal static string SR_TfsField_Value_ValidationException {
             get {
