@@ -1,0 +1,11 @@
+namespace SybeNix.PlugInConnector.Specific.Tfs
+{
+    public interface ITfsField
+    {
+        string Name { get; }
+
+        object Value { get; }
+
+        ITfsFieldDefinition FieldDefinition { get; }
+    }
+}

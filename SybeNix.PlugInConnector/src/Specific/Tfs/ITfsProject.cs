@@ -1,0 +1,9 @@
+namespace SybeNix.PlugInConnector.Specific.Tfs
+{
+    public interface ITfsProject
+    {
+        string Name { get; }
+
+        int ID { get; }
+    }
+}
