@@ -6,6 +6,7 @@ using SybeNix.BuiltInReportsLibrary.Reports.TestCase.Test;
 using SybeNix.BuiltInReportsLibrary.Reports.TestContainer.Compare;
 using SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Compare;
 using SybeNix.BuiltInReportsLibrary.Reports.TestRun.Standard;
+using SybeNix.BuiltInReportsLibrary.Reports.TestUnit.Review.Evaluate;
 using SybeNix.BuiltInReportsLibrary.Reports.TestUnit.Review.ReviewState;
 using SybeNix.PlugInConnector.Specific.Reporting;
 using SybeNix.Runtime.Code.AppHost;
@@ -33,6 +34,7 @@ namespace SybeNix.BuiltInReportsLibrary
             TestPlan_Compare_ReportDataSourceGenerator.Init(this);
             TestContainer_Compare_ReportDataSourceGenerator.Init(this);
             TestUnit_ReviewState_ReportDataSourceGenerator.Init(this);
+            TestUnit_Evaluate_ReportDataSourceGenerator.Init(this);
 
             host.PlugInManager.AllPlugInModules
                 .OfType<IReportingConnect>()

@@ -1,7 +1,6 @@
 using SybeNix.BuiltInReportsLibrary.Helper;
 using SybeNix.BuiltInReportsLibrary.Reports.Base;
 using SybeNix.Runtime.Code.BusinessLogic;
-using SybeNix.Runtime.Code.BusinessLogic.Nodes;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.Utils;
 

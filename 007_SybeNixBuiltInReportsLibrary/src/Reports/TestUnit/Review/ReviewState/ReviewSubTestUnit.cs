@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using SybeNix.BuiltInReportsLibrary.Helper;
 using SybeNix.Runtime.Code.BusinessLogic.Reviews;
 
 namespace SybeNix.BuiltInReportsLibrary.Reports.TestUnit.Review.ReviewState

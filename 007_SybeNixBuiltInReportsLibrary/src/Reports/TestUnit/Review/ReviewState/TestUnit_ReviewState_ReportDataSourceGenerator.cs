@@ -17,7 +17,7 @@ namespace SybeNix.BuiltInReportsLibrary.Reports.TestUnit.Review.ReviewState
             // entry keeps that value even if review is later switched on or off.
             central.All.Add(new BuiltInReportInfo
             {
-                Name = ReportResources.TestUnit_Evaluate_Report,
+                Name = ReportResources.TestUnit_ReviewState_Report,
                 ReportType = typeof(TestUnit_ReviewState_Report),
 
                 GenerateAndAssignDataSource = (ReportBase report, Project project, IDictionary<string, string> parameters) =>
@@ -35,7 +35,7 @@ namespace SybeNix.BuiltInReportsLibrary.Reports.TestUnit.Review.ReviewState
             // entry shows on the test unit root.
             central.All.Add(new BuiltInReportInfo
             {
-                Name = ReportResources.TestUnit_Evaluate_Report,
+                Name = ReportResources.TestUnit_ReviewState_Report,
                 ReportType = typeof(TestUnit_ReviewState_Report),
 
                 GenerateAndAssignDataSource = (ReportBase report, Project project, IDictionary<string, string> parameters) =>
@@ -50,7 +50,7 @@ namespace SybeNix.BuiltInReportsLibrary.Reports.TestUnit.Review.ReviewState
             // Third entry of the same report, offered on single test cases.
             central.All.Add(new BuiltInReportInfo
             {
-                Name = ReportResources.TestUnit_Evaluate_Report,
+                Name = ReportResources.TestUnit_ReviewState_Report,
                 ReportType = typeof(TestUnit_ReviewState_Report),
 
                 GenerateAndAssignDataSource = (ReportBase report, Project project, IDictionary<string, string> parameters) =>
