@@ -6,7 +6,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Drawing;
 using System.Drawing.Printing;
 using System.Globalization;
 using System.Linq;
@@ -113,7 +112,7 @@ namespace DevExpress.XtraReports.UI
                     // With ColorEach the nth point takes the nth palette colour.
                     if (series.View.ColorEach && palette != null && palette.Count > 0)
                     {
-                        line += " " + ColorTranslator.ToHtml(palette[i % palette.Count].Color);
+                        line += " #" + (palette[i % palette.Count].Color.ToArgb() & 0xFFFFFF).ToString("X6");
                     }
                     text.AppendLine(line);
                 }
