@@ -74,7 +74,7 @@ namespace ReportsHost
 
         private TestCase testCase(TestUnit testUnit, string name, ReviewItemState reviewState)
         {
-            var item = new TestCase(Project) { Name = name, ReviewState = reviewState, AttributeParent = null };
+            var item = new TestCase(Project) { Name = name, ReviewState = reviewState };
             item.Store();
             testUnit.TestCases.Add(item);
             return item;

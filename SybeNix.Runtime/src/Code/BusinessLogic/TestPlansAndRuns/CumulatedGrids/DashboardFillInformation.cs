@@ -10,11 +10,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids
     {
         public DashboardFillInformation(Project project)
         {
-            Project = project;
             Grid = new CumulatedGrid(project);
         }
-
-        public Project Project { get; }
 
         public object ObjectToDisplay { get; set; }
 
