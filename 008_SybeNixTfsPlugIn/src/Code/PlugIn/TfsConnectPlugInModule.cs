@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Ralvenor.VoyagerLibrary.Logging;
 using RalvenorLongPaths;
-using SybeNix.LegacyUi;
 using SybeNix.PlugInConnector.Common;
 using SybeNix.PlugInConnector.Specific.Tfs;
 using SybeNix.Runtime.Code.BusinessLogic;
@@ -270,7 +269,7 @@ namespace SybeNix.TfsPlugIn.Code.PlugIn
           var prov = new ProjectPropertyGridProvider(this, Project);
           var config = new ServerConfiguration
           {
-            ServerUrl = prov.TfsRootUrl,
+            ServerUrl = expandPlaceHolders(prov.TfsRootUrl),
             UseImpersonation = prov.TfsUseImpersonation,
             UserName = prov.TfsUserName,
             DomainName = prov.TfsDomainName,

@@ -43,14 +43,14 @@ namespace SybeNix.TfsPlugIn.Code.PlugIn
 						return PlugInConnector.Specific.Tfs.TfsFieldType.DateTime;
 					case DalvoVo.TfsFieldType.Double:
 						return PlugInConnector.Specific.Tfs.TfsFieldType.Double;
-					case DalvoVo.TfsFieldType.Boolean:
-						return PlugInConnector.Specific.Tfs.TfsFieldType.Boolean;
+					case DalvoVo.TfsFieldType.Html:
+						return PlugInConnector.Specific.Tfs.TfsFieldType.Html;
 					case DalvoVo.TfsFieldType.PlainText:
 						return PlugInConnector.Specific.Tfs.TfsFieldType.PlainText;
-					case DalvoVo.TfsFieldType.HtmlTest:
-						return PlugInConnector.Specific.Tfs.TfsFieldType.HtmlTest;
-					case DalvoVo.TfsFieldType.Other:
-						return PlugInConnector.Specific.Tfs.TfsFieldType.Other;
+					case DalvoVo.TfsFieldType.TreePath:
+						return PlugInConnector.Specific.Tfs.TfsFieldType.TreePath;
+					case DalvoVo.TfsFieldType.History:
+						return PlugInConnector.Specific.Tfs.TfsFieldType.History;
 					default:
 						// Any server field type without a matching host value throws instead of
 						// being passed on unmapped.

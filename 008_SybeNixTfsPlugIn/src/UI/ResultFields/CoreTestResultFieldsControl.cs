@@ -10,6 +10,7 @@ using SybeNix.TfsPlugIn.Code.BusinessObjectProperties;
 using SybeNix.TfsPlugIn.Code.PlugIn;
 using SybeNix.TfsPlugIn.Properties;
 using DalvoVo;
+using TfsFieldType = SybeNix.PlugInConnector.Specific.Tfs.TfsFieldType;
 
 namespace SybeNix.TfsPlugIn.UI.ResultFields
 {
