@@ -484,8 +484,8 @@ namespace SybeNix.TfsPlugIn.UI.ResultFields
 						if (info.FieldDefinition.AllowedValues != null && info.FieldDefinition.AllowedValues.Length > 0)
 						{
 							var comboBox = (ComboBox)control;
-							comboBox.Text = defaultValue;
 							comboBox.SelectedIndex = -1;
+							comboBox.Text = defaultValue;
 						}
 						else
 						{
