@@ -375,6 +375,11 @@ namespace Microsoft.TeamFoundation.WorkItemTracking.Client
 
         public void Save()
         {
+            if (_id != 0 && !IsDirty)
+            {
+                return;
+            }
+
             ArrayList invalid = Validate();
             if (invalid.Count > 0)
             {
