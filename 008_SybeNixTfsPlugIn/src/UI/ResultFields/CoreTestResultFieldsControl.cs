@@ -10,6 +10,7 @@ using SybeNix.TfsPlugIn.Code.BusinessObjectProperties;
 using SybeNix.TfsPlugIn.Code.PlugIn;
 using SybeNix.TfsPlugIn.Properties;
 using DalvoVo;
+using TfsFieldType = SybeNix.PlugInConnector.Specific.Tfs.TfsFieldType;
 
 namespace SybeNix.TfsPlugIn.UI.ResultFields
 {
@@ -483,8 +484,8 @@ namespace SybeNix.TfsPlugIn.UI.ResultFields
 						if (info.FieldDefinition.AllowedValues != null && info.FieldDefinition.AllowedValues.Length > 0)
 						{
 							var comboBox = (ComboBox)control;
-							comboBox.Text = defaultValue;
 							comboBox.SelectedIndex = -1;
+							comboBox.Text = defaultValue;
 						}
 						else
 						{
