@@ -9,6 +9,12 @@ namespace Enterprise.Tests
     public static class WebSite
     {
         /// <summary>
+        /// The test classes that serve pages run one after another: processes that compile the same site at once
+        /// break each other's build in the shared ASP.NET temporary folder.
+        /// </summary>
+        public const string Collection = "WebSite";
+
+        /// <summary>
         /// The WebHost example's build output, in the same configuration as the tests.
         /// </summary>
         public static string HostFolder
@@ -27,11 +33,14 @@ namespace Enterprise.Tests
             return Get(pathAndQuery, language, out exitCode);
         }
 
-        public static string Get(string pathAndQuery, string language, out int exitCode)
+        /// <summary>
+        /// Serves the request from the site in <paramref name="site"/> (the WebHost's --site option) when it is given.
+        /// </summary>
+        public static string Get(string pathAndQuery, string language, out int exitCode, string site = null)
         {
             var start = new ProcessStartInfo("mono")
             {
-                Arguments = $"\"{Path.Combine(HostFolder, "WebHost.exe")}\" \"{pathAndQuery}\"" + (language == null ? "" : $" \"{language}\""),
+                Arguments = $"\"{Path.Combine(HostFolder, "WebHost.exe")}\" " + (site == null ? "" : $"--site \"{site}\" ") + $"\"{pathAndQuery}\"" + (language == null ? "" : $" \"{language}\""),
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
                 RedirectStandardError = true

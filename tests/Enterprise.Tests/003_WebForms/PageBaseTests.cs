@@ -2,6 +2,7 @@ using Xunit;
 
 namespace Enterprise.Tests.WebFormsTests
 {
+    [Collection(WebSite.Collection)]
     public class PageBaseTests
     {
         [Fact]
