@@ -5,7 +5,6 @@ using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 using BugTrackerApi.Common;
 using BugTrackerApi.Internals;
-using BugTrackerApi.Native.FogBugz;
 using RestSharp;
 
 namespace BugTrackerApi.Implementations.FogBugz
