@@ -6,22 +6,15 @@ using System.IO.Compression;
 namespace BugTrackerApi
 {
     /// <summary>
-    /// Static helpers for opening a work-item store on the team server; the class holds no state.
+    /// Static helpers for opening a work-item store on the team server; the only state is the address.
     /// </summary>
     public class AzureConnect
     {
         /// <summary>
-        /// URL for the assure TFS Online instance.
+        /// URL for the assure TFS Online instance, with no trailing slash (connectToTfs adds the
+        /// separator itself); set it to use another server.
         /// </summary>
-        public static string TFSUrl
-        {
-            // Each call returns the same fixed base address, with no trailing slash; connectToTfs
-            // adds the separator itself.
-            get
-            {
-                return "https://tfs.example";
-            }
-        }
+        public static string TFSUrl { get; set; } = "https://tfs.example";
 
         /// <summary>
         /// Connects to a TFS Project and returns a WorkItemStore that can be used for querying TFS items.

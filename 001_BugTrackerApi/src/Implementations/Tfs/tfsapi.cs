@@ -17,7 +17,7 @@ namespace BugTrackerApi.Implementations.Tfs
     /// <summary>
     /// Implementation of the API for TFS.
     /// </summary>
-    internal class TfsApi : IBugTrackerApiImplementation
+    public class TfsApi : IBugTrackerApiImplementation
     {
         #region Fields
 
@@ -78,7 +78,7 @@ namespace BugTrackerApi.Implementations.Tfs
             {
                 // Create folders and save attachments
                 List<string> tempDirs = new List<string>();
-                foreach (DorbevanAttachment attachment in information.Issue.Attachments)
+                foreach (ZbtAttachment attachment in information.Issue.Attachments)
                 {
                     // Each attachment gets its own GUID-named folder so two attachments with the
                     // same file name do not overwrite each other.
@@ -355,11 +355,11 @@ namespace BugTrackerApi.Implementations.Tfs
                 // empty array.
                 if (fd.AllowedValues != null && fd.AllowedValues.Count > 0)
                 {
-                    var listValues = new List<DorbevanListItem>();
+                    var listValues = new List<ZbtListItem>();
                     foreach (var allowedValue in fd.AllowedValues)
                     {
                         listValues.Add(
-                            new DorbevanListItem
+                            new ZbtListItem
                                 {
                                     Name = allowedValue,
                                     Value = allowedValue
@@ -385,7 +385,7 @@ namespace BugTrackerApi.Implementations.Tfs
             {
                 return new ProjectResult
                            {
-                               Info = new DorbevanProject
+                               Info = new ZbtProject
                                           {
                                               Name = prj.Name,
                                               Value = prj.ID.ToString( CultureInfo.InvariantCulture )
@@ -400,7 +400,7 @@ namespace BugTrackerApi.Implementations.Tfs
             #region Prepare
 
             ProjectsResult allProjects = new ProjectsResult();
-            List<DorbevanProject> results = new List<DorbevanProject>();
+            List<ZbtProject> results = new List<ZbtProject>();
 
             // When the settings are not usable, an empty project list comes back and the server is
             // not contacted.
@@ -408,7 +408,7 @@ namespace BugTrackerApi.Implementations.Tfs
             {
                 serverController.GetAllProjects().ForEach(
                     o => results.Add(
-                        new DorbevanProject
+                        new ZbtProject
                         {
                             Name = o.Name,
                             Value = o.ID.ToString(CultureInfo.InvariantCulture)
@@ -448,11 +448,11 @@ namespace BugTrackerApi.Implementations.Tfs
                 wic++;
             }
 
-            List<DorbevanCustomField> fields = new List<DorbevanCustomField>();
+            List<ZbtCustomField> fields = new List<ZbtCustomField>();
             foreach (TfsFieldDefinition fd in fds)
             {
                 fields.Add(
-                    new DorbevanCustomField
+                    new ZbtCustomField
                     {
                         Name = fd.Name,
                         Value = fd.ID.ToString(CultureInfo.InvariantCulture)
@@ -476,13 +476,13 @@ namespace BugTrackerApi.Implementations.Tfs
                 return new NotesQueryResult();
             }
 
-            List<DorbevanNote> notes = new List<DorbevanNote>();
+            List<ZbtNote> notes = new List<ZbtNote>();
 
             TfsRevisionCollection wirc = wi.Revisions;
             if (wirc != null)
             {
                 // Every revision whose History field has text becomes a note whose ID is the
-                // revision index, matching the revision number AddNote returns.
+                // revision number (index + 1), matching the Rev AddNote returns.
                 foreach(TfsRevision wir in wirc)
                 {
                     TfsField historyItem = wir.Fields.GetByName("History");
@@ -492,10 +492,10 @@ namespace BugTrackerApi.Implementations.Tfs
                         if (!string.IsNullOrWhiteSpace(history))
                         {
                             notes.Add(
-                                new DorbevanNote
+                                new ZbtNote
                                 {
                                     BugID = information.BugID,
-                                    NoteID = wir.Index.ToString(CultureInfo.InvariantCulture),
+                                    NoteID = (wir.Index + 1).ToString(CultureInfo.InvariantCulture),
                                     NoteText = history
                                 });
                         }
@@ -570,7 +570,7 @@ namespace BugTrackerApi.Implementations.Tfs
 
             #endregion
 
-            List<DorbevanIssue> result = new List<DorbevanIssue>();
+            List<ZbtIssue> result = new List<ZbtIssue>();
             if (wis != null)
             {
                 // The issue type filter is applied again to every source, with an exact,
@@ -582,19 +582,19 @@ namespace BugTrackerApi.Implementations.Tfs
 
             return new IssuesForProjectResult { Issues = result.ToArray() };
         }
-        private DorbevanIssue doGetIssue(TfsWorkItem workItem)
+        private ZbtIssue doGetIssue(TfsWorkItem workItem)
         {
-            DorbevanIssue iss = new DorbevanIssue
+            ZbtIssue iss = new ZbtIssue
                            {
                                IssueID = workItem.ID.ToString( CultureInfo.InvariantCulture ),
                                Summary = workItem.Title,
                                Description = workItem.Description,
-                               Fields = workItem.Fields.Select(field => new DorbevanIssueField
+                               Fields = workItem.Fields.Select(field => new ZbtIssueField
                                                                            {
                                                                                Name = field.Name,
                                                                                ID = field.ID.ToString( CultureInfo.InvariantCulture ),
                                                                                Value = field.Value?.ToString(),
-                                                                               Type = field.FieldDefinition.Name
+                                                                               Type = field.FieldDefinition.FieldType.ToString()
                                                                            }).ToArray(),
                                State = workItem.State,
                                Type = workItem.Type?.Name
@@ -606,7 +606,7 @@ namespace BugTrackerApi.Implementations.Tfs
                 TfsAttachmentController attCon = new TfsAttachmentController(this.serverController);
                 // Every attachment is downloaded in full, so reading an issue costs one download
                 // per attachment.
-                iss.Attachments = watc.Select(wia => new DorbevanAttachment
+                iss.Attachments = watc.Select(wia => new ZbtAttachment
                                                          {
                                                              FileName = wia.Name,
                                                              FileContent = attCon.DownloadAttachment(wia)
@@ -634,7 +634,7 @@ namespace BugTrackerApi.Implementations.Tfs
                                                : null
                        };
         }
-        private DorbevanListItem[] getIssueTypes(string projectID)
+        private ZbtListItem[] getIssueTypes(string projectID)
         {
             // A null or empty project ID is rejected before the server is contacted.
             if (string.IsNullOrEmpty(projectID))
@@ -645,11 +645,11 @@ namespace BugTrackerApi.Implementations.Tfs
             TfsProject prj = this.serverController.GetProject(ConvertHelper.ToInt32(projectID));
             ProjectController prjCon = new ProjectController(this.serverController.ServerConfiguration, prj);
 
-            List<DorbevanListItem> result = new List<DorbevanListItem>();
+            List<ZbtListItem> result = new List<ZbtListItem>();
             TfsWorkItemTypeCollection witc = prjCon.GetWorkItemTypes();
             if (witc != null)
             {
-                result.AddRange(witc.Select(type => new DorbevanListItem
+                result.AddRange(witc.Select(type => new ZbtListItem
                                                         {
                                                             Name = type.Description,
                                                             Value = type.Name
@@ -661,7 +661,7 @@ namespace BugTrackerApi.Implementations.Tfs
             return result.ToArray();
         }
 
-        private DorbevanListItem[] getStoredQueries(string projectID)
+        private ZbtListItem[] getStoredQueries(string projectID)
         {
             // A null or empty project ID is rejected before the server is contacted.
             if (string.IsNullOrEmpty(projectID))
@@ -671,14 +671,14 @@ namespace BugTrackerApi.Implementations.Tfs
 
             TfsProject prj = this.serverController.GetProject(ConvertHelper.ToInt32(projectID));
             ProjectController prjCon = new ProjectController(this.serverController.ServerConfiguration, prj);
-            List<DorbevanListItem> result = new List<DorbevanListItem>();
+            List<ZbtListItem> result = new List<ZbtListItem>();
             TfsStoredQueryCollection sqc = prjCon.GetStoredQueries();
 
             if (sqc != null)
             {
                 result.AddRange(
                     sqc.Select(
-                        sq => new DorbevanListItem { Name = sq.Name, Value = sq.QueryGuid.ToString() }));
+                        sq => new ZbtListItem { Name = sq.Name, Value = sq.QueryGuid.ToString() }));
             }
 
             return result.ToArray();
