@@ -10,6 +10,11 @@ namespace Enterprise.Tests.BugTrackerApiTests
         [Fact]
         public void PostRequest_SendsEncodedPairs_AndReadsTheErrorInTheReply()
         {
+            Isolated.Run(postRequest);
+        }
+
+        private static void postRequest()
+        {
             using (var server = new LoopbackServer().Reply(200, "<?xml version=\"1.0\"?><response><error code=\"3\">Not logged on</error></response>", "text/xml"))
             {
                 var helper = new FogBugzRestHelper(FogBugzRestHelper.CombineVirtual(server.Url, "/api.asp"), new BugTrackerApiSettings());

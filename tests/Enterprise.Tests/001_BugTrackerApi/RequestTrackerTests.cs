@@ -10,6 +10,11 @@ namespace Enterprise.Tests.BugTrackerApiTests
         [Fact]
         public void PostRequest_SendsCategoryLines_AndReadsThePairsOfTheReply()
         {
+            Isolated.Run(postRequest);
+        }
+
+        private static void postRequest()
+        {
             using (var server = new LoopbackServer().Reply(200, "RT/4.4.4 200 Ok\n\nid: ticket/12\nSubject: Crash\n"))
             {
                 var helper = new RequestTrackerRestHelper(RequestTrackerRestHelper.CombineVirtual(server.Url, "/REST/1.0/ticket/new"), new BugTrackerApiSettings());
@@ -58,6 +63,11 @@ namespace Enterprise.Tests.BugTrackerApiTests
 
         [Fact]
         public void CommentWithAttachment_IsSentAsMultipart()
+        {
+            Isolated.Run(commentWithAttachment);
+        }
+
+        private static void commentWithAttachment()
         {
             using (var server = new LoopbackServer().Reply(200, "RT/4.4.4 200 Ok\n\n# Message recorded\n"))
             {
