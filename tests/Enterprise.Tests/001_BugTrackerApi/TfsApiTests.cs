@@ -69,7 +69,7 @@ namespace Enterprise.Tests.BugTrackerApiTests
         [Fact]
         public void AddIssue_AdvancedSettingRules()
         {
-            // An unknown type falls back to the project's first one; a missing one means "Bug".
+            // An unknown type falls back to the project's first type; names match ignoring case.
             int task = _api.AddIssue(new IssueAddInformation
             {
                 ProjectID = 1,
