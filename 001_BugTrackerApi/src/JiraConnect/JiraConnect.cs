@@ -20,9 +20,22 @@ namespace BugTrackerApi.JiraConnect
             // one.
             get
             {
-                return "https://jira.example/";
+                return _jiraUrl;
+            }
+            set
+            {
+                _jiraUrl = value;
             }
         }
+
+        private static string _jiraUrl = "https://jira.example/";
+
+        /// <summary>
+        /// user name and password that login signs in with
+        /// </summary>
+        public static string JiraUser { get; set; } = "jira_admin@example.com";
+
+        public static string JiraPassword { get; set; } = "YOUR_PASSWORD";
 
 
         /// <summary>
@@ -34,8 +47,9 @@ namespace BugTrackerApi.JiraConnect
             // A new proxy is created on every call, so each login is a separate SOAP request with
             // no shared client state.
             JiraSoapServiceService svc = new JiraSoapServiceService();
-            string jira_user = "jira_admin@example.com";
-            string jira_pass = "YOUR_PASSWORD";
+            svc.Url = JiraUrl + "rpc/soap/jirasoapservice-v2";
+            string jira_user = JiraUser;
+            string jira_pass = JiraPassword;
             string authToken;
             
             // A failed login throws from the proxy call.

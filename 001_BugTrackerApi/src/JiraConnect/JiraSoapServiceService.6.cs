@@ -60,13 +60,13 @@ namespace BugTrackerApi.JiraConnect {
         private void OngetProjectWithSchemesByIdOperationCompleted(object arg) {
             // With no subscriber, the result is dropped, and so is any error the call raised,
             // because nothing here rethrows it.
-            if ((this.getProjectWithSchemesByIdCompleted != null)) {
+            if ((this.ck != null)) {
                 // The argument is always the InvokeCompletedEventArgs that the base class builds
                 // for this operation, so the cast does not fail.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The typed args read the return value from Results[0]. If Error is set, reading
                 // that value throws, so handlers should check Error and Cancelled first.
-                this.getProjectWithSchemesByIdCompleted(this, new getProjectWithSchemesByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ck(this, new getProjectWithSchemesByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -101,9 +101,9 @@ namespace BugTrackerApi.JiraConnect {
         
         private void OngetSecurityLevelsOperationCompleted(object arg) {
             // When no handler is attached, both the result and any error are dropped.
-            if ((this.getSecurityLevelsCompleted != null)) {
+            if ((this.cl != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.getSecurityLevelsCompleted(this, new getSecurityLevelsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cl(this, new getSecurityLevelsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -139,9 +139,9 @@ namespace BugTrackerApi.JiraConnect {
         /// Runs for each completed getProjectAvatars call, including failed or cancelled ones.
         /// </summary>
         private void OngetProjectAvatarsOperationCompleted(object arg) {
-            if ((this.getProjectAvatarsCompleted != null)) {
+            if ((this.cm != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.getProjectAvatarsCompleted(this, new getProjectAvatarsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cm(this, new getProjectAvatarsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -180,10 +180,10 @@ namespace BugTrackerApi.JiraConnect {
         /// For void operations there is no Results, so the plain AsyncCompletedEventArgs is used.
         /// </summary>
         private void OnsetProjectAvatarOperationCompleted(object arg) {
-            if ((this.setProjectAvatarCompleted != null)) {
+            if ((this.cn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Handlers learn whether the call succeeded only from Error and Cancelled.
-                this.setProjectAvatarCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cn(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -212,9 +212,9 @@ namespace BugTrackerApi.JiraConnect {
         }
         
         private void OngetProjectAvatarOperationCompleted(object arg) {
-            if ((this.getProjectAvatarCompleted != null)) {
+            if ((this.co != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.getProjectAvatarCompleted(this, new getProjectAvatarCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.co(this, new getProjectAvatarCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -247,9 +247,9 @@ namespace BugTrackerApi.JiraConnect {
         /// Subscribers get no result, only the error, cancellation flag and userState.
         /// </summary>
         private void OndeleteProjectAvatarOperationCompleted(object arg) {
-            if ((this.deleteProjectAvatarCompleted != null)) {
+            if ((this.cp != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.deleteProjectAvatarCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cp(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -279,9 +279,9 @@ namespace BugTrackerApi.JiraConnect {
         }
         
         private void OngetNotificationSchemesOperationCompleted(object arg) {
-            if ((this.getNotificationSchemesCompleted != null)) {
+            if ((this.cq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.getNotificationSchemesCompleted(this, new getNotificationSchemesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cq(this, new getNotificationSchemesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -310,9 +310,9 @@ namespace BugTrackerApi.JiraConnect {
         }
         
         private void OngetPermissionSchemesOperationCompleted(object arg) {
-            if ((this.getPermissionSchemesCompleted != null)) {
+            if ((this.cr != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.getPermissionSchemesCompleted(this, new getPermissionSchemesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cr(this, new getPermissionSchemesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -341,9 +341,9 @@ namespace BugTrackerApi.JiraConnect {
         }
         
         private void OngetAllPermissionsOperationCompleted(object arg) {
-            if ((this.getAllPermissionsCompleted != null)) {
+            if ((this.cs != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.getAllPermissionsCompleted(this, new getAllPermissionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cs(this, new getAllPermissionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -377,9 +377,9 @@ namespace BugTrackerApi.JiraConnect {
         }
         
         private void OncreatePermissionSchemeOperationCompleted(object arg) {
-            if ((this.createPermissionSchemeCompleted != null)) {
+            if ((this.ct != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.createPermissionSchemeCompleted(this, new createPermissionSchemeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ct(this, new createPermissionSchemeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -417,9 +417,9 @@ namespace BugTrackerApi.JiraConnect {
         }
         
         private void OnaddPermissionToOperationCompleted(object arg) {
-            if ((this.addPermissionToCompleted != null)) {
+            if ((this.cu != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.addPermissionToCompleted(this, new addPermissionToCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cu(this, new addPermissionToCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -454,9 +454,9 @@ namespace BugTrackerApi.JiraConnect {
         }
         
         private void OndeletePermissionFromOperationCompleted(object arg) {
-            if ((this.deletePermissionFromCompleted != null)) {
+            if ((this.cv != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.deletePermissionFromCompleted(this, new deletePermissionFromCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cv(this, new deletePermissionFromCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -484,9 +484,9 @@ namespace BugTrackerApi.JiraConnect {
         }
         
         private void OndeletePermissionSchemeOperationCompleted(object arg) {
-            if ((this.deletePermissionSchemeCompleted != null)) {
+            if ((this.cw != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.deletePermissionSchemeCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cw(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -519,9 +519,9 @@ namespace BugTrackerApi.JiraConnect {
         }
         
         private void OncreateIssueWithSecurityLevelOperationCompleted(object arg) {
-            if ((this.createIssueWithSecurityLevelCompleted != null)) {
+            if ((this.cx != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.createIssueWithSecurityLevelCompleted(this, new createIssueWithSecurityLevelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cx(this, new createIssueWithSecurityLevelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -568,9 +568,9 @@ namespace BugTrackerApi.JiraConnect {
         /// The typed args expose the bool result. Reading it when Error is set throws.
         /// </summary>
         private void OnaddAttachmentsToIssueOperationCompleted(object arg) {
-            if ((this.addAttachmentsToIssueCompleted != null)) {
+            if ((this.cy != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.addAttachmentsToIssueCompleted(this, new addAttachmentsToIssueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cy(this, new addAttachmentsToIssueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -5,15 +5,6 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 
 namespace BugTrackerApi.JiraConnect {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="jirasoapservice-v2SoapBinding", Namespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
-    [System.Xml.Serialization.SoapIncludeAttribute(typeof(RemoteRoleActor))]
-    [System.Xml.Serialization.SoapIncludeAttribute(typeof(RemoteFieldValue))]
-    [System.Xml.Serialization.SoapIncludeAttribute(typeof(RemotePermissionMapping))]
-    [System.Xml.Serialization.SoapIncludeAttribute(typeof(AbstractRemoteEntity))]
-    [System.Xml.Serialization.SoapIncludeAttribute(typeof(RemoteCustomFieldValue))]
     public partial class JiraSoapServiceService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]

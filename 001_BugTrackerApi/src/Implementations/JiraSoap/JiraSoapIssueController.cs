@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Linq;
 using BugTrackerApi.Common;
 using BugTrackerApi.Common.Objects;
-using BugTrackerApi.Web_References.JiraConnect;
+using BugTrackerApi.JiraConnect;
 
 namespace BugTrackerApi.Implementations.JiraSoap
 {

@@ -1,7 +1,7 @@
 using System.Xml;
 using BugTrackerApi.Common;
 using BugTrackerApi.Internals;
-using BugTrackerApi.Web_References.JiraConnect;
+using BugTrackerApi.JiraConnect;
 
 namespace BugTrackerApi.Implementations.JiraSoap
 {

@@ -1,13 +1,13 @@
 using System.Net;
 using BugTrackerApi.Common;
-using BugTrackerApi.MantisConnect;
+using BugTrackerApi.Web_References.MantisConnect;
 
 namespace BugTrackerApi.Implementations.MantisBT {
     internal class MantisAttachmentController {
-        private readonly MantisConnect.MantisConnect _webService;
+        private readonly MantisConnect _webService;
         private readonly BugTrackerApiSettings _settings;
 
-        public MantisAttachmentController(MantisConnect.MantisConnect webService, BugTrackerApiSettings settings) {
+        public MantisAttachmentController(MantisConnect webService, BugTrackerApiSettings settings) {
             _webService = webService;
             _settings = settings;
         }
