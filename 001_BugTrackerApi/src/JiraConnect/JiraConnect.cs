@@ -12,23 +12,10 @@ namespace BugTrackerApi.JiraConnect
     public class JiraConnect
     {
         /// <summary>
-        /// url to the jira instance
+        /// url to the jira instance; the value keeps its trailing slash, so callers should append
+        /// paths without a leading one. Set it to use another server.
         /// </summary>
-        public static string JiraUrl
-        {
-            // The value keeps its trailing slash, so callers should append paths without a leading
-            // one.
-            get
-            {
-                return _jiraUrl;
-            }
-            set
-            {
-                _jiraUrl = value;
-            }
-        }
-
-        private static string _jiraUrl = "https://jira.example/";
+        public static string JiraUrl { get; set; } = "https://jira.example/";
 
         /// <summary>
         /// user name and password that login signs in with
