@@ -14,6 +14,11 @@ namespace Enterprise.Tests.BugTrackerApiTests
         [Fact]
         public void Login_GivesATokenTheServiceTakes_AndAWrongPasswordGivesTheFaultText()
         {
+            Isolated.Run(login);
+        }
+
+        private static void login()
+        {
             using (var service = new JiraSoapService())
             {
                 service.Start();
@@ -32,6 +37,11 @@ namespace Enterprise.Tests.BugTrackerApiTests
 
         [Fact]
         public void FillIssueFromJira_ResolvesNamesThroughTheService_AndLeavesOutWhatTheIssueLacks()
+        {
+            Isolated.Run(fillIssueFromJira);
+        }
+
+        private static void fillIssueFromJira()
         {
             using (var service = new JiraSoapService())
             {

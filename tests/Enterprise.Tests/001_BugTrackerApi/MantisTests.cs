@@ -22,6 +22,11 @@ namespace Enterprise.Tests.BugTrackerApiTests
         [Fact]
         public void FillAdvancedSettingsForIssue_MatchesAccountsAndCustomFields_AndDefaultsTheRest()
         {
+            Isolated.Run(fillAdvancedSettingsForIssue);
+        }
+
+        private static void fillAdvancedSettingsForIssue()
+        {
             using (var service = new MantisConnectService())
             {
                 service.Start();
@@ -60,6 +65,11 @@ namespace Enterprise.Tests.BugTrackerApiTests
 
         [Fact]
         public void FillIssueFromMantis_MakesACommonIssue_AndFetchesItsAttachments()
+        {
+            Isolated.Run(fillIssueFromMantis);
+        }
+
+        private static void fillIssueFromMantis()
         {
             using (var service = new MantisConnectService())
             {
@@ -106,6 +116,11 @@ namespace Enterprise.Tests.BugTrackerApiTests
         [Fact]
         public void FillAdvancedSettingsForNote_FindsTheReporter_AndSetsTheViewState()
         {
+            Isolated.Run(fillAdvancedSettingsForNote);
+        }
+
+        private static void fillAdvancedSettingsForNote()
+        {
             using (var service = new MantisConnectService())
             {
                 service.Start();
@@ -126,6 +141,11 @@ namespace Enterprise.Tests.BugTrackerApiTests
 
         [Fact]
         public void DownloadAttachment_SignsInWithTheSettings()
+        {
+            Isolated.Run(downloadAttachment);
+        }
+
+        private static void downloadAttachment()
         {
             using (var service = new MantisConnectService())
             {

@@ -11,6 +11,11 @@ namespace Enterprise.Tests.BugTrackerApiTests
         [Fact]
         public void Wrappers_KeepAndLogTheSoapXml_OnlyWithALogger()
         {
+            Isolated.Run(wrappers);
+        }
+
+        private static void wrappers()
+        {
             using (var jira = new JiraSoapService())
             using (var mantis = new MantisConnectService())
             {

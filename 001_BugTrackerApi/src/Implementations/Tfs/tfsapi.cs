@@ -10,7 +10,7 @@ namespace BugTrackerApi.Implementations.Tfs
     using BugTrackerApi.Common;
     using BugTrackerApi.Common.Objects;
     using BugTrackerApi.Common.Params;
-    using BugTrackerApi.Implementations.Tfs.Objects;
+    using DalvoVo;
     using BugTrackerApi.Internals;
     using BugTrackerApi.Properties;
 
