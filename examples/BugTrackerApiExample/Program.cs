@@ -116,6 +116,8 @@ namespace BugTrackerApiExample
                 GitHubConnect.GitHubApiUrl = gitHub.Url + "user/repos?access_token=local-token-octo";
                 Console.WriteLine("GitHubConnect.getProject(): {0}", GitHubConnect.getProject());
             }
+
+            SoapTrackers.Run();
         }
 
         private static void print(string caption, IBugTrackerApiImplementation api, IssuesForProjectInformation information)
