@@ -24,11 +24,7 @@ namespace DevExpress.Web.ASPxRichEdit {
 		}
 		#endregion
 		#region #Visibility
-		/// <summary>
-		/// The attribute names the bookmark enum, while the property type and the stored default
-		/// use the range-permission enum.
-		/// </summary>
-		[DefaultValue(RichEditBookmarkVisibility.Auto), DevExpressWebASPxRichEditLocalizedDescription("ASPxRichEditRangePermissionSettingsVisibility")]
+		[DefaultValue(RichEditRangePermissionVisibility.Auto), DevExpressWebASPxRichEditLocalizedDescription("ASPxRichEditRangePermissionSettingsVisibility")]
 		public override RichEditRangePermissionVisibility Visibility {
 			get { return stateManager.GetPropertyValue<RichEditRangePermissionVisibility>("Visibility", RichEditRangePermissionVisibility.Auto); }
 			set { stateManager.SetPropertyValue<RichEditRangePermissionVisibility>("Visibility", RichEditRangePermissionVisibility.Auto, value); }

@@ -6,7 +6,6 @@ using System.Web;
 using System.Web.UI;
 using DevExpress.Web;
 using DevExpress.Web.ASPxRichEdit.Internal;
-using DevExpress.Utils.About;
 using DevExpress.XtraRichEdit.Platform.Web.Client.ClientObjectModel;
 using DevExpress.XtraRichEdit.Localization;
 #endregion
