@@ -16,6 +16,7 @@ namespace DevExpress.Web {
 		public PropertiesBase(IPropertiesOwner owner) {
 			Owner = owner;
 		}
+		[System.ComponentModel.Browsable(false)]
 		public IPropertiesOwner Owner { get; private set; }
 		protected StateBag ViewState { get { return viewState; } }
 		public virtual void Assign(PropertiesBase source) {
