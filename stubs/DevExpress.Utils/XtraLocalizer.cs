@@ -1,6 +1,6 @@
 // Stand-in for the vendor's shared localizer bases: a localizer holds a text per string id (its default
-// table, filled by PopulateStringTable); the active localizer of an id type comes from a provider that a
-// localizer class installs, or that a program sets.
+// table, filled by PopulateStringTable); the active localizer of an id type comes from the provider that its
+// localizer class installs.
 using System.Collections.Generic;
 using DevExpress.Utils.Localization.Internal;
 
@@ -13,7 +13,6 @@ namespace DevExpress.Utils.Localization {
 		}
 		public static XtraLocalizer<T> Active {
 			get { return provider != null ? provider.GetActiveLocalizer() : null; }
-			set { provider.SetActiveLocalizer(value); }
 		}
 		public static void SetActiveLocalizerProvider(ActiveLocalizerProvider<T> value) {
 			provider = value;
@@ -34,19 +33,15 @@ namespace DevExpress.Utils.Localization {
 }
 namespace DevExpress.Utils.Localization.Internal {
 	/// <summary>
-	/// Hands out the active localizer: one set explicitly, else the default one it was created with.
+	/// Hands out the active localizer: the one it was created with, unless a derived provider chooses.
 	/// </summary>
 	public class ActiveLocalizerProvider<T> where T : struct {
 		readonly XtraLocalizer<T> defaultLocalizer;
-		XtraLocalizer<T> activeLocalizer;
 		public ActiveLocalizerProvider(XtraLocalizer<T> defaultLocalizer) {
 			this.defaultLocalizer = defaultLocalizer;
 		}
 		public XtraLocalizer<T> GetActiveLocalizer() {
-			return activeLocalizer ?? GetDefaultLocalizer();
-		}
-		public void SetActiveLocalizer(XtraLocalizer<T> localizer) {
-			activeLocalizer = localizer;
+			return GetDefaultLocalizer();
 		}
 		protected virtual XtraLocalizer<T> GetDefaultLocalizer() {
 			return defaultLocalizer;

@@ -2,7 +2,7 @@
 // the default text of an id is made from the id's name, its kind prefix (MenuCmd_, Ribbon, RibbonCaption_,
 // RibbonStringId_, ...) dropped and the words split ("RibbonLineSpacingDouble" is "Line Spacing Double"); a
 // description id ("...Description", "..._Description", "RibbonDescription_...") gets its words followed by a
-// full stop. A program may set another localizer as the active one.
+// full stop.
 using System;
 using System.Text;
 using DevExpress.Utils.Localization;

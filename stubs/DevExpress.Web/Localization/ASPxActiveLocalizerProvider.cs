@@ -1,6 +1,5 @@
-// Stand-in for the vendor web library's localizer provider for web controls: unless a localizer is set
-// explicitly, each UI culture of the requests gets its own localizer, made once by the activator the control's
-// localizer class passes in.
+// Stand-in for the vendor web library's localizer provider for web controls: each UI culture of the requests
+// gets its own localizer, made once by the activator the control's localizer class passes in.
 using System.Collections.Generic;
 using System.Globalization;
 using DevExpress.Utils.Localization;
