@@ -8,7 +8,7 @@ using System.Web.UI.WebControls;
 using DevExpress.Web.Internal;
 
 namespace DevExpress.Web {
-	public class ASPxWebControl : WebControl {
+	public partial class ASPxWebControl : WebControl {
 		/// <summary>
 		/// True when no resources are configured or ThirdParty is listed.
 		/// </summary>

@@ -17,7 +17,7 @@ namespace DevExpress.Web {
 		public ASPxWebControl Owner { get; private set; }
 		public ASPxFileManager FileManager { get; private set; }
 	}
-	public class ASPxFileManager : ASPxWebControl {
+	public partial class ASPxFileManager : ASPxWebControl {
 		ASPxUploadControl uploadControl;
 		string callbackCommand;
 		public ASPxUploadControl UploadControl {

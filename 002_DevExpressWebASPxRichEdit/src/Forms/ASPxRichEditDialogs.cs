@@ -15,6 +15,7 @@ using DevExpress.Web.ASPxRichEdit.Localization;
 using DevExpress.Web.FormLayout;
 using DevExpress.Web.ASPxRichEdit.Internal;
 using DevExpress.Web.FormLayout.Internal;
+using RuntimeHelpers = DevExpress.Web.FormLayout.Internal.RuntimeHelpers;
 using DevExpress.Web.Internal;
 
 namespace DevExpress.Web.ASPxRichEdit.Forms {

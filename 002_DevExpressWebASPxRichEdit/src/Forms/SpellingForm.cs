@@ -107,11 +107,10 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
             #endregion #SpellingFormSuggestions
         }
         protected override void PopulateBottomItemControls(List<System.Web.UI.Control> controls) {
-            // This button is created with no localized text and is hidden on the client. Its
-            // literal text shows only if client code makes it visible.
-            ASPxButton optionsButton = CreateDialogButton("BtnOptions", ASPxRichEditStringId.none);
+            // This button is hidden on the client; its localized text shows only if client code
+            // makes it visible.
+            ASPxButton optionsButton = CreateDialogButton("BtnOptions", ASPxRichEditStringId.Options);
             optionsButton.ClientVisible = false;
-            optionsButton.Text = "Options";
             controls.Add(optionsButton);
 
             ASPxButton cancelButton = CreateDialogButton("BtnCancel", ASPxRichEditStringId.CancelButton);

@@ -1,0 +1,45 @@
+// Stand-in for the vendor web library's RenderUtils and UrlUtils: the plain controls the dialogs build (a label,
+// a div), the default CSS class a control adds to its own, and the path helpers (an application-relative path
+// resolved to the server's folder; a path with forward slashes and no trailing one).
+using System.Web;
+using System.Web.Hosting;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace DevExpress.Web.Internal {
+	public static class RenderUtils {
+		public static Label CreateLabel() {
+			return new Label();
+		}
+		public static WebControl CreateDiv() {
+			return new WebControl(HtmlTextWriterTag.Div);
+		}
+		/// <summary>
+		/// Puts the class name before the control's own classes, once.
+		/// </summary>
+		public static void AppendDefaultDXClassName(WebControl control, string className) {
+			string current = control.CssClass ?? string.Empty;
+			if((" " + current + " ").Contains(" " + className + " "))
+				return;
+			control.CssClass = (className + " " + current).Trim();
+		}
+	}
+	public static class UrlUtils {
+		public static string NormalizeRelativePath(string path) {
+			if(string.IsNullOrEmpty(path))
+				return string.Empty;
+			return path.Replace('\\', '/').TrimEnd('/');
+		}
+		/// <summary>
+		/// "~/Docs" becomes the Docs folder under the application's root; a path that is not application-relative
+		/// stays as it is.
+		/// </summary>
+		public static string ResolvePhysicalPath(string path) {
+			if(string.IsNullOrEmpty(path) || !path.StartsWith("~"))
+				return path ?? string.Empty;
+			string root = HostingEnvironment.ApplicationPhysicalPath ?? System.AppDomain.CurrentDomain.BaseDirectory;
+			string relative = path.TrimStart('~').TrimStart('/', '\\').Replace('/', System.IO.Path.DirectorySeparatorChar);
+			return System.IO.Path.Combine(root, relative);
+		}
+	}
+}
