@@ -1,5 +1,7 @@
 // Stand-in for the rich-edit engine's option classes that 002's settings derive from: each property is virtual
-// and keeps its value in the object; the defaults are the ones the derived settings read back.
+// and keeps its value in the object; the defaults are the ones the derived settings read back. The document
+// capabilities say which document parts a user may edit (Default leaves it to the editor); the behaviour options
+// say which operations the editor offers.
 using System.Drawing;
 using DevExpress.Utils.Controls;
 
@@ -63,5 +65,87 @@ namespace DevExpress.XtraRichEdit {
 		public virtual string Group { get; set; } = string.Empty;
 		public virtual string EMail { get; set; } = string.Empty;
 		public virtual string Password { get; set; } = string.Empty;
+	}
+	public enum DocumentCapability {
+		Default,
+		Disabled,
+		Enabled,
+		Hidden
+	}
+	public class NumberingOptions : BaseOptions {
+		public virtual DocumentCapability Bulleted { get; set; }
+		public virtual DocumentCapability MultiLevel { get; set; }
+		public virtual DocumentCapability Simple { get; set; }
+	}
+	public class DocumentCapabilitiesOptions : BaseOptions {
+		readonly NumberingOptions numbering = new NumberingOptions();
+		public virtual DocumentCapability Bookmarks { get; set; }
+		public virtual DocumentCapability CharacterFormatting { get; set; }
+		public virtual DocumentCapability CharacterStyle { get; set; }
+		public virtual DocumentCapability Comments { get; set; }
+		public virtual DocumentCapability EndNotes { get; set; }
+		public virtual DocumentCapability Fields { get; set; }
+		public virtual DocumentCapability FloatingObjects { get; set; }
+		public virtual DocumentCapability FootNotes { get; set; }
+		public virtual DocumentCapability HeadersFooters { get; set; }
+		public virtual DocumentCapability Hyperlinks { get; set; }
+		public virtual DocumentCapability InlinePictures { get; set; }
+		public virtual DocumentCapability InlineShapes { get; set; }
+		public NumberingOptions Numbering { get { return numbering; } }
+		public virtual DocumentCapability ParagraphFormatting { get; set; }
+		public virtual DocumentCapability ParagraphFrames { get; set; }
+		public virtual DocumentCapability Paragraphs { get; set; }
+		public virtual DocumentCapability ParagraphStyle { get; set; }
+		public virtual DocumentCapability ParagraphTabs { get; set; }
+		public virtual DocumentCapability Sections { get; set; }
+		public virtual DocumentCapability TableCellStyle { get; set; }
+		public virtual DocumentCapability Tables { get; set; }
+		public virtual DocumentCapability TableStyle { get; set; }
+		public virtual DocumentCapability TabSymbol { get; set; }
+		public virtual DocumentCapability Undo { get; set; }
+	}
+	/// <summary>Where the font or fore colour offered for new text comes from.</summary>
+	public enum RichEditBaseValueSource {
+		Auto,
+		Document,
+		Control
+	}
+	public enum PageBreakInsertMode {
+		NewLine,
+		CurrentLine
+	}
+	/// <summary>What a line break in pasted text becomes.</summary>
+	public enum LineBreakSubstitute {
+		None,
+		Paragraph,
+		Space
+	}
+	public class RichEditBehaviorOptions : BaseOptions {
+		public virtual DocumentCapability Copy { get; set; }
+		public virtual DocumentCapability CreateNew { get; set; }
+		public virtual DocumentCapability Cut { get; set; }
+		public virtual DocumentCapability Drag { get; set; }
+		public virtual DocumentCapability Drop { get; set; }
+		public virtual RichEditBaseValueSource FontSource { get; set; }
+		public virtual RichEditBaseValueSource ForeColorSource { get; set; }
+		public virtual float MaxZoomFactor { get; set; } = float.PositiveInfinity;
+		public virtual float MinZoomFactor { get; set; } = 0.09f;
+		public virtual DocumentCapability OfficeScrolling { get; set; }
+		public virtual DocumentCapability Open { get; set; }
+		public virtual bool OvertypeAllowed { get; set; } = true;
+		public virtual PageBreakInsertMode PageBreakInsertMode { get; set; }
+		public virtual DocumentCapability Paste { get; set; }
+		public virtual LineBreakSubstitute PasteLineBreakSubstitution { get; set; }
+		public virtual bool PasteSingleCellAsText { get; set; }
+		public virtual DocumentCapability Printing { get; set; }
+		public virtual DocumentCapability Save { get; set; }
+		public virtual DocumentCapability SaveAs { get; set; }
+		public virtual DocumentCapability ShowPopupMenu { get; set; }
+		public virtual string TabMarker { get; set; } = "\t";
+		public virtual DocumentCapability Touch { get; set; }
+		public virtual bool UseFontSubstitution { get; set; } = true;
+		public virtual DocumentCapability Zooming { get; set; }
+		public virtual bool DocumentPropertiesAutoUpdate { get; set; } = true;
+		public virtual bool KeepTextHighlightingOnClearFormatting { get; set; }
 	}
 }

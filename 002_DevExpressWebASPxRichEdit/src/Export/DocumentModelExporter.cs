@@ -45,7 +45,7 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
             if (loadWholeContent)
                 webCaches.AdditionalPieceTables.Add(new LoadPieceTableParameters(null, documentModel.MainPieceTable, 4096));
             else {
-                jsonDocumentModel.Add((int)JSONDocumentModelProperty.StandardAbstractNumberingLists, ExportHelper.ToArrayList<AbstractNumberingList>(commandManager.WorkSession.NumberingListTemplates, delegate(AbstractNumberingList list) {
+                jsonDocumentModel.Add((int)JSONDocumentModelProperty.AbstractNumberingListTemplates, ExportHelper.ToArrayList<AbstractNumberingList>(commandManager.WorkSession.NumberingListTemplates, delegate(AbstractNumberingList list) {
                     return AbstractNumberingListExporter.ToHashtable(list, webCaches);
                 }));
                 webCaches.AdditionalPieceTables.Add(new LoadPieceTableParameters(null, documentModel.MainPieceTable, 0, 262144, 4096));

@@ -23,9 +23,9 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
 				result.Add((int)JSONFieldProperty.Anchor, info.Anchor);
 				result.Add((int)JSONFieldProperty.Tip, info.ToolTip);
 				ExportHelper.HtBool(result, JSONFieldProperty.Visited, info.Visited);
-				result.Add((int)JSONFieldProperty.CommandType, (int)ASPxRichEditCommand.InsertHyperlink);
+				ExportHelper.HtBool(result, JSONFieldProperty.NoInfo, false);
 			} else {
-				result.Add((int)JSONFieldProperty.CommandType, (int)ASPxRichEditCommand.InsertField);
+				ExportHelper.HtBool(result, JSONFieldProperty.NoInfo, true);
 			}
 			return result;
 		}

@@ -54,8 +54,8 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
 			info.FirstLineIndentType = JSONImportHelper.HtValue<DevExpress.XtraRichEdit.Model.ParagraphFirstLineIndent>(source, JSONParagraphFormattingProperty.FirstLineIndentType);
 			info.LeftIndent = JSONImportHelper.HtValue<int>(source, JSONParagraphFormattingProperty.LeftIndent);
 			// LineSpacing is a float, so it bypasses HtValue<int> and is converted with
-			// Convert.ToSingle. The key is looked up by its ToString() name.
-			info.LineSpacing = Convert.ToSingle(source[JSONParagraphFormattingProperty.LineSpacing.ToString()]);
+			// Convert.ToSingle.
+			info.LineSpacing = Convert.ToSingle(source[JSONImportHelper.StringKey(JSONParagraphFormattingProperty.LineSpacing)]);
 			info.LineSpacingType = JSONImportHelper.HtValue<DevExpress.XtraRichEdit.Model.ParagraphLineSpacing>(source, JSONParagraphFormattingProperty.LineSpacingType);
 			info.RightIndent = JSONImportHelper.HtValue<int>(source, JSONParagraphFormattingProperty.RightIndent);
 			info.SpacingAfter = JSONImportHelper.HtValue<int>(source, JSONParagraphFormattingProperty.SpacingAfter);

@@ -83,7 +83,7 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
 			// A missing look entry fails here, because the unboxing cast to the enum needs a
 			// value.
 			table.TableProperties.TableLook = (
-				(TableLookTypes)clientTable[JSONEnumClientTableFormatting.TableLook.ToString()]
+				(TableLookTypes)clientTable[JSONEnumClientTableFormatting.LookTypes.ToString()]
 			);
 		}
 

@@ -19,7 +19,7 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
 			// The preview image is rendered and attached only when remote state storage mode is
 			// on; otherwise the exported table carries no image key.
 			if (Web.Office.Internal.ServiceManager.RemoteStateStorageModeOn) {
-				string base64ImageString = Convert.ToBase64String(Internal.RichEditPresetStylesHelper.GetTableStyleImage(from).GetImageBytes(Office.Utils.OfficeImageFormat.Png));
+				string base64ImageString = Convert.ToBase64String(Internal.RichEditPresetStylesHelper.GetTableStyleImage(from).GetImageBytes(DevExpress.Office.Utils.OfficeImageFormat.Png));
 				ExportHelper.HtString(jsonTableStyle, JSONStyleBaseProperty.Base64EncodedImage, base64ImageString);
 			}
 

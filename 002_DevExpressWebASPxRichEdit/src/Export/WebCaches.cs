@@ -155,9 +155,8 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
 				throw new Exception("Importing: CharacterFormattingExporter.Cache.Count != documentModel.Cache.CharacterFormattingCache.Count");
 			var trpcOrderedKeys = new string[tableRowPropertiesCache.Count];
 			tableRowPropertiesCache.Keys.CopyTo(trpcOrderedKeys, 0);
-			// Keys sort as strings, not numbers, so "10" comes before "2"; rows are added to
-			// TableRowPropertiesCache in that order.
-			trpcOrderedKeys = trpcOrderedKeys.OrderBy(i => i).ToArray();
+			// Keys sort as numbers, so each entry gets back its index in TableRowPropertiesCache.
+			trpcOrderedKeys = trpcOrderedKeys.OrderBy(i => Convert.ToInt32(i)).ToArray();
 			for (int i = 0; i < trpcOrderedKeys.Length; i++) {
 				DevExpress.XtraRichEdit.Model.TableRowProperties rowProperties = new TableRowProperties(documentModel.MainPieceTable);
 				TableRowPropertiesExporter.FromHashtable((Hashtable)tableRowPropertiesCache[trpcOrderedKeys[i]], rowProperties);
