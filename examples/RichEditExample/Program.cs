@@ -15,13 +15,21 @@ namespace RichEditExample
 {
     /// <summary>
     /// A page developer's use of the rich edit's server side: creates ribbon items and settings as a page
-    /// would and prints them.
+    /// would and prints them, with the option settings as the control sends them to its client; or builds a
+    /// document from a text file and prints the client's JSON model of it; or reads such JSON into a new
+    /// document and prints that document's JSON.
     /// Usage: RichEditExample.exe [UI-CULTURE]   (default en; de-DE uses the German string resources)
+    ///        RichEditExample.exe --export TEXT-FILE
+    ///        RichEditExample.exe --import JSON-FILE
     /// </summary>
-    public static class Program
+    public static partial class Program
     {
         public static int Main(string[] args)
         {
+            if (args.Length == 2 && args[0] == "--export")
+                return ExportTextFile(args[1]);
+            if (args.Length == 2 && args[0] == "--import")
+                return ImportJsonFile(args[1]);
             var culture = CultureInfo.GetCultureInfo(args.Length > 0 ? args[0] : "en");
             Thread.CurrentThread.CurrentUICulture = culture;
 
@@ -75,6 +83,9 @@ namespace RichEditExample
             saveFileCopy.Assign(saveFile);
             foreach (var setting in new object[] { bookmarksCopy, spellingCopy, spellingCopy.OptionsSpelling, saveFileCopy })
                 PrintSettings(setting);
+
+            Console.WriteLine();
+            PrintOptions(spelling);
 
             Console.WriteLine();
             Console.WriteLine("Client-side events:");

@@ -230,9 +230,10 @@ namespace DevExpress.XtraRichEdit.Model {
 	}
 	public class TableCellPropertiesOptions : PropertiesOptions<TableCellPropertiesOptions.Mask> {
 		[Flags]
-		public enum Mask { UseNone = 0, UsePreferredWidth = 1, UseHideCellMark = 2, UseNoWrap = 4, UseFitText = 8, UseLeftMargin = 0x10, UseRightMargin = 0x20, UseTopMargin = 0x40, UseBottomMargin = 0x80, UseTextDirection = 0x100, UseVerticalAlignment = 0x200, UseCellConditionalFormatting = 0x400, UseLeftBorder = 0x800, UseRightBorder = 0x1000, UseTopBorder = 0x2000, UseBottomBorder = 0x4000, UseInsideHorizontalBorder = 0x8000, UseInsideVerticalBorder = 0x10000, UseBackgroundColor = 0x20000, UseForegroundColor = 0x40000, UseShading = 0x80000, UseColumnSpan = 0x100000, UseVerticalMerging = 0x200000, UseAll = 0x3FFFFF }
+		public enum Mask { UseNone = 0, UsePreferredWidth = 1, UseHideCellMark = 2, UseNoWrap = 4, UseFitText = 8, UseLeftMargin = 0x10, UseRightMargin = 0x20, UseTopMargin = 0x40, UseBottomMargin = 0x80, UseTextDirection = 0x100, UseVerticalAlignment = 0x200, UseCellConditionalFormatting = 0x400, UseLeftBorder = 0x800, UseRightBorder = 0x1000, UseTopBorder = 0x2000, UseBottomBorder = 0x4000, UseInsideHorizontalBorder = 0x8000, UseInsideVerticalBorder = 0x10000, UseBackgroundColor = 0x20000, UseForegroundColor = 0x40000, UseShading = 0x80000, UseAll = 0xFFFFF }
 		public TableCellPropertiesOptions(Mask value) : base(value) { }
 	}
+	/// <summary>A cell's formatting; its column span and vertical merging belong to the cell alone and are no part of the mask.</summary>
 	public class TableCellProperties : PropertiesWithMask<TableCellPropertiesOptions.Mask, TableCellPropertiesOptions> {
 		bool hideCellMark, noWrap, fitText;
 		int columnSpan = 1;
@@ -251,10 +252,10 @@ namespace DevExpress.XtraRichEdit.Model {
 		public bool HideCellMark { get { return hideCellMark; } set { Set(ref hideCellMark, value, "HideCellMark"); } }
 		public bool NoWrap { get { return noWrap; } set { Set(ref noWrap, value, "NoWrap"); } }
 		public bool FitText { get { return fitText; } set { Set(ref fitText, value, "FitText"); } }
-		public int ColumnSpan { get { return columnSpan; } set { Set(ref columnSpan, value, "ColumnSpan"); } }
+		public int ColumnSpan { get { return columnSpan; } set { columnSpan = value; } }
 		public TextDirection TextDirection { get { return textDirection; } set { Set(ref textDirection, value, "TextDirection"); } }
 		public VerticalAlignment VerticalAlignment { get { return verticalAlignment; } set { Set(ref verticalAlignment, value, "VerticalAlignment"); } }
-		public MergingState VerticalMerging { get { return verticalMerging; } set { Set(ref verticalMerging, value, "VerticalMerging"); } }
+		public MergingState VerticalMerging { get { return verticalMerging; } set { verticalMerging = value; } }
 		public Color BackgroundColor { get { return backgroundColor; } set { Set(ref backgroundColor, value, "BackgroundColor"); } }
 		public Color ForegroundColor { get { return foregroundColor; } set { Set(ref foregroundColor, value, "ForegroundColor"); } }
 		public ShadingPattern ShadingPattern { get { return shading; } set { Set(ref shading, value, "Shading"); } }
