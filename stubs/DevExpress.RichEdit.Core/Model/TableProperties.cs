@@ -126,7 +126,7 @@ namespace DevExpress.XtraRichEdit.Model {
 	}
 	public class TablePropertiesOptions : PropertiesOptions<TablePropertiesOptions.Mask> {
 		[Flags]
-		public enum Mask { UseNone = 0, UseLeftMargin = 1, UseRightMargin = 2, UseTopMargin = 4, UseBottomMargin = 8, UseCellSpacing = 0x10, UseTableIndent = 0x20, UseTableLayout = 0x40, UseTableLook = 0x80, UsePreferredWidth = 0x100, UseTableStyleColBandSize = 0x200, UseTableStyleRowBandSize = 0x400, UseIsTableOverlap = 0x800, UseFloatingPosition = 0x1000, UseLeftBorder = 0x2000, UseRightBorder = 0x4000, UseTopBorder = 0x8000, UseBottomBorder = 0x10000, UseInsideHorizontalBorder = 0x20000, UseInsideVerticalBorder = 0x40000, UseBackgroundColor = 0x80000, UseTableAlignment = 0x100000, UseAvoidDoubleBorders = 0x200000, UseAll = 0x3FFFFF }
+		public enum Mask { UseNone = 0, UseLeftMargin = 1, UseRightMargin = 2, UseTopMargin = 4, UseBottomMargin = 8, UseCellSpacing = 0x10, UseTableIndent = 0x20, UseTableLayout = 0x40, UsePreferredWidth = 0x100, UseTableStyleColBandSize = 0x200, UseTableStyleRowBandSize = 0x400, UseIsTableOverlap = 0x800, UseFloatingPosition = 0x1000, UseLeftBorder = 0x2000, UseRightBorder = 0x4000, UseTopBorder = 0x8000, UseBottomBorder = 0x10000, UseInsideHorizontalBorder = 0x20000, UseInsideVerticalBorder = 0x40000, UseBackgroundColor = 0x80000, UseTableAlignment = 0x100000, UseAvoidDoubleBorders = 0x200000, UseAll = 0x3FFFFF }
 		public TablePropertiesOptions(Mask value) : base(value) { }
 	}
 	public class TableGeneralSettings {
@@ -161,6 +161,7 @@ namespace DevExpress.XtraRichEdit.Model {
 		public TextWrapping TextWrapping { get; set; }
 		public TableFloatingPosition Clone() { return (TableFloatingPosition)MemberwiseClone(); }
 	}
+	/// <summary>A table's formatting; its look (which conditional styles apply) belongs to the table alone and is no part of the mask.</summary>
 	public class TableProperties : PropertiesWithMask<TablePropertiesOptions.Mask, TablePropertiesOptions> {
 		TableLookTypes tableLook;
 		public TableProperties(PieceTable pieceTable) {
@@ -181,7 +182,7 @@ namespace DevExpress.XtraRichEdit.Model {
 		public bool AvoidDoubleBorders { get { return GeneralSettings.AvoidDoubleBorders; } }
 		public TableLayoutType TableLayout { get { return GeneralSettings.TableLayout; } }
 		public TableRowAlignment TableAlignment { get { return GeneralSettings.TableAlignment; } }
-		public TableLookTypes TableLook { get { return tableLook; } set { Set(ref tableLook, value, "TableLook"); } }
+		public TableLookTypes TableLook { get { return tableLook; } set { tableLook = value; } }
 		public override TablePropertiesOptions GetInfoForModification() {
 			return new TablePropertiesOptions(options.Value);
 		}
