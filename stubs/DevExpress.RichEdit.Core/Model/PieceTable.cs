@@ -31,8 +31,9 @@ namespace DevExpress.XtraRichEdit.Model {
 		}
 		public override bool IsTextBox { get { return true; } }
 	}
-	public class Bookmark {
-		public Bookmark(PieceTable pieceTable, DocumentLogPosition start, DocumentLogPosition end) {
+	/// <summary>A named or owned range of a piece table's positions, the end excluded.</summary>
+	public abstract class BookmarkBase {
+		protected BookmarkBase(PieceTable pieceTable, DocumentLogPosition start, DocumentLogPosition end) {
 			PieceTable = pieceTable;
 			Start = start;
 			End = end;
@@ -41,19 +42,14 @@ namespace DevExpress.XtraRichEdit.Model {
 		public DocumentLogPosition Start { get; internal set; }
 		public DocumentLogPosition End { get; internal set; }
 		public int Length { get { return End - Start; } }
+	}
+	public class Bookmark : BookmarkBase {
+		public Bookmark(PieceTable pieceTable, DocumentLogPosition start, DocumentLogPosition end) : base(pieceTable, start, end) { }
 		public string Name { get; set; }
 	}
 	/// <summary>A range that a user or group may edit in a protected document.</summary>
-	public class RangePermission {
-		public RangePermission(PieceTable pieceTable, DocumentLogPosition start, DocumentLogPosition end) {
-			PieceTable = pieceTable;
-			Start = start;
-			End = end;
-		}
-		public PieceTable PieceTable { get; private set; }
-		public DocumentLogPosition Start { get; internal set; }
-		public DocumentLogPosition End { get; internal set; }
-		public int Length { get { return End - Start; } }
+	public class RangePermission : BookmarkBase {
+		public RangePermission(PieceTable pieceTable, DocumentLogPosition start, DocumentLogPosition end) : base(pieceTable, start, end) { }
 		public string UserName { get; set; }
 		public string Group { get; set; }
 	}
@@ -261,13 +257,9 @@ namespace DevExpress.XtraRichEdit.Model {
 			TextBuffer.Append(text);
 			foreach(Field field in Fields)
 				ShiftFieldRuns(field, index.ToInt(), false);
-			foreach(Bookmark bookmark in Bookmarks) {
-				if(bookmark.Start >= logPosition) bookmark.Start += text.Length;
-				if(bookmark.End > logPosition) bookmark.End += text.Length;
-			}
-			foreach(RangePermission permission in RangePermissions) {
-				if(permission.Start >= logPosition) permission.Start += text.Length;
-				if(permission.End > logPosition) permission.End += text.Length;
+			foreach(BookmarkBase range in Bookmarks.Cast<BookmarkBase>().Concat(RangePermissions)) {
+				if(range.Start >= logPosition) range.Start += text.Length;
+				if(range.End > logPosition) range.End += text.Length;
 			}
 			UpdatePositions();
 		}

@@ -26,11 +26,15 @@ namespace DevExpress.XtraRichEdit.Model {
 		public void SetParentStyle(T parent) {
 			Parent = parent;
 		}
-		protected IEnumerable<T> ChainFromRoot() {
+		/// <summary>The document's default character formatting with the style chain's own values laid over it, root first.</summary>
+		protected MergedCharacterProperties MergeWithDefaultCharacterProperties(System.Func<T, CharacterProperties> characterProperties) {
 			List<T> chain = new List<T>();
 			for(T style = (T)this; style != null; style = style.Parent)
 				chain.Insert(0, style);
-			return chain;
+			CharacterFormattingInfo info = DocumentModel.DefaultCharacterProperties.Info.Info;
+			foreach(T style in chain)
+				info = characterProperties(style).Info.MergeInto(info);
+			return new MergedCharacterProperties(info);
 		}
 	}
 	/// <summary>Character formatting merged from the document defaults and a style's chain.</summary>
@@ -48,10 +52,7 @@ namespace DevExpress.XtraRichEdit.Model {
 		public ParagraphStyle LinkedStyle { get; internal set; }
 		public bool HasLinkedStyle { get { return LinkedStyle != null; } }
 		public MergedCharacterProperties GetMergedWithDefaultCharacterProperties() {
-			CharacterFormattingInfo info = DocumentModel.DefaultCharacterProperties.Info.Info;
-			foreach(CharacterStyle style in ChainFromRoot())
-				info = style.CharacterProperties.Info.MergeInto(info);
-			return new MergedCharacterProperties(info);
+			return MergeWithDefaultCharacterProperties(style => style.CharacterProperties);
 		}
 	}
 	public class ParagraphStyle : StyleBase<ParagraphStyle> {
@@ -74,10 +75,7 @@ namespace DevExpress.XtraRichEdit.Model {
 		public void SetNumberingListIndex(NumberingListIndex index) { numberingListIndex = index; }
 		public void SetNumberingListLevelIndex(int index) { listLevelIndex = index; }
 		public MergedCharacterProperties GetMergedWithDefaultCharacterProperties() {
-			CharacterFormattingInfo info = DocumentModel.DefaultCharacterProperties.Info.Info;
-			foreach(ParagraphStyle style in ChainFromRoot())
-				info = style.CharacterProperties.Info.MergeInto(info);
-			return new MergedCharacterProperties(info);
+			return MergeWithDefaultCharacterProperties(style => style.CharacterProperties);
 		}
 	}
 	public class NumberingListStyle : StyleBase<NumberingListStyle> {
