@@ -55,11 +55,6 @@ namespace DevExpress.XtraRichEdit.Model {
 		public T Clone() {
 			return (T)CloneInfo();
 		}
-		public virtual void CopyFrom(T source) {
-			T copy = source.Clone();
-			foreach(FieldInfo field in typeof(T).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-				field.SetValue(this, field.GetValue(copy));
-		}
 	}
 	/// <summary>
 	/// Distinct values by index. A new cache holds its default value at index 0.

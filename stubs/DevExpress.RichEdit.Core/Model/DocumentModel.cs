@@ -39,7 +39,6 @@ namespace DevExpress.XtraRichEdit.Model {
 	}
 	public class DocumentModel : IColorProvider {
 		int pieceTableCount;
-		int updateLevel;
 		public DocumentModel() : this(DocumentFormatsDependencies.Empty) { }
 		public DocumentModel(DocumentFormatsDependencies documentFormatsDependencies) {
 			DocumentFormatsDependencies = documentFormatsDependencies;
@@ -92,10 +91,9 @@ namespace DevExpress.XtraRichEdit.Model {
 		public TableProperties DefaultTableProperties { get; private set; }
 		public TableRowProperties DefaultTableRowProperties { get; private set; }
 		public TableCellProperties DefaultTableCellProperties { get; private set; }
-		/// <summary>True between BeginUpdate and the matching EndUpdate; the stand-in applies each change at once.</summary>
-		public bool IsUpdateLocked { get { return updateLevel > 0; } }
-		public void BeginUpdate() { updateLevel++; }
-		public void EndUpdate() { updateLevel--; }
+		/// <summary>Brackets a batch of changes; the stand-in applies each change at once, so there is nothing to hold back.</summary>
+		public void BeginUpdate() { }
+		public void EndUpdate() { }
 		internal int NextPieceTableId() { return pieceTableCount++; }
 		/// <summary>Adds an image to the image cache; keys count from 1.</summary>
 		public OfficeReferenceImage CreateImage(Stream stream) {
