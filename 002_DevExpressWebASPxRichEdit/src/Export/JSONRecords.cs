@@ -11,7 +11,6 @@ using DevExpress.XtraRichEdit.Model.History;
 using DevExpress.XtraRichEdit.Internal;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.Layout;
-using DevExpress.Web.ASPxRichEdit.Utils;
 using DevExpress.Utils.ListValueConverters;
 using DevExpress.XtraRichEdit.Export.OpenXml;
 using DevExpress.XtraRichEdit.Export;

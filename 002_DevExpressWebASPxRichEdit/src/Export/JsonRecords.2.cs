@@ -5,7 +5,6 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
 	using DevExpress.XtraRichEdit.Export.OpenXml;
 	using DevExpress.XtraRichEdit;
 	using DevExpress.XtraRichEdit.Layout;
-	using DevExpress.Web.ASPxRichEdit.Utils;
 	using DevExpress.XtraRichEdit.Export;
 	using DevExpress.XtraRichEdit.Fields;
 	using DevExpress.XtraRichEdit.Commands.Internal;
