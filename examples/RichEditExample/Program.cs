@@ -21,6 +21,7 @@ namespace RichEditExample
     /// Usage: RichEditExample.exe [UI-CULTURE]   (default en; de-DE uses the German string resources)
     ///        RichEditExample.exe --export TEXT-FILE
     ///        RichEditExample.exe --import JSON-FILE
+    ///        RichEditExample.exe --spell SENTENCE | --preview-images FOLDER | --localization [UI-CULTURE]   (Resources.cs)
     /// </summary>
     public static partial class Program
     {
@@ -30,6 +31,9 @@ namespace RichEditExample
                 return ExportTextFile(args[1]);
             if (args.Length == 2 && args[0] == "--import")
                 return ImportJsonFile(args[1]);
+            int resourcesResult;
+            if (RunResourcesMode(args, out resourcesResult))
+                return resourcesResult;
             var culture = CultureInfo.GetCultureInfo(args.Length > 0 ? args[0] : "en");
             Thread.CurrentThread.CurrentUICulture = culture;
 

@@ -1,5 +1,6 @@
 // Stand-in for the vendor's web spell checker dictionaries: the collection of dictionaries a page configures for
-// a control (copied with Assign) and the dictionary kinds with the files they name. No dictionary is loaded here.
+// a control (copied with Assign) and the dictionary kinds with the files they name; SpellCheckerDictionaryProvider
+// (SpellCheckerDictionaryProvider.cs) loads them.
 using System.Globalization;
 
 namespace DevExpress.Web.ASPxSpellChecker {
@@ -33,6 +34,20 @@ namespace DevExpress.Web.ASPxSpellChecker {
 		public CultureInfo Culture { get; set; }
 		public string CacheKey { get; set; }
 		public string DictionaryPath { get; set; }
+		public bool IsCustomDictionary { get { return this is ASPxSpellCheckerCustomDictionary; } }
+		/// <summary>The dictionary's culture, the invariant culture when unset.</summary>
+		public CultureInfo GetCulture() {
+			return Culture ?? CultureInfo.InvariantCulture;
+		}
+		/// <summary>The key the loaded dictionary is kept under: CacheKey, else made of its kind, files and culture.</summary>
+		public string GetCacheKey() {
+			if(!string.IsNullOrEmpty(CacheKey))
+				return CacheKey;
+			return GetType().Name + "|" + DictionaryPath + "|" + GetGrammarPath() + "|" + GetCulture().Name;
+		}
+		internal virtual string GetGrammarPath() {
+			return null;
+		}
 	}
 	public class ASPxSpellCheckerDictionary : WebDictionary {
 		public string AlphabetPath { get; set; }
@@ -43,6 +58,9 @@ namespace DevExpress.Web.ASPxSpellChecker {
 	}
 	public class ASPxSpellCheckerOpenOfficeDictionary : WebDictionary {
 		public string GrammarPath { get; set; }
+		internal override string GetGrammarPath() {
+			return GrammarPath;
+		}
 	}
 	public class ASPxSpellCheckerISpellDictionary : WebDictionary {
 		public string AlphabetPath { get; set; }
@@ -51,5 +69,8 @@ namespace DevExpress.Web.ASPxSpellChecker {
 	}
 	public class ASPxHunspellDictionary : WebDictionary {
 		public string GrammarPath { get; set; }
+		internal override string GetGrammarPath() {
+			return GrammarPath;
+		}
 	}
 }

@@ -13,6 +13,8 @@ namespace DevExpress.Web {
 		public bool ClientEnabled { get; set; } = true;
 		public bool ClientVisible { get; set; } = true;
 		public bool EnableClientSideAPI { get; set; }
+		/// <summary>Whether a designer hosts the control (Control.DesignMode, readable by the control's parts).</summary>
+		public new bool DesignMode { get { return base.DesignMode; } }
 		public Border Border {
 			get {
 				if(border == null)

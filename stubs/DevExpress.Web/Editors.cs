@@ -60,15 +60,20 @@ namespace DevExpress.Web {
 	}
 	public class ASPxButton : ASPxWebControl {
 		readonly ImageProperties image = new ImageProperties();
+		readonly AppearanceStyle hoverStyle = new AppearanceStyle();
 		public string Text { get; set; } = string.Empty;
 		public bool AutoPostBack { get; set; } = true;
 		public string GroupName { get; set; } = string.Empty;
-		public ImagePropertiesBase Image { get { return image; } }
+		public ImageProperties Image { get { return image; } }
+		/// <summary>The style while the pointer is over the button: its CSS class goes to the client as data-hover-class.</summary>
+		public AppearanceStyle HoverStyle { get { return hoverStyle; } }
 		protected override HtmlTextWriterTag TagKey { get { return HtmlTextWriterTag.Button; } }
 		protected override void AddAttributesToRender(HtmlTextWriter writer) {
 			writer.AddAttribute(HtmlTextWriterAttribute.Type, AutoPostBack ? "submit" : "button");
 			if(!string.IsNullOrEmpty(GroupName))
 				writer.AddAttribute("data-group", GroupName);
+			if(!string.IsNullOrEmpty(hoverStyle.CssClass))
+				writer.AddAttribute("data-hover-class", hoverStyle.CssClass);
 			base.AddAttributesToRender(writer);
 		}
 		protected override void RenderContents(HtmlTextWriter writer) {
@@ -104,6 +109,9 @@ namespace DevExpress.Web {
 				writer.AddAttribute("placeholder", NullText);
 			base.AddAttributesToRender(writer);
 		}
+	}
+	/// <summary>A text box with buttons; the buttons' client behaviour is not rebuilt, so it renders as the text box.</summary>
+	public class ASPxButtonEdit : ASPxTextBox {
 	}
 	public class ASPxMemo : ASPxEditBase {
 		protected override HtmlTextWriterTag TagKey { get { return HtmlTextWriterTag.Textarea; } }

@@ -29,6 +29,13 @@ namespace DevExpress.Web {
 	public class AppearanceStyle : Style {
 		readonly Margins margins = new Margins();
 		public Margins Margins { get { return margins; } }
+		/// <summary>Gives the control this style: merged into its own, or (not merging) in place of what it sets.</summary>
+		public void AssignToControl(WebControl control, bool merge) {
+			if(merge)
+				control.MergeStyle(this);
+			else
+				control.ApplyStyle(this);
+		}
 		public override void CopyFrom(Style source) {
 			base.CopyFrom(source);
 			AppearanceStyle appearance = source as AppearanceStyle;

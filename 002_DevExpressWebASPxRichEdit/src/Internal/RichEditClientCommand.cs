@@ -1,6 +1,6 @@
 namespace DevExpress.Web.ASPxRichEdit.Internal {
 	/// <summary>
-	/// The commands of the client-side editor that the ribbon items send; an item without an explicit Name is
+	/// The commands of the client-side editor that the ribbon and popup menu items send; an item without an explicit Name is
 	/// named by its command's number, so the values are the client's command ids. None marks an item that only
 	/// opens its drop-down.
 	/// </summary>
@@ -59,6 +59,13 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 		FloatingObjectSendBackward,
 		FloatingObjectSendToBack,
 		FloatingObjectSendBehindText,
-		ShowLayoutOptionsForm
+		ShowLayoutOptionsForm,
+		ShowFontForm,
+		ShowParagraphForm,
+		ShowHyperlinkForm,
+		UpdateAllFields,
+		IgnoreSpellingError,
+		IgnoreAllSpellingErrors,
+		AddWordToDictionary
 	}
 }

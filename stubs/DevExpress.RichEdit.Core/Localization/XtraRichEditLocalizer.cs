@@ -2,7 +2,7 @@
 // the default text of an id is made from the id's name, its kind prefix (MenuCmd_, Ribbon, RibbonCaption_,
 // RibbonStringId_, ...) dropped and the words split ("RibbonLineSpacingDouble" is "Line Spacing Double"); a
 // description id ("...Description", "..._Description", "RibbonDescription_...") gets its words followed by a
-// full stop.
+// full stop; a format id ("...FormatString") puts its argument before the words ("{0} Linked Character Style").
 using System;
 using System.Text;
 using DevExpress.Utils.Localization;
@@ -25,6 +25,8 @@ namespace DevExpress.XtraRichEdit.Localization {
 				AddString(id, TextFromName(id.ToString()));
 		}
 		static string TextFromName(string name) {
+			if(name.EndsWith("FormatString", StringComparison.Ordinal))
+				return "{0} " + TextFromName(name.Substring(0, name.Length - "FormatString".Length));
 			bool description = name.StartsWith("RibbonDescription_", StringComparison.Ordinal);
 			foreach(string prefix in prefixes)
 				if(name.StartsWith(prefix, StringComparison.Ordinal)) {

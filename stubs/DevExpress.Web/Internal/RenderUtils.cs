@@ -1,6 +1,7 @@
 // Stand-in for the vendor web library's RenderUtils and UrlUtils: the plain controls the dialogs build (a label,
 // a div), the default CSS class a control adds to its own, and the path helpers (an application-relative path
-// resolved to the server's folder; a path with forward slashes and no trailing one).
+// resolved to the server's folder; a path with forward slashes and no trailing one); the requesting browser's
+// platform (Mac, touch) from its user agent.
 using System.Web;
 using System.Web.Hosting;
 using System.Web.UI;
@@ -8,6 +9,8 @@ using System.Web.UI.WebControls;
 
 namespace DevExpress.Web.Internal {
 	public static class RenderUtils {
+		/// <summary>The requesting browser, from the current request's user agent (none outside a request).</summary>
+		public static BrowserInfo Browser { get { return new BrowserInfo(HttpContext.Current != null ? HttpContext.Current.Request.UserAgent : null); } }
 		public static Label CreateLabel() {
 			return new Label();
 		}
@@ -23,6 +26,20 @@ namespace DevExpress.Web.Internal {
 				return;
 			control.CssClass = (className + " " + current).Trim();
 		}
+	}
+	public class BrowserInfo {
+		public BrowserInfo(string userAgent) {
+			Platform = new BrowserPlatform(userAgent ?? string.Empty);
+		}
+		public BrowserPlatform Platform { get; private set; }
+	}
+	public class BrowserPlatform {
+		public BrowserPlatform(string userAgent) {
+			IsMacOS = userAgent.Contains("Macintosh") || userAgent.Contains("Mac OS X");
+			IsTouchUI = userAgent.Contains("Mobile") || userAgent.Contains("Android") || userAgent.Contains("iPad") || userAgent.Contains("iPhone");
+		}
+		public bool IsMacOS { get; private set; }
+		public bool IsTouchUI { get; private set; }
 	}
 	public static class UrlUtils {
 		public static string NormalizeRelativePath(string path) {
