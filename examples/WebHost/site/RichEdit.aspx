@@ -1,10 +1,23 @@
 <%@ Page Language="C#" %>
+<%@ Import Namespace="DevExpress.Web.Internal" %>
 <%@ Register Assembly="DevExpress.Web.ASPxRichEdit" Namespace="DevExpress.Web.ASPxRichEdit" TagPrefix="dx" %>
-<%-- The rich edit with its child controls: the document view, the quick search panel, the popup menu and the
-     loading panel (?dir=rtl lays the control out right to left). --%>
 <script runat="server">
+    // The rich edit with its child controls: the document view, the quick search panel, the popup menu and the
+    // loading panel (?dir=rtl lays the control out right to left). ?resource=NAME serves the custom web resource
+    // NAME as the control's client asks for it (ImageLoadingUrl, RichEditDefaultFonts, RichEditPresetStyles,
+    // RichEditLocalization), 404 for an unknown name.
     protected void Page_Load(object sender, EventArgs e)
     {
+        string name = Request.QueryString["resource"];
+        if (name != null)
+        {
+            string text = CustomWebResourceHandlers.GetResource(name, Request.QueryString["parameter"]);
+            if (text == null)
+                throw new HttpException(404, "There is no web resource named '" + name + "'.");
+            Response.ContentType = "text/plain";
+            Response.Write(text);
+            Response.End();
+        }
         if (Request.QueryString["dir"] != null)
             RichEdit.Attributes["dir"] = Request.QueryString["dir"];
     }
