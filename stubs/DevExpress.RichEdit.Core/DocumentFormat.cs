@@ -1,6 +1,6 @@
 // Stand-in for the rich-edit engine's document format identifier: a format known by its number.
 namespace DevExpress.XtraRichEdit {
-	public struct DocumentFormat {
+	public partial struct DocumentFormat {
 		readonly int value;
 		public DocumentFormat(int value) {
 			this.value = value;

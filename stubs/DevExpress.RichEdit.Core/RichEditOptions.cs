@@ -72,12 +72,12 @@ namespace DevExpress.XtraRichEdit {
 		Enabled,
 		Hidden
 	}
-	public class NumberingOptions : BaseOptions {
+	public partial class NumberingOptions : BaseOptions {
 		public virtual DocumentCapability Bulleted { get; set; }
 		public virtual DocumentCapability MultiLevel { get; set; }
 		public virtual DocumentCapability Simple { get; set; }
 	}
-	public class DocumentCapabilitiesOptions : BaseOptions {
+	public partial class DocumentCapabilitiesOptions : BaseOptions {
 		readonly NumberingOptions numbering = new NumberingOptions();
 		public virtual DocumentCapability Bookmarks { get; set; }
 		public virtual DocumentCapability CharacterFormatting { get; set; }
@@ -120,7 +120,7 @@ namespace DevExpress.XtraRichEdit {
 		Paragraph,
 		Space
 	}
-	public class RichEditBehaviorOptions : BaseOptions {
+	public partial class RichEditBehaviorOptions : BaseOptions {
 		public virtual DocumentCapability Copy { get; set; }
 		public virtual DocumentCapability CreateNew { get; set; }
 		public virtual DocumentCapability Cut { get; set; }

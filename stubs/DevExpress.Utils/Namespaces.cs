@@ -11,3 +11,6 @@ namespace DevExpress.Data.Export { class NamespaceMarker { } }
 namespace DevExpress.Export { class NamespaceMarker { } }
 namespace DevExpress.Export.Xl { class NamespaceMarker { } }
 namespace DevExpress.Internal { class NamespaceMarker { } }
+// Namespaces that the Internal/ command files import (step 3).
+namespace DevExpress.Utils.About { class NamespaceMarker { } }
+namespace DevExpress.Utils.Serializing { class NamespaceMarker { } }

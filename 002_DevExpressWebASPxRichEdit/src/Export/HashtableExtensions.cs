@@ -32,6 +32,12 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
 		public static string HtString(this Hashtable ht, object enumValue, bool isHtmlEncoded) {
 			return JSONImportHelper.HtString(ht, enumValue, isHtmlEncoded);
 		}
+		public static double HtDouble(this Hashtable ht, object enumValue) {
+			return JSONImportHelper.HtDouble(ht, enumValue);
+		}
+		public static void HtCopyFrom<T>(this Hashtable to, Hashtable from, object enumValue) {
+			ExportHelper.HtCopyFrom<T>(to, from, enumValue);
+		}
 		public static ArrayList ToArrayList<T>(this IEnumerable<T> collection, ExportHelper.ItemHandler<T> handler) {
 			return ExportHelper.ToArrayList<T>(collection, handler);
 		}

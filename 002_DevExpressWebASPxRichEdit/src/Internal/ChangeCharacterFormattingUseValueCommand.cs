@@ -1,3 +1,4 @@
+using DevExpress.XtraRichEdit.Model;
 namespace DevExpress.Web.ASPxRichEdit.Internal {
 	#region ChangeCharacterFormattingUseValueCommand
 	public class ChangeCharacterFormattingUseValueCommand : WebRichEditStateBasedCommand<IntervalCommandState> {

@@ -81,7 +81,7 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 	/// Shared base for commands that add a new header or footer object. It has the same capability
 	/// check as the index-change command.
 	/// </summary>
-	public abstract class CreateHeaderFooterCommandBase<TObject, TIndex> : WebRichEditUpdateModelCommandBase
+	public abstract partial class CreateHeaderFooterCommandBase<TObject, TIndex> : WebRichEditUpdateModelCommandBase
 		where TObject : SectionHeaderFooterBase
 		where TIndex : struct, IConvertToInt<TIndex>
 	{

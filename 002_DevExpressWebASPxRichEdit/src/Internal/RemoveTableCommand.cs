@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using DevExpress.XtraRichEdit.Commands.Internal;
 using DevExpress.Web.ASPxRichEdit.Export;
+using DevExpress.XtraRichEdit.Model;
 namespace DevExpress.Web.ASPxRichEdit.Internal {
 	public class RemoveTableCommand : WebRichEditUpdateModelCommandBase {
 		public RemoveTableCommand(CommandManager commandManager, Hashtable parameters)

@@ -131,12 +131,12 @@ namespace DevExpress.XtraRichEdit.Model {
 		Redraw = 1,
 		ResetPrimaryLayout = 2
 	}
-	public enum CharacterFormattingChangeType { None, BatchUpdate, SetAllProperties, ReplaceWholeCharacterFormatting, SetWholeValue, SetFormattingOptions, FormatAllProperties, TableConditionalStyleCharacterFormatting }
+	public enum CharacterFormattingChangeType { None, BatchUpdate, SetAllProperties, ReplaceWholeCharacterFormatting, SetWholeValue, SetFormattingOptions, FormatAllProperties, TableConditionalStyleCharacterFormatting, FontNameChanged, DoubleFontSizeChanged, FontBoldChanged, FontItalicChanged, AllCapsChanged, StrikeoutWordsOnlyChanged, UnderlineWordsOnlyChanged, FontStrikeoutTypeChanged, FontUnderlineTypeChanged, ForeColorChanged, BackColorChanged, UnderlineColorChanged, StrikeoutColorChanged, ScriptChanged, HiddenChanged, LangInfoChanged, NoProofChanged }
 	public enum ParagraphFormattingChangeType { None, BatchUpdate, SetAll, ApplyParagraphFormatting, SetWholeValue, TableConditionalStyleParagraphFormatting }
 	public enum TableCellChangeType { None, SetTableProperties, SetCellPropertiesOptions, BatchUpdate }
 	public enum TextBoxPropertiesChangeType { None, BatchUpdate }
 	public enum ShapeChangeType { None, BatchUpdate }
-	public enum FloatingObjectChangeType { None, SetAllProperties, BatchUpdate }
+	public enum FloatingObjectChangeType { None, SetAllProperties, BatchUpdate, AllowOverlap, WrapType, WrapSide, VerticalPositionType, VerticalPositionAlignment, HorizontalPositionType, HorizontalPositionAlignment, TopDistance, BottomDistance, LeftDistance, RightDistance, PercentOffset, Offset, Locked, IsBehindDoc, ZOrder }
 	public static class CharacterFormattingChangeActionsCalculator {
 		public static DocumentModelChangeActions CalculateChangeActions(CharacterFormattingChangeType change) { return ChangeActions.Of(change); }
 	}

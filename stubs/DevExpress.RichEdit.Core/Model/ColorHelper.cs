@@ -3,7 +3,7 @@
 using System.Drawing;
 
 namespace DevExpress.XtraRichEdit.Model {
-	public static class ColorHelper {
+	public static partial class ColorHelper {
 		public static Color GetForeColor(IColorProvider provider, CharacterFormattingInfo info) { return info.ForeColor; }
 		public static Color GetBackColor(IColorProvider provider, CharacterFormattingInfo info) { return info.BackColor; }
 		public static Color GetUnderlineColor(IColorProvider provider, CharacterFormattingInfo info) { return info.UnderlineColor; }

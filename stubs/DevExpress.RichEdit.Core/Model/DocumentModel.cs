@@ -18,6 +18,7 @@ namespace DevExpress.XtraRichEdit.Model {
 	public class DocumentModelUnitConverter {
 		public int PointsToModelUnits(int points) { return points * 20; }
 		public float InchesToModelUnitsF(float inches) { return inches * 1440f; }
+		public float PointsToModelUnitsF(float points) { return points * 20f; }
 	}
 	public class DocumentSettings {
 		public int DefaultTabWidth { get; set; } = 720;
@@ -37,7 +38,7 @@ namespace DevExpress.XtraRichEdit.Model {
 		public byte[] Word2003PasswordHash { get; set; }
 		public byte[] OpenOfficePasswordHash { get; set; }
 	}
-	public class DocumentModel : IColorProvider {
+	public partial class DocumentModel : IColorProvider {
 		int pieceTableCount;
 		public DocumentModel() : this(DocumentFormatsDependencies.Empty) { }
 		public DocumentModel(DocumentFormatsDependencies documentFormatsDependencies) {

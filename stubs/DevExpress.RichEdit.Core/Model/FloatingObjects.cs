@@ -21,7 +21,7 @@ namespace DevExpress.XtraRichEdit.Model {
 			obj.UpdateScale(scaleX, scaleY);
 		}
 	}
-	public class InlinePictureRun : TextRunBase, IRectangularScalableObject {
+	public partial class InlinePictureRun : TextRunBase, IRectangularScalableObject {
 		public InlinePictureRun(Paragraph paragraph, OfficeImage image) : base(paragraph) {
 			Image = image;
 			ScaleX = ScaleY = 1f;
@@ -99,6 +99,9 @@ namespace DevExpress.XtraRichEdit.Model {
 		public FloatingObjectFormatting Info { get; private set; } = new FloatingObjectFormatting();
 		public FloatingObjectFormatting GetInfoForModification() { return Info.Clone(); }
 		public void ReplaceInfo(FloatingObjectFormatting info, DocumentModelChangeActions changeActions) { Info = info; }
+		/// <summary>Brackets a batch of changes; the stand-in applies each at once.</summary>
+		public void BeginUpdate() { }
+		public void EndUpdate() { }
 		public bool AllowOverlap { get { return Info.AllowOverlap; } set { Info.AllowOverlap = value; } }
 		public bool Hidden { get { return Info.Hidden; } set { Info.Hidden = value; } }
 		public bool LayoutInTableCell { get { return Info.LayoutInTableCell; } set { Info.LayoutInTableCell = value; } }
@@ -138,9 +141,9 @@ namespace DevExpress.XtraRichEdit.Model {
 	}
 	public class Shape {
 		ShapeFormatting info = new ShapeFormatting();
-		public Color FillColor { get { return info.FillColor; } }
-		public Color OutlineColor { get { return info.OutlineColor; } }
-		public int OutlineWidth { get { return info.OutlineWidth; } }
+		public Color FillColor { get { return info.FillColor; } set { info.FillColor = value; } }
+		public Color OutlineColor { get { return info.OutlineColor; } set { info.OutlineColor = value; } }
+		public int OutlineWidth { get { return info.OutlineWidth; } set { info.OutlineWidth = value; } }
 		/// <summary>Rotation in degrees.</summary>
 		public int Rotation { get; set; }
 		public ShapeFormatting GetInfoForModification() { return info.Clone(); }
@@ -159,14 +162,14 @@ namespace DevExpress.XtraRichEdit.Model {
 	}
 	public class TextBoxProperties {
 		TextBoxFormatting info = new TextBoxFormatting();
-		public bool ResizeShapeToFitText { get { return info.ResizeShapeToFitText; } }
-		public bool Upright { get { return info.Upright; } }
-		public VerticalAlignment VerticalAlignment { get { return info.VerticalAlignment; } }
-		public bool WrapText { get { return info.WrapText; } }
-		public int LeftMargin { get { return info.LeftMargin; } }
-		public int RightMargin { get { return info.RightMargin; } }
-		public int TopMargin { get { return info.TopMargin; } }
-		public int BottomMargin { get { return info.BottomMargin; } }
+		public bool ResizeShapeToFitText { get { return info.ResizeShapeToFitText; } set { info.ResizeShapeToFitText = value; } }
+		public bool Upright { get { return info.Upright; } set { info.Upright = value; } }
+		public VerticalAlignment VerticalAlignment { get { return info.VerticalAlignment; } set { info.VerticalAlignment = value; } }
+		public bool WrapText { get { return info.WrapText; } set { info.WrapText = value; } }
+		public int LeftMargin { get { return info.LeftMargin; } set { info.LeftMargin = value; } }
+		public int RightMargin { get { return info.RightMargin; } set { info.RightMargin = value; } }
+		public int TopMargin { get { return info.TopMargin; } set { info.TopMargin = value; } }
+		public int BottomMargin { get { return info.BottomMargin; } set { info.BottomMargin = value; } }
 		public TextBoxFormatting GetInfoForModification() { return info.Clone(); }
 		public void ReplaceInfo(TextBoxFormatting newInfo, DocumentModelChangeActions changeActions) { info = newInfo; }
 	}

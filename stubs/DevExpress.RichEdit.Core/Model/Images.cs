@@ -7,7 +7,7 @@ using System.IO;
 
 namespace DevExpress.Office.Utils {
 	public enum OfficeImageFormat { Png, Jpeg, Bmp, Gif, Tiff, Emf, Wmf }
-	public class OfficeImage {
+	public partial class OfficeImage {
 		readonly byte[] bytes;
 		protected OfficeImage(byte[] bytes) {
 			this.bytes = bytes;

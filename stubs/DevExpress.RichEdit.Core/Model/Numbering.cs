@@ -88,7 +88,7 @@ namespace DevExpress.XtraRichEdit.Model {
 	}
 	public class ListLevelCollection<T> : List<T> {
 	}
-	public class AbstractNumberingList {
+	public partial class AbstractNumberingList {
 		public const int LevelCount = 9;
 		public AbstractNumberingList(DocumentModel documentModel) {
 			DocumentModel = documentModel;
@@ -102,7 +102,7 @@ namespace DevExpress.XtraRichEdit.Model {
 		public bool Deleted { get; set; }
 		public void SetId(int id) { Id = id; }
 	}
-	public class NumberingList {
+	public partial class NumberingList {
 		int paragraphCount;
 		public NumberingList(DocumentModel documentModel, AbstractNumberingListIndex abstractNumberingListIndex) {
 			DocumentModel = documentModel;

@@ -61,6 +61,9 @@ namespace DevExpress.XtraRichEdit.Model {
 		public int RunOffset { get { return LogPosition - RunStartLogPosition; } }
 		public ParagraphIndex ParagraphIndex { get; set; }
 	}
+}
+namespace DevExpress.XtraRichEdit.Utils {
+	using DevExpress.XtraRichEdit.Model;
 	public static class PositionConverter {
 		/// <summary>
 		/// The run that holds the position (at or past the end: the last run) and the offset in it.

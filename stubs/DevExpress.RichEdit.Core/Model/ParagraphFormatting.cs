@@ -152,6 +152,9 @@ namespace DevExpress.XtraRichEdit.Model {
 			int index = tabs.FindIndex(t => t.Position > tab.Position);
 			tabs.Insert(index < 0 ? tabs.Count : index, tab);
 		}
+		public void Remove(int position) {
+			tabs.RemoveAll(t => t.Position == position);
+		}
 		public TabFormattingInfo Clone() {
 			TabFormattingInfo result = new TabFormattingInfo();
 			result.tabs.AddRange(tabs);

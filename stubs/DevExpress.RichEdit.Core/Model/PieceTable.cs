@@ -4,6 +4,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using DevExpress.XtraRichEdit.Utils;
 
 namespace DevExpress.XtraRichEdit.Model {
 	/// <summary>What a piece table is the text of.</summary>
@@ -81,6 +82,7 @@ namespace DevExpress.XtraRichEdit.Model {
 	}
 	public class HyperlinkInfo {
 		public string NavigateUri { get; set; }
+		public string Target { get; set; }
 		public string Anchor { get; set; }
 		public string ToolTip { get; set; }
 		public bool Visited { get; set; }
@@ -93,7 +95,7 @@ namespace DevExpress.XtraRichEdit.Model {
 		public void Add(int fieldIndex, HyperlinkInfo info) { infos.Add(fieldIndex, info); }
 		public void Remove(int fieldIndex) { infos.Remove(fieldIndex); }
 	}
-	public class PieceTable {
+	public partial class PieceTable {
 		public PieceTable(DocumentModel documentModel, ContentTypeBase contentType) {
 			DocumentModel = documentModel;
 			ContentType = contentType;

@@ -44,7 +44,7 @@ namespace DevExpress.XtraRichEdit.Model {
 		}
 		public CharacterFormattingInfo Info { get; private set; }
 	}
-	public class CharacterStyle : StyleBase<CharacterStyle> {
+	public partial class CharacterStyle : StyleBase<CharacterStyle> {
 		public CharacterStyle(DocumentModel documentModel, CharacterStyle parent, string styleName) : base(documentModel, parent, styleName) {
 			CharacterProperties = new CharacterProperties(documentModel);
 		}
@@ -55,7 +55,7 @@ namespace DevExpress.XtraRichEdit.Model {
 			return MergeWithDefaultCharacterProperties(style => style.CharacterProperties);
 		}
 	}
-	public class ParagraphStyle : StyleBase<ParagraphStyle> {
+	public partial class ParagraphStyle : StyleBase<ParagraphStyle> {
 		NumberingListIndex numberingListIndex = NumberingListIndex.ListIndexNotSetted;
 		int listLevelIndex;
 		public ParagraphStyle(DocumentModel documentModel, ParagraphStyle parent, string styleName) : base(documentModel, parent, styleName) {
@@ -204,12 +204,12 @@ namespace DevExpress.XtraRichEdit.Model {
 		public IEnumerator<T> GetEnumerator() { return items.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return items.GetEnumerator(); }
 	}
-	public class CharacterStyleCollection : StyleCollectionBase<CharacterStyle> { }
+	public partial class CharacterStyleCollection : StyleCollectionBase<CharacterStyle> { }
 	public class ParagraphStyleCollection : StyleCollectionBase<ParagraphStyle> { }
 	public class NumberingListStyleCollection : StyleCollectionBase<NumberingListStyle> { }
 	public class TableStyleCollection : StyleCollectionBase<TableStyle> { }
 	/// <summary>Pairs a paragraph style with the character style that carries its character formatting.</summary>
-	public class StyleLinkManager {
+	public partial class StyleLinkManager {
 		public void CreateLink(ParagraphStyle paragraphStyle, CharacterStyle characterStyle) {
 			CreateLinkCore(paragraphStyle, characterStyle);
 		}

@@ -201,7 +201,16 @@ namespace DevExpress.XtraRichEdit.Model {
 		[Flags]
 		public enum Mask { UseNone = 0, UseHeight = 1, UseCantSplit = 2, UseHideCellMark = 4, UseGridBefore = 8, UseGridAfter = 0x10, UseWidthBefore = 0x20, UseWidthAfter = 0x40, UseCellSpacing = 0x80, UseTableRowAlignment = 0x100, UseHeader = 0x200, UseDivId = 0x400, UseAll = 0x7FF }
 		public TableRowPropertiesOptions(Mask value) : base(value) { }
+		public bool UseCantSplit { get { return Get(Mask.UseCantSplit); } set { Set(Mask.UseCantSplit, value); } }
+		public bool UseCellSpacing { get { return Get(Mask.UseCellSpacing); } set { Set(Mask.UseCellSpacing, value); } }
+		public bool UseHeader { get { return Get(Mask.UseHeader); } set { Set(Mask.UseHeader, value); } }
+		public bool UseHideCellMark { get { return Get(Mask.UseHideCellMark); } set { Set(Mask.UseHideCellMark, value); } }
+		public bool UseTableRowAlignment { get { return Get(Mask.UseTableRowAlignment); } set { Set(Mask.UseTableRowAlignment, value); } }
+		public bool UseDivId { get { return Get(Mask.UseDivId); } set { Set(Mask.UseDivId, value); } }
+		bool Get(Mask flag) { return (Value & flag) != 0; }
+		void Set(Mask flag, bool value) { Value = value ? Value | flag : Value & ~flag; }
 	}
+	public enum TableRowChangeType { None, BatchUpdate, CantSplit, CellSpacingType, Header, HideCellMark, TableRowAlignment, TableRowDivId }
 	public class TableRowProperties : PropertiesWithMask<TableRowPropertiesOptions.Mask, TableRowPropertiesOptions> {
 		int gridBefore, gridAfter, divId;
 		bool header, hideCellMark, cantSplit;

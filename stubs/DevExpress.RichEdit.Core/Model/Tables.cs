@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace DevExpress.XtraRichEdit.Model {
 	public delegate void TableCellProcessorDelegate(TableCell cell);
-	public class Table {
+	public partial class Table {
 		public Table(PieceTable pieceTable, TableCell parentCell, int rowCount, int cellCount) {
 			PieceTable = pieceTable;
 			ParentCell = parentCell;
@@ -68,7 +68,7 @@ namespace DevExpress.XtraRichEdit.Model {
 			yield return ConditionalTableStyleFormattingTypes.WholeTable;
 		}
 	}
-	public class TableRowCollection : List<TableRow> {
+	public partial class TableRowCollection : List<TableRow> {
 		public void AddRowCore(int index, TableRow row) {
 			Insert(index, row);
 		}
@@ -81,7 +81,7 @@ namespace DevExpress.XtraRichEdit.Model {
 			Remove(cell);
 		}
 	}
-	public class TableRow {
+	public partial class TableRow {
 		public TableRow(Table table) {
 			Table = table;
 			Properties = new TableRowProperties(table.PieceTable);
@@ -153,7 +153,7 @@ namespace DevExpress.XtraRichEdit.Model {
 	public class TableCollection : List<Table> {
 	}
 	/// <summary>The cells of a piece table's tables, found by paragraph.</summary>
-	public class TableCellsManager {
+	public partial class TableCellsManager {
 		readonly PieceTable pieceTable;
 		public TableCellsManager(PieceTable pieceTable) {
 			this.pieceTable = pieceTable;

@@ -25,6 +25,13 @@ namespace DevExpress.Web.Internal {
 		}
 	}
 	public static class UrlUtils {
+		/// <summary>The URL made absolute against the current request's; as it is outside a request.</summary>
+		public static string GetAbsoluteUrl(string url) {
+			System.Web.HttpContext context = System.Web.HttpContext.Current;
+			if(context == null || System.Uri.IsWellFormedUriString(url, System.UriKind.Absolute))
+				return url;
+			return new System.Uri(context.Request.Url, url).ToString();
+		}
 		public static string NormalizeRelativePath(string path) {
 			if(string.IsNullOrEmpty(path))
 				return string.Empty;
