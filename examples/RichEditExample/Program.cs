@@ -17,10 +17,12 @@ namespace RichEditExample
     /// A page developer's use of the rich edit's server side: creates ribbon items and settings as a page
     /// would and prints them, with the option settings as the control sends them to its client; or builds a
     /// document from a text file and prints the client's JSON model of it; or reads such JSON into a new
-    /// document and prints that document's JSON.
+    /// document and prints that document's JSON; or runs a browser's request of editing commands against a
+    /// document and prints the response and the changed document.
     /// Usage: RichEditExample.exe [UI-CULTURE]   (default en; de-DE uses the German string resources)
     ///        RichEditExample.exe --export TEXT-FILE
     ///        RichEditExample.exe --import JSON-FILE
+    ///        RichEditExample.exe --commands REQUEST-FILE [TEXT-FILE]
     /// </summary>
     public static partial class Program
     {
@@ -30,6 +32,8 @@ namespace RichEditExample
                 return ExportTextFile(args[1]);
             if (args.Length == 2 && args[0] == "--import")
                 return ImportJsonFile(args[1]);
+            if ((args.Length == 2 || args.Length == 3) && args[0] == "--commands")
+                return ExecuteRequestFile(args[1], args.Length == 3 ? args[2] : null);
             var culture = CultureInfo.GetCultureInfo(args.Length > 0 ? args[0] : "en");
             Thread.CurrentThread.CurrentUICulture = culture;
 
