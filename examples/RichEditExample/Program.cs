@@ -23,7 +23,7 @@ namespace RichEditExample
     ///        RichEditExample.exe --export TEXT-FILE
     ///        RichEditExample.exe --import JSON-FILE
     ///        RichEditExample.exe --commands REQUEST-FILE [TEXT-FILE]
-    ///        RichEditExample.exe --spell SENTENCE | --preview-images FOLDER | --localization [UI-CULTURE]   (Resources.cs)
+    ///        RichEditExample.exe --spell SENTENCE | --download TEXT-FILE | --preview-images FOLDER | --localization [UI-CULTURE]   (Resources.cs)
     /// </summary>
     public static partial class Program
     {

@@ -95,6 +95,14 @@ namespace DevExpress.XtraRichEdit.Internal {
 			byte[] bytes = Encoding.UTF8.GetBytes(GetText(DocumentModel.MainPieceTable));
 			stream.Write(bytes, 0, bytes.Length);
 		}
+		/// <summary>
+		/// Stands in for the PDF export, which needs the engine's layout and renderer: writes the document's plain
+		/// text (UTF-8), its fields as the document shows them (codes or results); the options change nothing.
+		/// </summary>
+		public void ExportToPdf(Stream stream, DevExpress.XtraPrinting.PdfExportOptions options) {
+			byte[] bytes = Encoding.UTF8.GetBytes(GetText(DocumentModel.MainPieceTable, DocumentModel.FieldCodesShown));
+			stream.Write(bytes, 0, bytes.Length);
+		}
 		public string Text {
 			get { return GetText(DocumentModel.MainPieceTable); }
 			set {
@@ -117,19 +125,28 @@ namespace DevExpress.XtraRichEdit.Internal {
 		}
 		/// <summary>The text runs outside field codes, the paragraphs joined by line breaks.</summary>
 		public static string GetText(PieceTable pieceTable) {
+			return GetText(pieceTable, false);
+		}
+		/// <summary>The text, with the fields' codes in place of their results when showFieldCodes is set.</summary>
+		static string GetText(PieceTable pieceTable, bool showFieldCodes) {
 			StringBuilder result = new StringBuilder();
 			int fieldCodeDepth = 0;
+			int fieldResultDepth = 0;
 			for(int i = 0; i < pieceTable.Runs.Count; i++) {
 				TextRunBase run = pieceTable.Runs[i];
 				if(run is FieldCodeStartRun)
 					fieldCodeDepth++;
-				else if(run is FieldCodeEndRun)
+				else if(run is FieldCodeEndRun) {
 					fieldCodeDepth--;
+					fieldResultDepth++;
+				}
+				else if(run is FieldResultEndRun)
+					fieldResultDepth--;
 				else if(run is ParagraphRun) {
 					if(i < pieceTable.Runs.Count - 1)
 						result.Append("\r\n");
 				}
-				else if(run is TextRun && fieldCodeDepth == 0)
+				else if(run is TextRun && (showFieldCodes ? fieldResultDepth == 0 : fieldCodeDepth == 0))
 					result.Append(pieceTable.TextBuffer.ToString(run.StartIndex, run.Length));
 			}
 			return result.ToString();

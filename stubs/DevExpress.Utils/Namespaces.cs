@@ -14,3 +14,6 @@ namespace DevExpress.Internal { class NamespaceMarker { } }
 // Namespaces that the Internal/ command files import (step 3).
 namespace DevExpress.Utils.About { class NamespaceMarker { } }
 namespace DevExpress.Utils.Serializing { class NamespaceMarker { } }
+// Namespaces that Internal/RichEditResponse.cs imports (step 4).
+namespace DevExpress.Utils.Diagnostics { class NamespaceMarker { } }
+namespace DevExpress.Utils.Services.Internal { class NamespaceMarker { } }

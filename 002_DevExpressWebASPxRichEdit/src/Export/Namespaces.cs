@@ -3,3 +3,4 @@
 namespace DevExpress.Web.ASPxRichEdit.Export.Json { class NamespaceMarker { } }
 namespace DevExpress.Web.ASPxRichEdit.Model { class NamespaceMarker { } }
 namespace DevExpress.Web.ASPxRichEdit.Server { class NamespaceMarker { } }
+namespace DevExpress.Web.ASPxRichEdit.Diagnostics.Logs { class NamespaceMarker { } }

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Web;
 using System.Web.SessionState;
 using DevExpress.Web.ASPxRichEdit;
+using DevExpress.Web.ASPxRichEdit.Export;
 using DevExpress.Web.ASPxRichEdit.Internal;
 using DevExpress.Web.ASPxSpellChecker;
 using Xunit;
@@ -20,9 +21,12 @@ namespace Enterprise.Tests.RichEditTests
     /// </summary>
     public class SpellingTests
     {
-        internal static ASPxRichEditSpellCheckerSettings Settings(string customDictionaryPath = null)
+        // The spell checker settings (a control's, or new ones) with the en-US dictionary and the custom one given.
+        private static ASPxRichEditSpellCheckerSettings Settings(string customDictionaryPath = null, ASPxRichEditSpellCheckerSettings settings = null)
         {
-            var settings = new ASPxRichEditSpellCheckerSettings { Enabled = true, Culture = CultureInfo.GetCultureInfo("en-US") };
+            settings = settings ?? new ASPxRichEditSpellCheckerSettings();
+            settings.Enabled = true;
+            settings.Culture = CultureInfo.GetCultureInfo("en-US");
             settings.Dictionaries.Add(new ASPxHunspellDictionary
             {
                 Culture = CultureInfo.GetCultureInfo("en-US"),
@@ -40,11 +44,50 @@ namespace Enterprise.Tests.RichEditTests
                 return controller.CheckSpelling(text);
         }
 
-        [Fact]
-        public void CheckSpelling_ReportsUnknownWordsWithSuggestionsAndRepeatedWords()
+        // The editor's request with one command: TYPE with its server parameters.
+        internal static Hashtable Execute(ASPxRichEdit control, Guid client, CommandType type, Hashtable serverParameters)
         {
-            var errors = Check(Settings(), "This sentense is is fine.");
-            Assert.Equal(2, errors.Count);
+            var command = new Hashtable { { "0", (int)type }, { "1", 1 }, { "2", serverParameters } };
+            var response = new CommandManager(control.CurrentSession, client, control).ExecuteCommands(new ArrayList { command });
+            return (Hashtable)((ArrayList)response[((int)JSONResponceLevelProperty.CommandsResults).ToString()])[0];
+        }
+
+        private static string Key(JSONCheckSpellingCommand key)
+        {
+            return ((int)key).ToString();
+        }
+
+        private static Hashtable[] CheckCommand(ASPxRichEdit control, Guid client, Guid customDictionary, params string[] texts)
+        {
+            var intervals = new ArrayList();
+            int start = 0;
+            foreach (var text in texts)
+            {
+                intervals.Add(new Hashtable { { Key(JSONCheckSpellingCommand.StartPosition), start }, { Key(JSONCheckSpellingCommand.EndPosition), start + text.Length }, { Key(JSONCheckSpellingCommand.TextToCheck), text } });
+                start += text.Length + 1;
+            }
+            var result = Execute(control, client, CommandType.CheckSpelling, new Hashtable { { Key(JSONCheckSpellingCommand.CustomDictionaryGuid), customDictionary.ToString() }, { Key(JSONCheckSpellingCommand.IntervalsToCheck), intervals } });
+            var serverParameters = (Hashtable)result[((int)JSONCommandParametersProperty.ServerParams).ToString()];
+            return serverParameters == null ? null : (Hashtable[])serverParameters[Key(JSONCheckSpellingCommand.CheckedIntervals)];
+        }
+
+        private static ASPxRichEdit Control(string customDictionaryPath = null)
+        {
+            var control = new ASPxRichEdit();
+            Settings(customDictionaryPath, control.SettingsSpellChecker);
+            return control;
+        }
+
+        [Fact]
+        public void CheckSpellingCommand_ReportsUnknownWordsWithSuggestionsAndRepeatedWords()
+        {
+            var control = Control();
+            var intervals = CheckCommand(control, Guid.NewGuid(), Guid.Empty, "This sentense is is fine.", "All &amp; good");
+            Assert.Equal(2, intervals.Length);
+            Assert.Equal(26, intervals[1][Key(JSONCheckSpellingCommand.StartPosition)]);
+            Assert.Empty((Hashtable[])intervals[1][Key(JSONCheckSpellingCommand.SpellingErrors)]);
+            var errors = (Hashtable[])intervals[0][Key(JSONCheckSpellingCommand.SpellingErrors)];
+            Assert.Equal(2, errors.Length);
             Assert.Equal("sentense", errors[0]["ErrorText"]);
             Assert.Equal(5, errors[0]["SelectionStart"]);
             Assert.Equal(8, errors[0]["ErrorLength"]);
@@ -56,6 +99,9 @@ namespace Enterprise.Tests.RichEditTests
             Assert.Equal(17, errors[1]["SelectionStart"]);
             Assert.Equal(1, errors[1]["ErrorType"]);
             Assert.Null(errors[1]["Suggestions"]);
+
+            control.SettingsSpellChecker.Enabled = false;
+            Assert.Null(CheckCommand(control, Guid.NewGuid(), Guid.Empty, "sentense"));
         }
 
         [Fact]
@@ -117,7 +163,8 @@ namespace Enterprise.Tests.RichEditTests
                 Assert.Equal(first, InSession(() => RichEditSpellCheckerCustomDictionaryHelper.GetCustomDictionaryGuid(settings), firstSession));
 
                 Assert.Single(Check(settings, "Zorblax Quindle", first));
-                RichEditSpellCheckerCustomDictionaryHelper.AddWordToCustomDictionary("Quindle", first);
+                var control = Control(path);
+                Execute(control, Guid.NewGuid(), CommandType.AddWordToDictionary, new Hashtable { { Key(JSONCheckSpellingCommand.AddedWord), "Quindle" }, { Key(JSONCheckSpellingCommand.CustomDictionaryGuid), first.ToString() } });
                 Assert.Empty(Check(settings, "Zorblax Quindle", first));
                 Assert.Single(Check(settings, "Zorblax Quindle", second));
                 Assert.Equal(new[] { "Zorblax", "Quindle" }, File.ReadAllLines(path));
