@@ -8,6 +8,8 @@ using DevExpress.Web.Internal;
 using DevExpress.Web.Office.Internal;
 using DevExpress.XtraRichEdit.Model;
 
+[assembly: DevExpress.Web.ASPxRichEdit.Internal.RichEditWorkSessionRegistration]
+
 namespace DevExpress.Web.ASPxRichEdit.Internal {
 	/// <summary>
 	/// Runs a client's commands against its work session; the export of a partly loaded document reads the

@@ -270,110 +270,88 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 		}
 	}
 	#endregion
-	#region ChangeParagraphPropertiesCommand
-	/// <summary>Gives every paragraph of each interval the whole paragraph properties sent.</summary>
-	public class ChangeParagraphPropertiesCommand : WebRichEditStateBasedCommand<IntervalCommandState> {
-		public ChangeParagraphPropertiesCommand(CommandManager commandManager, Hashtable parameters)
+	#region ParagraphsCommandBase
+	/// <summary>
+	/// Changes every paragraph an interval touches, given the state's value; the interval must be editable.
+	/// </summary>
+	public abstract class ParagraphsCommandBase : WebRichEditStateBasedCommand<IntervalCommandState> {
+		protected ParagraphsCommandBase(CommandManager commandManager, Hashtable parameters)
 			: base(commandManager, parameters) {
 		}
-		public override CommandType Type { get { return CommandType.ChangeParagraphProperties; } }
 		protected override bool IsEnabled() {
 			return true;
-		}
-		protected override bool IsValidOperation() {
-			return Client.DocumentCapabilitiesOptions.ParagraphFormatting.IsAllowed();
 		}
 		protected override void PerformModifyModelCore(IntervalCommandState stateObject) {
 			RunInfo runInfo = PieceTable.FindRunInfo(stateObject.Position, stateObject.Length);
 			for(ParagraphIndex i = runInfo.Start.ParagraphIndex; i <= runInfo.End.ParagraphIndex; i++)
-				ParagraphFormattingExporter.ApplyHashtableToParagraphProperties(PieceTable.Paragraphs[i].ParagraphProperties, (Hashtable)stateObject.Value);
+				ModifyParagraph(PieceTable.Paragraphs[i], stateObject.Value);
 		}
+		protected abstract void ModifyParagraph(Paragraph paragraph, object value);
 		protected override bool CanModifyModel(IntervalCommandState stateObject) {
 			return PieceTable.CanEditRange(stateObject.Position, stateObject.Length);
 		}
 	}
 	#endregion
-	#region ChangeParagraphFormattingUseValueCommand
+	/// <summary>Gives every paragraph of each interval the whole paragraph properties sent.</summary>
+	public class ChangeParagraphPropertiesCommand : ParagraphsCommandBase {
+		public ChangeParagraphPropertiesCommand(CommandManager commandManager, Hashtable parameters)
+			: base(commandManager, parameters) {
+		}
+		public override CommandType Type { get { return CommandType.ChangeParagraphProperties; } }
+		protected override bool IsValidOperation() {
+			return Client.DocumentCapabilitiesOptions.ParagraphFormatting.IsAllowed();
+		}
+		protected override void ModifyParagraph(Paragraph paragraph, object value) {
+			ParagraphFormattingExporter.ApplyHashtableToParagraphProperties(paragraph.ParagraphProperties, (Hashtable)value);
+		}
+	}
 	/// <summary>Replaces the mask of the paragraph properties set, on every paragraph of each interval.</summary>
-	public class ChangeParagraphFormattingUseValueCommand : WebRichEditStateBasedCommand<IntervalCommandState> {
+	public class ChangeParagraphFormattingUseValueCommand : ParagraphsCommandBase {
 		public ChangeParagraphFormattingUseValueCommand(CommandManager commandManager, Hashtable parameters)
 			: base(commandManager, parameters) {
 		}
 		public override CommandType Type { get { return CommandType.ChangeParagraphPropertiesUseValue; } }
-		protected override bool IsEnabled() {
-			return true;
-		}
 		protected override bool IsValidOperation() {
 			return Client.DocumentCapabilitiesOptions.ParagraphFormatting.IsAllowed();
 		}
-		protected override void PerformModifyModelCore(IntervalCommandState stateObject) {
-			RunInfo runInfo = PieceTable.FindRunInfo(stateObject.Position, stateObject.Length);
-			for(ParagraphIndex i = runInfo.Start.ParagraphIndex; i <= runInfo.End.ParagraphIndex; i++) {
-				ParagraphProperties properties = PieceTable.Paragraphs[i].ParagraphProperties;
-				ParagraphFormattingBase formatting = properties.GetInfoForModification();
-				ParagraphFormattingOptions options = formatting.GetOptionsForModification();
-				options.Value = (ParagraphFormattingOptions.Mask)Convert.ToInt32(stateObject.Value);
-				formatting.ReplaceInfo(formatting.GetInfoForModification(), options);
-				properties.ReplaceInfo(formatting, ParagraphFormattingChangeActionsCalculator.CalculateChangeActions(ParagraphFormattingChangeType.SetAll));
-			}
-		}
-		protected override bool CanModifyModel(IntervalCommandState stateObject) {
-			return PieceTable.CanEditRange(stateObject.Position, stateObject.Length);
+		protected override void ModifyParagraph(Paragraph paragraph, object value) {
+			ParagraphFormattingBase formatting = paragraph.ParagraphProperties.GetInfoForModification();
+			ParagraphFormattingOptions options = formatting.GetOptionsForModification();
+			options.Value = (ParagraphFormattingOptions.Mask)Convert.ToInt32(value);
+			formatting.ReplaceInfo(formatting.GetInfoForModification(), options);
+			paragraph.ParagraphProperties.ReplaceInfo(formatting, ParagraphFormattingChangeActionsCalculator.CalculateChangeActions(ParagraphFormattingChangeType.SetAll));
 		}
 	}
-	#endregion
-	#region InsertTabToParagraphWebCommand, DeleteTabAtParagraphWebCommand
 	/// <summary>Adds the tab stop sent to every paragraph of each interval.</summary>
-	public class InsertTabToParagraphWebCommand : WebRichEditStateBasedCommand<IntervalCommandState> {
+	public class InsertTabToParagraphWebCommand : ParagraphsCommandBase {
 		public InsertTabToParagraphWebCommand(CommandManager commandManager, Hashtable parameters)
 			: base(commandManager, parameters) {
 		}
 		public override CommandType Type { get { return CommandType.InsertTabToParagraph; } }
-		protected override bool IsEnabled() {
-			return true;
-		}
 		protected override bool IsValidOperation() {
 			return Client.DocumentCapabilitiesOptions.ParagraphTabs.IsAllowed();
 		}
-		protected override void PerformModifyModelCore(IntervalCommandState stateObject) {
-			TabInfo tab = TabInfoExporter.FromHashtable((Hashtable)stateObject.Value);
-			RunInfo runInfo = PieceTable.FindRunInfo(stateObject.Position, stateObject.Length);
-			for(ParagraphIndex i = runInfo.Start.ParagraphIndex; i <= runInfo.End.ParagraphIndex; i++) {
-				TabFormattingInfo tabs = PieceTable.Paragraphs[i].Tabs.GetInfoForModification();
-				tabs.Add(tab);
-				PieceTable.Paragraphs[i].Tabs.SetTabs(tabs);
-			}
-		}
-		protected override bool CanModifyModel(IntervalCommandState stateObject) {
-			return PieceTable.CanEditRange(stateObject.Position, stateObject.Length);
+		protected override void ModifyParagraph(Paragraph paragraph, object value) {
+			TabFormattingInfo tabs = paragraph.Tabs.GetInfoForModification();
+			tabs.Add(TabInfoExporter.FromHashtable((Hashtable)value));
+			paragraph.Tabs.SetTabs(tabs);
 		}
 	}
 	/// <summary>Removes the tab stop at the position sent from every paragraph of each interval.</summary>
-	public class DeleteTabAtParagraphWebCommand : WebRichEditStateBasedCommand<IntervalCommandState> {
+	public class DeleteTabAtParagraphWebCommand : ParagraphsCommandBase {
 		public DeleteTabAtParagraphWebCommand(CommandManager commandManager, Hashtable parameters)
 			: base(commandManager, parameters) {
 		}
 		public override CommandType Type { get { return CommandType.DeleteTabAtParagraph; } }
-		protected override bool IsEnabled() {
-			return true;
-		}
 		protected override bool IsValidOperation() {
 			return Client.DocumentCapabilitiesOptions.ParagraphTabs.IsAllowed();
 		}
-		protected override void PerformModifyModelCore(IntervalCommandState stateObject) {
-			TabInfo tab = TabInfoExporter.FromHashtable((Hashtable)stateObject.Value);
-			RunInfo runInfo = PieceTable.FindRunInfo(stateObject.Position, stateObject.Length);
-			for(ParagraphIndex i = runInfo.Start.ParagraphIndex; i <= runInfo.End.ParagraphIndex; i++) {
-				TabFormattingInfo tabs = PieceTable.Paragraphs[i].Tabs.GetInfoForModification();
-				tabs.Remove(tab.Position);
-				PieceTable.Paragraphs[i].Tabs.SetTabs(tabs);
-			}
-		}
-		protected override bool CanModifyModel(IntervalCommandState stateObject) {
-			return PieceTable.CanEditRange(stateObject.Position, stateObject.Length);
+		protected override void ModifyParagraph(Paragraph paragraph, object value) {
+			TabFormattingInfo tabs = paragraph.Tabs.GetInfoForModification();
+			tabs.Remove(TabInfoExporter.FromHashtable((Hashtable)value).Position);
+			paragraph.Tabs.SetTabs(tabs);
 		}
 	}
-	#endregion
 	#region MergeSectionsCommand
 	/// <summary>
 	/// Deletes the section mark ending the section, joining it to the next one, which takes its settings

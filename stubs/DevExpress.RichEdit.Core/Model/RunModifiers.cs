@@ -28,8 +28,21 @@ namespace DevExpress.XtraRichEdit.Model {
 			ModifyInputPositionCore(pos);
 		}
 	}
+	/// <summary>Changes the character formatting of a run, or of the input position.</summary>
+	public abstract class RunCharacterFormattingModifier<T> : RunPropertyModifier<T> {
+		protected RunCharacterFormattingModifier(T newValue) : base(newValue) { }
+		public override void ModifyInputPositionCore(InputPosition pos) {
+			Modify(pos.CharacterFormatting);
+		}
+		public override void ModifyTextRun(TextRunBase run, RunIndex runIndex) {
+			CharacterFormattingBase formatting = run.CharacterProperties.GetInfoForModification();
+			Modify(formatting);
+			run.CharacterProperties.ReplaceInfo(formatting, DocumentModelChangeActions.Redraw);
+		}
+		protected abstract void Modify(CharacterFormattingBase formatting);
+	}
 	/// <summary>Sets one value of the character formatting and its flag in the mask.</summary>
-	public abstract class RunCharacterPropertyModifier<T> : RunPropertyModifier<T> {
+	public abstract class RunCharacterPropertyModifier<T> : RunCharacterFormattingModifier<T> {
 		protected RunCharacterPropertyModifier(T newValue) : base(newValue) { }
 		protected abstract Mask Flag { get; }
 		protected abstract T GetValue(CharacterFormattingInfo info);
@@ -40,15 +53,7 @@ namespace DevExpress.XtraRichEdit.Model {
 		public override T GetInputPositionPropertyValue(InputPosition pos) {
 			return GetValue(pos.CharacterFormatting.Info);
 		}
-		public override void ModifyInputPositionCore(InputPosition pos) {
-			Modify(pos.CharacterFormatting);
-		}
-		public override void ModifyTextRun(TextRunBase run, RunIndex runIndex) {
-			CharacterFormattingBase formatting = run.CharacterProperties.GetInfoForModification();
-			Modify(formatting);
-			run.CharacterProperties.ReplaceInfo(formatting, DocumentModelChangeActions.Redraw);
-		}
-		void Modify(CharacterFormattingBase formatting) {
+		protected override void Modify(CharacterFormattingBase formatting) {
 			CharacterFormattingInfo info = formatting.GetInfoForModification();
 			SetValue(info, NewValue);
 			CharacterFormattingOptions options = formatting.GetOptionsForModification();
@@ -57,7 +62,7 @@ namespace DevExpress.XtraRichEdit.Model {
 		}
 	}
 	/// <summary>Replaces the mask of the character properties set, keeping the values.</summary>
-	public class RunCharacterPropertiesUseValueBaseModifier : RunPropertyModifier<Mask> {
+	public class RunCharacterPropertiesUseValueBaseModifier : RunCharacterFormattingModifier<Mask> {
 		public RunCharacterPropertiesUseValueBaseModifier(Mask newValue) : base(newValue) { }
 		protected virtual Mask GetNewMask(Mask oldMask) {
 			return NewValue;
@@ -68,15 +73,7 @@ namespace DevExpress.XtraRichEdit.Model {
 		public override Mask GetInputPositionPropertyValue(InputPosition pos) {
 			return pos.CharacterFormatting.Options.Value;
 		}
-		public override void ModifyInputPositionCore(InputPosition pos) {
-			Modify(pos.CharacterFormatting);
-		}
-		public override void ModifyTextRun(TextRunBase run, RunIndex runIndex) {
-			CharacterFormattingBase formatting = run.CharacterProperties.GetInfoForModification();
-			Modify(formatting);
-			run.CharacterProperties.ReplaceInfo(formatting, DocumentModelChangeActions.Redraw);
-		}
-		void Modify(CharacterFormattingBase formatting) {
+		protected override void Modify(CharacterFormattingBase formatting) {
 			CharacterFormattingOptions options = formatting.GetOptionsForModification();
 			options.Value = GetNewMask(options.Value);
 			formatting.ReplaceInfo(formatting.GetInfoForModification(), options);

@@ -1,37 +1,35 @@
 namespace DevExpress.XtraRichEdit.Model {
 	/// <summary>What the style commands use: a style copied into another document, a link taken apart.</summary>
-	public partial class CharacterStyle {
+	public abstract partial class StyleBase<T> {
 		/// <summary>
-		/// Copies the style into another document (its parent first, found there by name) and gives its index
-		/// there; a style of that name already there is kept.
+		/// Copies the style into another document's styles (its parent first, found there by name) and gives its
+		/// index there; a style of that name already there is kept.
 		/// </summary>
-		public int Copy(DocumentModel target) {
-			int index = target.CharacterStyles.GetStyleIndexByName(StyleName);
+		protected int CopyInto(DocumentModel target, StyleCollectionBase<T> targetStyles, System.Func<T, T> create, System.Action<T> copyProperties) {
+			int index = targetStyles.GetStyleIndexByName(StyleName);
 			if(index >= 0)
 				return index;
-			CharacterStyle parent = Parent != null ? target.CharacterStyles[Parent.Copy(target)] : null;
-			CharacterStyle copy = new CharacterStyle(target, parent, StyleName);
+			T parent = Parent != null ? targetStyles[Parent.CopyInto(target, targetStyles, create, copyProperties)] : null;
+			T copy = create(parent);
 			copy.Primary = Primary;
 			copy.HiddenCore = HiddenCore;
 			copy.SemihiddenCore = SemihiddenCore;
-			copy.CharacterProperties.CopyFrom(CharacterProperties);
-			return target.CharacterStyles.Add(copy);
+			copyProperties(copy);
+			return targetStyles.Add(copy);
+		}
+	}
+	public partial class CharacterStyle {
+		public int Copy(DocumentModel target) {
+			return CopyInto(target, target.CharacterStyles, parent => new CharacterStyle(target, parent, StyleName), copy => copy.CharacterProperties.CopyFrom(CharacterProperties));
 		}
 	}
 	public partial class ParagraphStyle {
 		public int Copy(DocumentModel target) {
-			int index = target.ParagraphStyles.GetStyleIndexByName(StyleName);
-			if(index >= 0)
-				return index;
-			ParagraphStyle parent = Parent != null ? target.ParagraphStyles[Parent.Copy(target)] : null;
-			ParagraphStyle copy = new ParagraphStyle(target, parent, StyleName);
-			copy.Primary = Primary;
-			copy.HiddenCore = HiddenCore;
-			copy.SemihiddenCore = SemihiddenCore;
-			copy.CharacterProperties.CopyFrom(CharacterProperties);
-			copy.ParagraphProperties.CopyFrom(ParagraphProperties);
-			copy.Tabs.SetTabs(Tabs.Info);
-			return target.ParagraphStyles.Add(copy);
+			return CopyInto(target, target.ParagraphStyles, parent => new ParagraphStyle(target, parent, StyleName), copy => {
+				copy.CharacterProperties.CopyFrom(CharacterProperties);
+				copy.ParagraphProperties.CopyFrom(ParagraphProperties);
+				copy.Tabs.SetTabs(Tabs.Info);
+			});
 		}
 	}
 	public partial class CharacterStyleCollection {

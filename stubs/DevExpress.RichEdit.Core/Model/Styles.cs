@@ -4,7 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 
 namespace DevExpress.XtraRichEdit.Model {
-	public abstract class StyleBase<T> where T : StyleBase<T> {
+	public abstract partial class StyleBase<T> where T : StyleBase<T> {
 		protected StyleBase(DocumentModel documentModel, T parent, string styleName) {
 			DocumentModel = documentModel;
 			Parent = parent;
@@ -163,22 +163,15 @@ namespace DevExpress.XtraRichEdit.Model {
 		/// there; a style of that name already there is kept.
 		/// </summary>
 		public int Copy(DocumentModel target) {
-			int index = target.TableStyles.GetStyleIndexByName(StyleName);
-			if(index >= 0)
-				return index;
-			TableStyle parent = Parent != null ? target.TableStyles[Parent.Copy(target)] : null;
-			TableStyle copy = new TableStyle(target, parent, StyleName);
-			copy.Primary = Primary;
-			copy.HiddenCore = HiddenCore;
-			copy.SemihiddenCore = SemihiddenCore;
-			copy.CharacterProperties.CopyFrom(CharacterProperties);
-			copy.ParagraphProperties.CopyFrom(ParagraphProperties);
-			copy.Tabs.SetTabs(Tabs.Info);
-			copy.TableProperties.CopyFrom(TableProperties);
-			copy.TableRowProperties.CopyFrom(TableRowProperties);
-			copy.TableCellProperties.CopyFrom(TableCellProperties);
-			copy.ConditionalStyleProperties.CopyFrom(ConditionalStyleProperties);
-			return target.TableStyles.Add(copy);
+			return CopyInto(target, target.TableStyles, parent => new TableStyle(target, parent, StyleName), copy => {
+				copy.CharacterProperties.CopyFrom(CharacterProperties);
+				copy.ParagraphProperties.CopyFrom(ParagraphProperties);
+				copy.Tabs.SetTabs(Tabs.Info);
+				copy.TableProperties.CopyFrom(TableProperties);
+				copy.TableRowProperties.CopyFrom(TableRowProperties);
+				copy.TableCellProperties.CopyFrom(TableCellProperties);
+				copy.ConditionalStyleProperties.CopyFrom(ConditionalStyleProperties);
+			});
 		}
 	}
 	/// <summary>A document's styles of one kind; the first is the default.</summary>
