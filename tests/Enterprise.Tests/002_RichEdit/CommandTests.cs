@@ -168,6 +168,38 @@ namespace Enterprise.Tests.RichEditTests
         }
 
         [Fact]
+        public void TablesAreCreatedOverTheClientsParagraphsWithTheirFormatting()
+        {
+            var editor = new CommandEditor("a\nb\nc\nd\nafter");
+            var properties = new TableCellProperties(editor.Main);
+            var cellInfo = P(JSONEnumClientTableCellFormatting.ColumnSpan, 1, JSONEnumClientTableCellFormatting.VerticalMerging, 0,
+                JSONEnumClientTableCellFormatting.CellProperties, new TableCellPropertiesExporter(properties).ToHashtable(),
+                JSONEnumClientTableCellFormatting.PreferredWidth, WidthUnitExporter.ToHashtable(new WidthUnit()));
+            var rowInfo = P(JSONEnumClientTableRowFormatting.GridBefore, 0, JSONEnumClientTableRowFormatting.GridAfter, 0,
+                JSONEnumClientTableRowFormatting.Height, HeightUnitExporter.ToHashtable(new HeightUnit()),
+                JSONEnumClientTableRowFormatting.WidthBefore, WidthUnitExporter.ToHashtable(new WidthUnit()), JSONEnumClientTableRowFormatting.WidthAfter, WidthUnitExporter.ToHashtable(new WidthUnit()),
+                JSONEnumClientTableRowFormatting.TableRowProperties, new TableRowPropertiesExporter(new TableRowProperties(editor.Main)).ToHashtable(),
+                JSONEnumClientTableRowFormatting.TablePropertiesException, TablePropertiesExporter.ToHashtable(new TableProperties(editor.Main)));
+            var tableProperties = new TableProperties(editor.Main);
+            tableProperties.GeneralSettings.TableStyleColumnBandSize = 2;
+            var tableInfo = P(JSONEnumClientTableFormatting.TableProperties, TablePropertiesExporter.ToHashtable(tableProperties), JSONEnumClientTableFormatting.StyleName, "Normal Table",
+                JSONEnumClientTableFormatting.PreferredWidth, WidthUnitExporter.ToHashtable(new WidthUnit()), JSONEnumClientTableFormatting.LookTypes, (int)TableLookTypes.ApplyFirstRow);
+            var rows = new ArrayList();
+            for (int r = 0; r < 2; r++)
+            {
+                var cells = new ArrayList();
+                for (int c = 0; c < 2; c++)
+                    cells.Add(P(JSONEnumClientTableCellInfo.StartCellPosition, (2 * r + c) * 2, JSONEnumClientTableCellInfo.EndCellPosition, (2 * r + c) * 2 + 2, JSONEnumClientTableCellInfo.CellInfo, cellInfo));
+                rows.Add(P(JSONEnumClientTableRowInfo.Cells, cells, JSONEnumClientTableRowInfo.RowInfo, rowInfo));
+            }
+            editor.Run(CommandType.CreateTable, P(JSONEnumClientTableInfo.Position, 0, JSONEnumClientTableInfo.Rows, rows, JSONEnumClientTableInfo.TableInfo, tableInfo));
+            var table = editor.Main.Tables.Single();
+            Assert.Equal(3, table.Rows[1].Cells[1].StartParagraphIndex.ToInt());
+            Assert.Equal(TableLookTypes.ApplyFirstRow, table.TableLook);
+            Assert.Equal(2, table.TableProperties.TableStyleColBandSize);
+        }
+
+        [Fact]
         public void PicturesLoadFromDataUrisAndAreInserted()
         {
             var editor = new CommandEditor("picture: ");
