@@ -3,6 +3,7 @@ using System.Collections;
 using System.IO;
 using DevExpress.Web.ASPxRichEdit.Export;
 using DevExpress.Web.Internal;
+using DevExpress.Web.Office.Internal;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.Model;
 namespace DevExpress.Web.ASPxRichEdit.Internal {
@@ -59,18 +60,30 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 			: base(commandManager, parameters, null) {
 		}
 		/// <summary>The file named in the request, in the client's work directory.</summary>
+		/// <summary>The file named in the request, in the client's work directory (a name leading out of it is refused).</summary>
 		protected string GetRequestedFilePath() {
 			string fileName = JSONImportHelper.HtString(ServerParameters, JSONInitSessionProperty.FileName, true);
-			string workDirectory = UrlUtils.ResolvePhysicalPath(Client.WorkDirectory);
-			return Path.GetFullPath(Path.Combine(workDirectory, fileName));
+			string workDirectory = Path.GetFullPath(UrlUtils.ResolvePhysicalPath(Client.WorkDirectory)).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+			string filePath = Path.GetFullPath(Path.Combine(workDirectory, fileName));
+			if(!filePath.StartsWith(workDirectory, StringComparison.Ordinal))
+				throw new UnauthorizedAccessException("The file is not in the work directory.");
+			return filePath;
 		}
 		protected void OpenDocument(string filePath) {
 			WorkSession.RichEdit.LoadDocument(filePath, XtraRichEdit.DocumentFormat.PlainText);
-			WorkSession.CurrentFileName = filePath;
+			SetCurrentFile(filePath);
 		}
 		protected void SaveDocument(string filePath) {
 			WorkSession.RichEdit.SaveDocument(filePath, XtraRichEdit.DocumentFormat.PlainText);
+			SetCurrentFile(filePath);
+		}
+		/// <summary>The session holds the file open from now on (the file manager's conflict check sees it), no longer the one before.</summary>
+		protected void SetCurrentFile(string filePath) {
+			if(!string.IsNullOrEmpty(WorkSession.CurrentFileName))
+				WorkSessions.OpenedFiles.Remove(Path.GetFullPath(WorkSession.CurrentFileName));
 			WorkSession.CurrentFileName = filePath;
+			if(!string.IsNullOrEmpty(filePath))
+				WorkSessions.OpenedFiles.Add(Path.GetFullPath(filePath));
 		}
 		/// <summary>The new document and its caches, as the client's initial load gets them; every client starts loading afresh.</summary>
 		protected void AddDocument(Hashtable serverParamsResult) {
@@ -101,7 +114,7 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 		}
 		protected override void ExecuteInternal(Hashtable commandResult, Hashtable serverParamsResult) {
 			WorkSession.RichEdit.CreateNewDocument();
-			WorkSession.CurrentFileName = string.Empty;
+			SetCurrentFile(string.Empty);
 			AddDocument(serverParamsResult);
 		}
 	}

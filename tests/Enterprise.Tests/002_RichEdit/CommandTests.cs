@@ -217,7 +217,7 @@ namespace Enterprise.Tests.RichEditTests
         }
 
         [Fact]
-        public void FloatingTextBoxesAreAnchored()
+        public void FloatingTextBoxesAreAnchoredAndChanged()
         {
             var editor = new CommandEditor("anchor");
             var anchorInfo = ClientPropertyHelper.ToClientHashtable(AnchorInfoExporter.ToHashtable(new FloatingObjectProperties { ZOrder = 3 }));
@@ -227,6 +227,12 @@ namespace Enterprise.Tests.RichEditTests
             Assert.IsType<TextBoxFloatingObjectContent>(anchor.Content);
             Assert.Equal(3, anchor.FloatingObjectProperties.ZOrder);
             Assert.Equal(15, anchor.Shape.OutlineWidth);
+
+            editor.Send(
+                editor.Edit(CommandType.ChangeAnchorInfoProperty, States(JSONAnchorInfoProperty.ZOrder, new object[] { 0, 7 })),
+                editor.Edit(CommandType.ChangeAnchoredObjectShapeProperty, States(JSONShapeProperty.FillColor, new object[] { 0, 1, -65536 })));
+            Assert.Equal(7, anchor.FloatingObjectProperties.ZOrder);
+            Assert.Equal(-65536, anchor.Shape.FillColor.ToArgb());
         }
 
         [Fact]
@@ -259,6 +265,8 @@ namespace Enterprise.Tests.RichEditTests
                 Assert.Equal("saved line\r\nsecond line", editor.Text);
                 var document = JSONImportHelper.HtValue<Hashtable>(JSONImportHelper.HtValue<Hashtable>((Hashtable)opened[0], JSONCommandParametersProperty.ServerParams), JSONInitSessionProperty.Document);
                 Assert.NotNull(document);
+                Assert.Contains(Path.Combine(folder, "letter.txt"), DevExpress.Web.Office.Internal.WorkSessions.OpenedFiles);
+                Assert.Throws<UnauthorizedAccessException>(() => editor.Send(editor.Command(CommandType.OpenDocument, P(JSONInitSessionProperty.FileName, "../outside.txt"))));
                 Assert.Throws<NotSupportedException>(() => editor.Session.RichEdit.SaveDocument(new MemoryStream(), DevExpress.XtraRichEdit.DocumentFormat.OpenXml));
             }
             finally
