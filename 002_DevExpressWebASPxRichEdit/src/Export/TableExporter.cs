@@ -51,14 +51,14 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
 
 		/// <summary>
 		/// Applies table formatting edited in the browser to an existing table; the client hash
-		/// keys its entries by number, as the cell and row formatting do.
+		/// uses the string names of the formatting keys.
 		/// </summary>
 		public static void ApplyTableFormatting(Table table, Hashtable clientTable,
 			DocumentModel documentModel) {
-			TablePropertiesExporter.FromHashtable((Hashtable)clientTable[JSONImportHelper.StringKey(JSONEnumClientTableFormatting.TableProperties)],
+			TablePropertiesExporter.FromHashtable((Hashtable)clientTable[JSONEnumClientTableFormatting.TableProperties.ToString()],
 				table.TableProperties);
 
-			string styleName = (string)clientTable[JSONImportHelper.StringKey(JSONEnumClientTableFormatting.StyleName)];
+			string styleName = (string)clientTable[JSONEnumClientTableFormatting.StyleName.ToString()];
 			// A negative index means the document has no style with this name.
 			int newStyleIndex = documentModel.TableStyles.GetStyleIndexByName(styleName);
 			
@@ -77,13 +77,13 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
 			// index is passed on unchanged.
 			table.SetTableStyleIndexCore(newStyleIndex);
 			
-			WidthUnitExporter.FromHashtable((Hashtable)clientTable[JSONImportHelper.StringKey(JSONEnumClientTableFormatting.PreferredWidth)],
+			WidthUnitExporter.FromHashtable((Hashtable)clientTable[JSONEnumClientTableFormatting.PreferredWidth.ToString()],
 				table.TableProperties.PreferredWidth);
 			
 			// A missing look entry fails here, because the unboxing cast to the enum needs a
 			// value.
 			table.TableProperties.TableLook = (
-				(TableLookTypes)clientTable[JSONImportHelper.StringKey(JSONEnumClientTableFormatting.LookTypes)]
+				(TableLookTypes)clientTable[JSONEnumClientTableFormatting.LookTypes.ToString()]
 			);
 		}
 

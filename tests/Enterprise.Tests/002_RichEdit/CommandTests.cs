@@ -182,8 +182,8 @@ namespace Enterprise.Tests.RichEditTests
                 JSONEnumClientTableRowFormatting.TablePropertiesException, TablePropertiesExporter.ToHashtable(new TableProperties(editor.Main)));
             var tableProperties = new TableProperties(editor.Main);
             tableProperties.GeneralSettings.TableStyleColumnBandSize = 2;
-            var tableInfo = P(JSONEnumClientTableFormatting.TableProperties, TablePropertiesExporter.ToHashtable(tableProperties), JSONEnumClientTableFormatting.StyleName, "Normal Table",
-                JSONEnumClientTableFormatting.PreferredWidth, WidthUnitExporter.ToHashtable(new WidthUnit()), JSONEnumClientTableFormatting.LookTypes, (int)TableLookTypes.ApplyFirstRow);
+            var tableInfo = P("TableProperties", TablePropertiesExporter.ToHashtable(tableProperties), "StyleName", "Normal Table",
+                "PreferredWidth", WidthUnitExporter.ToHashtable(new WidthUnit()), "LookTypes", (int)TableLookTypes.ApplyFirstRow);
             var rows = new ArrayList();
             for (int r = 0; r < 2; r++)
             {
