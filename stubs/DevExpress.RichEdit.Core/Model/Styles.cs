@@ -4,7 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 
 namespace DevExpress.XtraRichEdit.Model {
-	public abstract class StyleBase<T> where T : StyleBase<T> {
+	public abstract partial class StyleBase<T> where T : StyleBase<T> {
 		protected StyleBase(DocumentModel documentModel, T parent, string styleName) {
 			DocumentModel = documentModel;
 			Parent = parent;
@@ -44,7 +44,7 @@ namespace DevExpress.XtraRichEdit.Model {
 		}
 		public CharacterFormattingInfo Info { get; private set; }
 	}
-	public class CharacterStyle : StyleBase<CharacterStyle> {
+	public partial class CharacterStyle : StyleBase<CharacterStyle> {
 		public CharacterStyle(DocumentModel documentModel, CharacterStyle parent, string styleName) : base(documentModel, parent, styleName) {
 			CharacterProperties = new CharacterProperties(documentModel);
 		}
@@ -55,7 +55,7 @@ namespace DevExpress.XtraRichEdit.Model {
 			return MergeWithDefaultCharacterProperties(style => style.CharacterProperties);
 		}
 	}
-	public class ParagraphStyle : StyleBase<ParagraphStyle> {
+	public partial class ParagraphStyle : StyleBase<ParagraphStyle> {
 		NumberingListIndex numberingListIndex = NumberingListIndex.ListIndexNotSetted;
 		int listLevelIndex;
 		public ParagraphStyle(DocumentModel documentModel, ParagraphStyle parent, string styleName) : base(documentModel, parent, styleName) {
@@ -163,22 +163,15 @@ namespace DevExpress.XtraRichEdit.Model {
 		/// there; a style of that name already there is kept.
 		/// </summary>
 		public int Copy(DocumentModel target) {
-			int index = target.TableStyles.GetStyleIndexByName(StyleName);
-			if(index >= 0)
-				return index;
-			TableStyle parent = Parent != null ? target.TableStyles[Parent.Copy(target)] : null;
-			TableStyle copy = new TableStyle(target, parent, StyleName);
-			copy.Primary = Primary;
-			copy.HiddenCore = HiddenCore;
-			copy.SemihiddenCore = SemihiddenCore;
-			copy.CharacterProperties.CopyFrom(CharacterProperties);
-			copy.ParagraphProperties.CopyFrom(ParagraphProperties);
-			copy.Tabs.SetTabs(Tabs.Info);
-			copy.TableProperties.CopyFrom(TableProperties);
-			copy.TableRowProperties.CopyFrom(TableRowProperties);
-			copy.TableCellProperties.CopyFrom(TableCellProperties);
-			copy.ConditionalStyleProperties.CopyFrom(ConditionalStyleProperties);
-			return target.TableStyles.Add(copy);
+			return CopyInto(target, target.TableStyles, parent => new TableStyle(target, parent, StyleName), copy => {
+				copy.CharacterProperties.CopyFrom(CharacterProperties);
+				copy.ParagraphProperties.CopyFrom(ParagraphProperties);
+				copy.Tabs.SetTabs(Tabs.Info);
+				copy.TableProperties.CopyFrom(TableProperties);
+				copy.TableRowProperties.CopyFrom(TableRowProperties);
+				copy.TableCellProperties.CopyFrom(TableCellProperties);
+				copy.ConditionalStyleProperties.CopyFrom(ConditionalStyleProperties);
+			});
 		}
 	}
 	/// <summary>A document's styles of one kind; the first is the default.</summary>
@@ -204,12 +197,12 @@ namespace DevExpress.XtraRichEdit.Model {
 		public IEnumerator<T> GetEnumerator() { return items.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return items.GetEnumerator(); }
 	}
-	public class CharacterStyleCollection : StyleCollectionBase<CharacterStyle> { }
+	public partial class CharacterStyleCollection : StyleCollectionBase<CharacterStyle> { }
 	public class ParagraphStyleCollection : StyleCollectionBase<ParagraphStyle> { }
 	public class NumberingListStyleCollection : StyleCollectionBase<NumberingListStyle> { }
 	public class TableStyleCollection : StyleCollectionBase<TableStyle> { }
 	/// <summary>Pairs a paragraph style with the character style that carries its character formatting.</summary>
-	public class StyleLinkManager {
+	public partial class StyleLinkManager {
 		public void CreateLink(ParagraphStyle paragraphStyle, CharacterStyle characterStyle) {
 			CreateLinkCore(paragraphStyle, characterStyle);
 		}
