@@ -6,20 +6,14 @@ namespace Enterprise.Tests.BugTrackerApiTests
     /// Runs a test body in a new application domain. Under Mono, once System.Web's URL encoder has
     /// run in the tests' domain, that domain's application settings read empty, and the work-item
     /// server replacement no longer finds its data file; bodies that encode run here instead.
+    /// The domains are not unloaded: Mono's domain unloading crashes the test host now and then.
     /// </summary>
     internal static class Isolated
     {
         public static void Run(CrossAppDomainDelegate body)
         {
             AppDomain domain = AppDomain.CreateDomain("Isolated test", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                domain.DoCallBack(new Runner { Body = body }.Run);
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            domain.DoCallBack(new Runner { Body = body }.Run);
         }
 
         /// <summary>
