@@ -25,6 +25,8 @@ namespace BugTrackerApiExample
 
         private static void Main()
         {
+            // The sample data files lie beside the program.
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             File.Copy("DalvoVoSample.xml", "BugTrackerApiExample.work.xml", true);
             if (Directory.Exists("BugTrackerApiExample.work.xml.attachments"))
                 Directory.Delete("BugTrackerApiExample.work.xml.attachments", true);

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using DalvoVo;
 
@@ -6,7 +7,7 @@ namespace DalvoVoExample
 {
     /// <summary>
     /// The wrapper library's caller: connects to the work-item server at the URL (default: the sample
-    /// server that App.config points at DalvoVoSample.xml), lists what a project holds, runs its
+    /// server that App.config points at a fresh copy of DalvoVoSample.xml), lists what a project holds, runs its
     /// queries, and creates and saves a new work item.
     /// Usage: DalvoVoExample.exe [SERVER-URL [PROJECT]]
     /// </summary>
@@ -14,6 +15,9 @@ namespace DalvoVoExample
     {
         private static int Main(string[] args)
         {
+            // The sample server works on a fresh copy of the sample data at each start.
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            File.Copy(Path.Combine(folder, "DalvoVoSample.xml"), Path.Combine(folder, "DalvoVoExample.work.xml"), true);
             var configuration = new ServerConfiguration
             {
                 ServerUrl = args.Length > 0 ? args[0] : "http://localhost:8080/tfs",
