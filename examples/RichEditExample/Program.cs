@@ -29,6 +29,20 @@ namespace RichEditExample
     {
         public static int Main(string[] args)
         {
+            try
+            {
+                return Run(args);
+            }
+            catch (CultureNotFoundException)
+            {
+                // An unknown UI-CULTURE, or a mistyped option taken for one.
+                Console.Error.WriteLine("usage: RichEditExample.exe [UI-CULTURE] | --export TEXT-FILE | --import JSON-FILE | --commands REQUEST-FILE [TEXT-FILE] | --spell SENTENCE | --download TEXT-FILE | --preview-images FOLDER | --localization [UI-CULTURE]");
+                return 2;
+            }
+        }
+
+        static int Run(string[] args)
+        {
             if (args.Length == 2 && args[0] == "--export")
                 return ExportTextFile(args[1]);
             if (args.Length == 2 && args[0] == "--import")

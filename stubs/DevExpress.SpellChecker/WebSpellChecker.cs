@@ -1,7 +1,8 @@
 // Stand-in for the vendor's web spell checker engine (WebSpellChecker with its options, error events and the keys
 // of an error sent to the client): it splits a text into words and checks each against its dictionaries (see
-// Dictionaries.cs); a word no dictionary knows is reported with suggestions, a word written twice in a row as
-// repeated. Suggestions come from the dictionaries, within the Levenshtein distance, at most SuggestionCount.
+// Dictionaries.cs); a word no dictionary knows is reported with suggestions, a word written twice in a row (only
+// white space between) as repeated. Suggestions come from the dictionaries in their order, within the Levenshtein
+// distance, at most SuggestionCount.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -93,6 +94,7 @@ namespace DevExpress.ASPxSpellChecker.Native {
 				return;
 			List<ISpellCheckerDictionary> dictionaries = Dictionaries.Where(IsOfCulture).ToList();
 			string previousWord = null;
+			int previousEnd = 0;
 			foreach(Match token in Tokens.Matches(text)) {
 				if((Email.IsMatch(token.Value) && IsOn(OptionsSpelling.IgnoreEmails)) || (Uri.IsMatch(token.Value) && IsOn(OptionsSpelling.IgnoreUri))) {
 					previousWord = null;
@@ -101,8 +103,9 @@ namespace DevExpress.ASPxSpellChecker.Native {
 				foreach(Match match in Words.Matches(token.Value)) {
 					string word = match.Value;
 					int start = token.Index + match.Index;
-					bool repeated = previousWord != null && string.Equals(previousWord, word, StringComparison.CurrentCultureIgnoreCase);
+					bool repeated = previousWord != null && string.Equals(previousWord, word, StringComparison.CurrentCultureIgnoreCase) && string.IsNullOrWhiteSpace(text.Substring(previousEnd, start - previousEnd));
 					previousWord = word;
+					previousEnd = start + word.Length;
 					if(IsIgnored(word))
 						continue;
 					if(repeated) {
@@ -138,7 +141,6 @@ namespace DevExpress.ASPxSpellChecker.Native {
 			var suggestions = dictionaries.SelectMany(d => d.Suggest(word)).Distinct()
 				.Select(s => new { Text = s, Distance = GetDistance(word.ToLowerInvariant(), s.ToLowerInvariant()) })
 				.Where(s => s.Distance <= LevenshteinDistance)
-				.OrderBy(s => s.Distance)
 				.Take(SuggestionCount)
 				.Select(s => s.Text);
 			return new SuggestionCollection(suggestions);

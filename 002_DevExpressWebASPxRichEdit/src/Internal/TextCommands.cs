@@ -69,7 +69,8 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 		}
 		protected override void PerformModifyModel() {
 			string text = JSONImportHelper.HtString(ServerParameters, JSONInsertTextCommandProperty.Text, true);
-			PieceTable.InsertText(GetPosition(), text);
+			object runType = ServerParameters[JSONImportHelper.StringKey(JSONInsertTextCommandProperty.RunType)];
+			PieceTable.InsertText(GetPosition(), text, paragraph => CreateRun(runType == null ? WebRunType.TextRun : (WebRunType)runType, paragraph));
 			if(string.IsNullOrEmpty(text))
 				return;
 			TextRunBase run = PieceTable.Runs[PositionConverter.ToDocumentModelPosition(PieceTable, GetPosition()).RunIndex];
@@ -86,6 +87,16 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 		}
 		DocumentLogPosition GetPosition() {
 			return new DocumentLogPosition(JSONImportHelper.HtValue<int>(ServerParameters, JSONInsertTextCommandProperty.Position));
+		}
+		/// <summary>The client types a field's marks as runs of their own types; any other type is a text run.</summary>
+		static TextRunBase CreateRun(WebRunType runType, Paragraph paragraph) {
+			switch(runType) {
+				case WebRunType.FieldCodeStartRun: return new FieldCodeStartRun(paragraph);
+				case WebRunType.FieldCodeEndRun: return new FieldCodeEndRun(paragraph);
+				case WebRunType.FieldResultEndRun: return new FieldResultEndRun(paragraph);
+				case WebRunType.LayoutDependentRun: return new LayoutDependentTextRun(paragraph);
+				default: return new TextRun(paragraph);
+			}
 		}
 	}
 	#endregion

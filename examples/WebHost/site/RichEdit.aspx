@@ -1,4 +1,4 @@
-<%@ Page Language="C#" %>
+<%@ Page Language="C#" Culture="auto" UICulture="auto" %>
 <%@ Import Namespace="DevExpress.Web.Internal" %>
 <%@ Register Assembly="DevExpress.Web.ASPxRichEdit" Namespace="DevExpress.Web.ASPxRichEdit" TagPrefix="dx" %>
 <script runat="server">
@@ -12,10 +12,10 @@
         if (name != null)
         {
             string text = CustomWebResourceHandlers.GetResource(name, Request.QueryString["parameter"]);
-            if (text == null)
-                throw new HttpException(404, "There is no web resource named '" + name + "'.");
             Response.ContentType = "text/plain";
-            Response.Write(text);
+            if (text == null)
+                Response.StatusCode = 404;
+            Response.Write(text ?? "There is no web resource named '" + name + "'.");
             Response.End();
         }
         if (Request.QueryString["dir"] != null)

@@ -1,3 +1,5 @@
+// Stand-in for the rich-edit engine's document model, the part its callback commands use: the file the document
+// came from, protection, the last edit applied and the model's piece tables.
 using System.Collections.Generic;
 
 namespace DevExpress.XtraRichEdit.Model {

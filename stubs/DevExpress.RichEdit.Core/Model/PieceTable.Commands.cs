@@ -1,3 +1,5 @@
+// Stand-in for the rich-edit engine's piece table, the part its callback commands change: formatting of an interval,
+// pictures and floating object anchors, deleting and overwriting text, editable ranges.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -164,11 +164,15 @@ namespace DevExpress.XtraRichEdit.Model {
 		#region Editing
 		/// <summary>Inserts text with the formatting of the run at the position.</summary>
 		public void InsertText(DocumentLogPosition logPosition, string text) {
+			InsertText(logPosition, text, paragraph => new TextRun(paragraph));
+		}
+		/// <summary>Inserts text as the run that createRun makes (a field mark, say), with the formatting of the run at the position.</summary>
+		public void InsertText(DocumentLogPosition logPosition, string text, System.Func<Paragraph, TextRunBase> createRun) {
 			if(string.IsNullOrEmpty(text))
 				return;
 			RunIndex index = SplitRunAt(logPosition);
 			TextRunBase next = Runs[index];
-			TextRun run = new TextRun(next.Paragraph);
+			TextRunBase run = createRun(next.Paragraph);
 			run.CharacterProperties.CopyFrom(next.CharacterProperties);
 			run.CharacterStyleIndex = next.CharacterStyleIndex;
 			InsertRun(index, run, text);
@@ -200,7 +204,7 @@ namespace DevExpress.XtraRichEdit.Model {
 		}
 		/// <summary>
 		/// Inserts a table of empty cells, one paragraph each, before the paragraph at the position; inside a
-		/// cell the table is nested in it.
+		/// cell the table is nested in it. A new table applies the first row and first column, and no column banding.
 		/// </summary>
 		public Table InsertTable(DocumentLogPosition logPosition, int rowCount, int cellCount) {
 			ParagraphIndex first = FindParagraphIndex(logPosition);
@@ -209,16 +213,14 @@ namespace DevExpress.XtraRichEdit.Model {
 			for(int i = 0; i < rowCount * cellCount; i++)
 				InsertParagraph(logPosition);
 			Table table = new Table(this, parentCell, rowCount, cellCount);
+			table.TableLook = TableLookTypes.ApplyFirstRow | TableLookTypes.ApplyFirstColumn | TableLookTypes.DoNotApplyColumnBanding;
 			int k = first.ToInt();
 			foreach(TableRow row in table.Rows)
 				foreach(TableCell cell in row.Cells) {
 					TableCellsManager.InitializeTableCell(cell, new ParagraphIndex(k), new ParagraphIndex(k));
 					k++;
 				}
-			int position = Tables.FindIndex(t => t.Rows[0].Cells[0].StartParagraphIndex > first || (t.Rows[0].Cells[0].StartParagraphIndex == first && t.NestedLevel > table.NestedLevel));
-			Tables.Insert(position < 0 ? Tables.Count : position, table);
-			for(int i = 0; i < Tables.Count; i++)
-				Tables[i].Index = i;
+			Tables.Add(table);
 			return table;
 		}
 		public void ChangeCellStartParagraphIndex(TableCell cell, ParagraphIndex index) { cell.StartParagraphIndex = index; }

@@ -1,3 +1,5 @@
+// Stand-in for the rich-edit engine's styles, the part the style commands use: a style copied into another document,
+// a link taken apart.
 namespace DevExpress.XtraRichEdit.Model {
 	/// <summary>What the style commands use: a style copied into another document, a link taken apart.</summary>
 	public abstract partial class StyleBase<T> {

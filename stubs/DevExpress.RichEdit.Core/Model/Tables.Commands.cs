@@ -1,3 +1,5 @@
+// Stand-in for the rich-edit engine's tables, the part the table commands use: the paragraphs a table spans, a row's
+// neighbours, rows added and removed, the cell that holds a paragraph.
 namespace DevExpress.XtraRichEdit.Model {
 	/// <summary>What the editor's table commands use: the paragraphs a table spans, a row's neighbours.</summary>
 	public partial class Table {

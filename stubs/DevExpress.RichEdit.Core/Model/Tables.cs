@@ -150,7 +150,15 @@ namespace DevExpress.XtraRichEdit.Model {
 			return border == borders.InsideHorizontalBorder ? "UseInsideHorizontalBorder" : "UseInsideVerticalBorder";
 		}
 	}
+	/// <summary>A piece table's tables in document order, a nested table after the table that holds it; a table's Index is its place.</summary>
 	public class TableCollection : List<Table> {
+		public new void Add(Table table) {
+			ParagraphIndex first = table.Rows[0].Cells[0].StartParagraphIndex;
+			int position = FindIndex(t => t.Rows[0].Cells[0].StartParagraphIndex > first || (t.Rows[0].Cells[0].StartParagraphIndex == first && t.NestedLevel > table.NestedLevel));
+			Insert(position < 0 ? Count : position, table);
+			for(int i = 0; i < Count; i++)
+				this[i].Index = i;
+		}
 	}
 	/// <summary>The cells of a piece table's tables, found by paragraph.</summary>
 	public partial class TableCellsManager {

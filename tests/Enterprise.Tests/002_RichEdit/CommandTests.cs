@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using DevExpress.Web.ASPxRichEdit.Export;
@@ -150,6 +151,26 @@ namespace Enterprise.Tests.RichEditTests
         }
 
         [Fact]
+        public void AFieldTypedAsRunsOfTheirTypesShowsItsResult()
+        {
+            var editor = new CommandEditor();
+            string[] texts = { "{", "DATE", "|", "12/14/2026", "}" };
+            WebRunType?[] types = { WebRunType.FieldCodeStartRun, null, WebRunType.FieldCodeEndRun, WebRunType.TextRun, WebRunType.FieldResultEndRun };
+            var commands = new List<Hashtable>();
+            for (int i = 0, position = 0; i < texts.Length; position += texts[i++].Length)
+            {
+                var serverParams = P(JSONInsertTextCommandProperty.Position, position, JSONInsertTextCommandProperty.Text, texts[i]);
+                if (types[i].HasValue)
+                    serverParams[JSONImportHelper.StringKey(JSONInsertTextCommandProperty.RunType)] = (int)types[i].Value;
+                commands.Add(editor.Edit(CommandType.InsertSimpleRun, serverParams));
+            }
+            commands.Add(editor.Edit(CommandType.InsertField, P(JSONFieldProperty.StartPos, 0, JSONFieldProperty.SeparatorPos, 5, JSONFieldProperty.EndPos, 17)));
+            editor.Send(commands.ToArray());
+            Assert.Equal("12/14/2026", editor.Text);
+            Assert.Equal(new[] { typeof(FieldCodeStartRun), typeof(TextRun), typeof(FieldCodeEndRun), typeof(TextRun), typeof(FieldResultEndRun) }, editor.Main.Runs.Take(5).Select(r => r.GetType()));
+        }
+
+        [Fact]
         public void TableCellsAreFormattedStyledAndTheTableRemoved()
         {
             var editor = new CommandEditor("after");
@@ -168,9 +189,9 @@ namespace Enterprise.Tests.RichEditTests
         }
 
         [Fact]
-        public void TablesAreCreatedOverTheClientsParagraphsWithTheirFormatting()
+        public void TablesAreCreatedOverTheClientsParagraphsWithTheirFormattingInDocumentOrder()
         {
-            var editor = new CommandEditor("a\nb\nc\nd\nafter");
+            var editor = new CommandEditor("x\ny\na\nb\nc\nd\nafter");
             var properties = new TableCellProperties(editor.Main);
             var cellInfo = P(JSONEnumClientTableCellFormatting.ColumnSpan, 1, JSONEnumClientTableCellFormatting.VerticalMerging, 0,
                 JSONEnumClientTableCellFormatting.CellProperties, new TableCellPropertiesExporter(properties).ToHashtable(),
@@ -184,17 +205,23 @@ namespace Enterprise.Tests.RichEditTests
             tableProperties.GeneralSettings.TableStyleColumnBandSize = 2;
             var tableInfo = P("TableProperties", TablePropertiesExporter.ToHashtable(tableProperties), "StyleName", "Normal Table",
                 "PreferredWidth", WidthUnitExporter.ToHashtable(new WidthUnit()), "LookTypes", (int)TableLookTypes.ApplyFirstRow);
-            var rows = new ArrayList();
-            for (int r = 0; r < 2; r++)
+            Func<int, int, Hashtable> createTable = (position, rowCount) =>
             {
-                var cells = new ArrayList();
-                for (int c = 0; c < 2; c++)
-                    cells.Add(P(JSONEnumClientTableCellInfo.StartCellPosition, (2 * r + c) * 2, JSONEnumClientTableCellInfo.EndCellPosition, (2 * r + c) * 2 + 2, JSONEnumClientTableCellInfo.CellInfo, cellInfo));
-                rows.Add(P(JSONEnumClientTableRowInfo.Cells, cells, JSONEnumClientTableRowInfo.RowInfo, rowInfo));
-            }
-            editor.Run(CommandType.CreateTable, P(JSONEnumClientTableInfo.Position, 0, JSONEnumClientTableInfo.Rows, rows, JSONEnumClientTableInfo.TableInfo, tableInfo));
-            var table = editor.Main.Tables.Single();
-            Assert.Equal(3, table.Rows[1].Cells[1].StartParagraphIndex.ToInt());
+                var rows = new ArrayList();
+                for (int r = 0; r < rowCount; r++)
+                {
+                    var cells = new ArrayList();
+                    for (int c = 0; c < 2; c++)
+                        cells.Add(P(JSONEnumClientTableCellInfo.StartCellPosition, position + (2 * r + c) * 2, JSONEnumClientTableCellInfo.EndCellPosition, position + (2 * r + c) * 2 + 2, JSONEnumClientTableCellInfo.CellInfo, cellInfo));
+                    rows.Add(P(JSONEnumClientTableRowInfo.Cells, cells, JSONEnumClientTableRowInfo.RowInfo, rowInfo));
+                }
+                return editor.Edit(CommandType.CreateTable, P(JSONEnumClientTableInfo.Position, position, JSONEnumClientTableInfo.Rows, rows, JSONEnumClientTableInfo.TableInfo, tableInfo));
+            };
+            editor.Send(createTable(4, 2), createTable(0, 1));
+            Assert.Equal(new[] { 0, 1 }, editor.Main.Tables.Select(t => t.Index));
+            Assert.Equal(new[] { 0, 2 }, editor.Main.Tables.Select(t => t.Rows[0].Cells[0].StartParagraphIndex.ToInt()));
+            var table = editor.Main.Tables[1];
+            Assert.Equal(5, table.Rows[1].Cells[1].StartParagraphIndex.ToInt());
             Assert.Equal(TableLookTypes.ApplyFirstRow, table.TableLook);
             Assert.Equal(2, table.TableProperties.TableStyleColBandSize);
         }

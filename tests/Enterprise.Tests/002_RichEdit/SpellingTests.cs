@@ -82,8 +82,8 @@ namespace Enterprise.Tests.RichEditTests
         public void CheckSpellingCommand_ReportsUnknownWordsWithSuggestionsAndRepeatedWords()
         {
             var control = Control();
-            var intervals = CheckCommand(control, Guid.NewGuid(), Guid.Empty, "This sentense is is fine.", "All &amp; good");
-            Assert.Equal(2, intervals.Length);
+            var intervals = CheckCommand(control, Guid.NewGuid(), Guid.Empty, "This sentense is is fine.", "All &amp; good", "Then. Then teh end.");
+            Assert.Equal(3, intervals.Length);
             Assert.Equal(26, intervals[1][Key(JSONCheckSpellingCommand.StartPosition)]);
             Assert.Empty((Hashtable[])intervals[1][Key(JSONCheckSpellingCommand.SpellingErrors)]);
             var errors = (Hashtable[])intervals[0][Key(JSONCheckSpellingCommand.SpellingErrors)];
@@ -99,6 +99,9 @@ namespace Enterprise.Tests.RichEditTests
             Assert.Equal(17, errors[1]["SelectionStart"]);
             Assert.Equal(1, errors[1]["ErrorType"]);
             Assert.Null(errors[1]["Suggestions"]);
+            errors = (Hashtable[])intervals[2][Key(JSONCheckSpellingCommand.SpellingErrors)];
+            Assert.Equal("teh", ((Hashtable)errors.Single())["ErrorText"]);
+            Assert.Contains("the", (string[])errors[0]["Suggestions"]);
 
             control.SettingsSpellChecker.Enabled = false;
             Assert.Null(CheckCommand(control, Guid.NewGuid(), Guid.Empty, "sentense"));
