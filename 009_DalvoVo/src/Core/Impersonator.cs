@@ -7,8 +7,7 @@ namespace DalvoVo.Core
 {
     /// <summary>
     /// Runs the calling thread as another Windows user from construction until Dispose: logs the user
-    /// on, impersonates the logon token, and undoes both on Dispose. Windows only; on any other
-    /// platform the constructor throws <see cref="PlatformNotSupportedException"/>.
+    /// on, impersonates the logon token, and undoes both on Dispose. Windows only.
     /// </summary>
     public class Impersonator : IDisposable
     {
@@ -25,11 +24,6 @@ namespace DalvoVo.Core
 
         public Impersonator(string userName, string domainName, string password, LoginType loginType, ProfileBehaviour profileBehaviour)
         {
-            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
-            {
-                throw new PlatformNotSupportedException("Impersonation needs a Windows logon and is not available on this platform.");
-            }
-
             if (!LogonUser(userName, domainName, password, (int)loginType, LogonProviderDefault, out _token))
             {
                 throw new Win32Exception(Marshal.GetLastWin32Error());

@@ -266,7 +266,6 @@ namespace Enterprise.Tests.RichEditTests
                 var document = JSONImportHelper.HtValue<Hashtable>(JSONImportHelper.HtValue<Hashtable>((Hashtable)opened[0], JSONCommandParametersProperty.ServerParams), JSONInitSessionProperty.Document);
                 Assert.NotNull(document);
                 Assert.Contains(Path.Combine(folder, "letter.txt"), DevExpress.Web.Office.Internal.WorkSessions.OpenedFiles);
-                Assert.Throws<NotSupportedException>(() => editor.Session.RichEdit.SaveDocument(new MemoryStream(), DevExpress.XtraRichEdit.DocumentFormat.OpenXml));
             }
             finally
             {

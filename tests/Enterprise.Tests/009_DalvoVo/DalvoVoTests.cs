@@ -196,15 +196,5 @@ namespace Enterprise.Tests.DalvoVoTests
                 Assert.Equal(1, priority.Value);
             }
         }
-
-        [Fact]
-        public void Impersonation_IsNotSupportedHere()
-        {
-            var configuration = new ServerConfiguration { ServerUrl = ServerUrl, UseImpersonation = true, UserName = "tester" };
-            using (var sc = new ServerController(configuration))
-            {
-                Assert.Throws<PlatformNotSupportedException>(() => sc.WorkItemStore);
-            }
-        }
     }
 }
