@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
 using DalvoVo;
+using Microsoft.TeamFoundation.WorkItemTracking.Client;
 
 namespace DalvoVoExample
 {
@@ -14,6 +16,21 @@ namespace DalvoVoExample
     internal static class Program
     {
         private static int Main(string[] args)
+        {
+            try
+            {
+                return Run(args);
+            }
+            catch (Exception ex) when (ex is WebException || ex is ValidationException)
+            {
+                // The server's refusal (an unknown server URL, a value outside the allowed values, a missing
+                // required field): its message, no stack trace.
+                Console.Error.WriteLine(ex.Message);
+                return 1;
+            }
+        }
+
+        private static int Run(string[] args)
         {
             // The sample server works on a fresh copy of the sample data at each start.
             string folder = AppDomain.CurrentDomain.BaseDirectory;
@@ -51,19 +68,30 @@ namespace DalvoVoExample
                     Print("Stored query '" + query.Name + "':", controller.GetWorkItemsByStoredQuery(query));
                 }
 
-                Print("By IDs 1, 3, 999 (999 does not exist):", controller.GetWorkItemsByIDs(1, 3, 999));
+                Print("By IDs 1, 3, 999:", controller.GetWorkItemsByIDs(1, 3, 999));
                 Print("By title 'crash':", controller.GetWorkItemsByTitle("crash"));
                 Print("By title 'crash' of type Bug:", controller.GetWorkItemsByTitle("crash", "Bug"));
 
                 TfsWorkItemType bug = controller.GetWorkItemTypes().First(t => t.Name == "Bug");
                 TfsWorkItem item = bug.NewWorkItem();
                 item.Title = "Crash report from the example";
-                item.Description = "Created by DalvoVoExample.";
-                item["Priority"] = "3";
+                // Only the fields the project's Bug type has (Beta's has neither Description nor Priority).
+                if (item.Fields.GetByName("Description") != null)
+                {
+                    item.Description = "Created by DalvoVoExample.";
+                }
+                if (item.Fields.GetByName("Priority") != null)
+                {
+                    item["Priority"] = "3";
+                }
                 item.Save();
                 Console.WriteLine("Created and saved:");
-                Console.WriteLine("  #{0} [{1}] {2} ({3}), priority {4}, severity {5}, rev {6}, by {7}",
-                    item.ID, item.Type.Name, item.Title, item.State, item["Priority"], item["Severity"], item.Rev, item.ChangedBy);
+                Console.WriteLine("  #{0} [{1}] {2} ({3}), rev {4}, by {5}",
+                    item.ID, item.Type.Name, item.Title, item.State, item.Rev, item.ChangedBy);
+                foreach (string name in new[] { "Priority", "Severity" }.Where(n => item.Fields.GetByName(n) != null))
+                {
+                    Console.WriteLine("  {0}: {1}", name, item[name]);
+                }
             }
 
             return 0;

@@ -11,12 +11,13 @@ namespace LicenseCheck
     {
         public static int Main(string[] args)
         {
-            if (args.Length < 2)
+            ApplicationID applicationID = ApplicationID.WindowsClientV40;
+            if (args.Length < 2 || args.Length > 2 && !Enum.TryParse(args[2], out applicationID))
             {
                 Console.Error.WriteLine("usage: LicenseCheck.exe NAME NUMBER [APPID]");
                 return 2;
             }
-            var appID = args.Length > 2 ? (int)Enum.Parse(typeof(ApplicationID), args[2]) : (int)ApplicationID.WindowsClientV40;
+            var appID = (int)applicationID;
             var keyer = new LicenseKeyer();
             keyer.SetLicenseName(args[0]);
             keyer.SetLicenseNo(args[1]);

@@ -19,15 +19,26 @@ namespace WebResourcesData
                 Console.Error.WriteLine("usage: WebResourcesData.exe CULTURE [KEY-PREFIX]");
                 return 2;
             }
-            var culture = CultureInfo.GetCultureInfo(args[0]);
+            var name = args[0];
             var prefix = args.Length > 1 ? args[1] : null;
 
-            Console.WriteLine("CLDR data for " + culture.Name + ":");
-            Console.WriteLine(CldrDataUtils.GetCldrDataJson(culture.Name, culture.TwoLetterISOLanguageName));
+            // 006 takes the culture's name and its language part; a name it has no data for falls back to en.
+            Console.WriteLine("CLDR data for " + name + ":");
+            Console.WriteLine(CldrDataUtils.GetCldrDataJson(name, name.Split('-')[0]));
             Console.WriteLine("Supplemental CLDR data:");
             Console.WriteLine(CldrDataUtils.GetSupplementalJson());
 
-            Console.WriteLine("Localization set for " + culture.Name + ":");
+            CultureInfo culture;
+            try
+            {
+                culture = CultureInfo.GetCultureInfo(name);
+            }
+            catch (CultureNotFoundException)
+            {
+                // Not a culture of this platform: the resources fall back to the neutral ones.
+                culture = CultureInfo.InvariantCulture;
+            }
+            Console.WriteLine("Localization set for " + name + ":");
             var set = LocalizationGenerator.CreateLocalizationSet(new LocalizationFilesSet(), culture,
                 prefix == null ? null : new Func<System.Collections.DictionaryEntry, ResourceFileInfo, bool>(
                     (entry, file) => file.GetKey((string)entry.Key).StartsWith(prefix, StringComparison.Ordinal)));
