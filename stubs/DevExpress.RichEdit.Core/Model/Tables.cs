@@ -153,8 +153,8 @@ namespace DevExpress.XtraRichEdit.Model {
 	/// <summary>A piece table's tables in document order, a nested table after the table that holds it; a table's Index is its place.</summary>
 	public class TableCollection : List<Table> {
 		public new void Add(Table table) {
-			ParagraphIndex first = table.Rows[0].Cells[0].StartParagraphIndex;
-			int position = FindIndex(t => t.Rows[0].Cells[0].StartParagraphIndex > first || (t.Rows[0].Cells[0].StartParagraphIndex == first && t.NestedLevel > table.NestedLevel));
+			ParagraphIndex first = table.StartParagraphIndex;
+			int position = FindIndex(t => t.StartParagraphIndex > first || (t.StartParagraphIndex == first && t.NestedLevel > table.NestedLevel));
 			Insert(position < 0 ? Count : position, table);
 			for(int i = 0; i < Count; i++)
 				this[i].Index = i;
