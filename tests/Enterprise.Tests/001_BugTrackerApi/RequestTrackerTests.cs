@@ -82,7 +82,7 @@ namespace Enterprise.Tests.BugTrackerApiTests
                 Assert.StartsWith("multipart/form-data; boundary=", request.Headers["Content-Type"]);
                 string boundary = request.Headers["Content-Type"].Substring("multipart/form-data; boundary=".Length);
                 Assert.Equal(
-                    "\r\n--" + boundary + "\r\nContent-Disposition: form-data; name=\"content\"\r\n\r\nid: 12\nAction: comment\nText: see+file\nAttachment: shot.png\n"
+                    "\r\n--" + boundary + "\r\nContent-Disposition: form-data; name=\"content\"\r\n\r\nid: 12\nAction: comment\nText: see file\nAttachment: shot.png\n"
                     + "\r\n--" + boundary + "\r\nContent-Disposition: form-data; name=\"attachment_1\"; filename=\"shot.png\"\r\nContent-Type: image/png\r\n\r\nAB"
                     + "\r\n--" + boundary + "--\r\n",
                     request.BodyText);

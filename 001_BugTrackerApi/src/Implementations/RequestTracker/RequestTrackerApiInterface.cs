@@ -260,7 +260,7 @@ namespace BugTrackerApi.Implementations.RequestTracker
 			{
 				StringBuilder valueLine = new StringBuilder();
 				foreach (string key in nvc.Keys)
-					valueLine.AppendFormat("{0}: {1}\n", HttpUtility.UrlEncode(key), HttpUtility.UrlEncode(makeMultiLine(nvc[key])));
+					valueLine.AppendFormat("{0}: {1}\n", key, makeMultiLine(nvc[key]));
 
 				// Part order is the "content" field with the name/value lines, then the file as
 				// "attachment_1", then the closing delimiter ending in "--".
