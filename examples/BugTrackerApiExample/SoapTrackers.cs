@@ -25,7 +25,14 @@ namespace BugTrackerApiExample
                 JiraConnect.JiraUrl = jira.BaseUrl;
                 JiraConnect.JiraUser = "jsmith";
                 JiraConnect.JiraPassword = "not-the-password";
-                Console.WriteLine("JiraConnect.login() with a wrong password: {0}", JiraConnect.login());
+                try
+                {
+                    JiraConnect.login();
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine("JiraConnect.login() with a wrong password: {0}", e.Message);
+                }
                 JiraConnect.JiraPassword = "jira-pass-1";
                 string token = JiraConnect.login();
                 Console.WriteLine("JiraConnect.login(): token {0}", token);

@@ -45,11 +45,11 @@ namespace BugTrackerApi.JiraConnect
                 //log in to jira and get authentication token for this session.
                 authToken = svc.login(jira_user, jira_pass);
             } 
-            catch (Exception e)
+            catch (Exception)
             {
-                // On failure the exception message comes back in place of a token, so callers
-                // cannot tell the two apart by type and must not pass this value on as a token.
-                return e.Message;
+                // On failure the exception is passed on to the caller, so no value is returned
+                // that could be mistaken for a token.
+                throw;
             }
             
             //return token

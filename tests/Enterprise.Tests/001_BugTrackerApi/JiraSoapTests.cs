@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Web.Services.Protocols;
 using BugTrackerApi.Common;
 using BugTrackerApi.Common.Objects;
 using BugTrackerApi.Implementations.JiraSoap;
@@ -12,7 +13,7 @@ namespace Enterprise.Tests.BugTrackerApiTests
     public class JiraSoapTests
     {
         [Fact]
-        public void Login_GivesATokenTheServiceTakes_AndAWrongPasswordGivesTheFaultText()
+        public void Login_GivesATokenTheServiceTakes_AndAWrongPasswordThrowsTheFault()
         {
             Isolated.Run(login);
         }
@@ -31,7 +32,7 @@ namespace Enterprise.Tests.BugTrackerApiTests
                 Assert.Equal("John Smith", proxy.getUser(token, "jsmith").fullname);
 
                 JiraConnect.JiraPassword = "wrong";
-                Assert.Equal("Invalid username or password.", JiraConnect.login());
+                Assert.Equal("Invalid username or password.", Assert.Throws<SoapException>(() => JiraConnect.login()).Message);
             }
         }
 
