@@ -382,6 +382,7 @@ namespace DevExpress.Web.ASPxRichEdit.Export
 			style.DeletedCore = JSONImportHelper.HtBool(jsonNumberingListStyle, JSONStyleBaseProperty.Deleted);
 			style.HiddenCore = JSONImportHelper.HtBool(jsonNumberingListStyle, JSONStyleBaseProperty.Hidden);
 			style.SemihiddenCore = JSONImportHelper.HtBool(jsonNumberingListStyle, JSONStyleBaseProperty.Semihidden);
+			documentModel.NumberingListStyles.Add(style);
 		}
 		public static void FinishImportFromHashtable(DocumentModel documentModel, Hashtable jsonNumberingListStyle)
 		{

@@ -50,6 +50,7 @@ namespace Enterprise.Tests.RichEditTests
             document.AbstractNumberingLists.Add(new AbstractNumberingList(document));
             document.AbstractNumberingLists[0].Levels[0].ListLevelProperties.Format = NumberingFormat.LowerRoman;
             document.NumberingLists.Add(new NumberingList(document, new AbstractNumberingListIndex(0)));
+            document.NumberingListStyles.Add(new NumberingListStyle(document, new NumberingListIndex(0), "Outline"));
             var item = AddParagraph(document, "first item");
             pieceTable.AddNumberingListToParagraph(item, new NumberingListIndex(0), 0);
             document.InsertSection(pieceTable.DocumentEndLogPosition);
@@ -68,6 +69,7 @@ namespace Enterprise.Tests.RichEditTests
             Assert.Equal(ParagraphAlignment.Center, main.Paragraphs[0].ParagraphProperties.Alignment);
             Assert.Equal(0, main.Paragraphs[1].NumberingListIndex.ToInt());
             Assert.Equal(NumberingFormat.LowerRoman, imported.AbstractNumberingLists[0].Levels[0].ListLevelProperties.Format);
+            Assert.Equal("Outline", imported.NumberingListStyles.Single().StyleName);
             Assert.Equal(2, imported.Sections.Count);
             var cell = main.Tables.Single().Rows[1].Cells[1];
             Assert.Equal(System.Drawing.Color.Yellow.ToArgb(), cell.Properties.BackgroundColor.ToArgb());
