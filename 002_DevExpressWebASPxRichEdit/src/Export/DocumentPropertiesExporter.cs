@@ -42,7 +42,7 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
 			// Fonts are resolved through the font cache, so the caches must be loaded before this
 			// runs.
 			CharacterFormattingExporter.RestoreInfo(jsonCharacter, cfp, webCaches.fontInfoCache, documentModel);
-			documentModel.DefaultCharacterProperties.ReplaceInfo(cfp, ParagraphFormattingChangeActionsCalculator.CalculateChangeActions(ParagraphFormattingChangeType.BatchUpdate));
+			documentModel.DefaultCharacterProperties.ReplaceInfo(cfp, CharacterFormattingChangeActionsCalculator.CalculateChangeActions(CharacterFormattingChangeType.BatchUpdate));
 			Hashtable jsonParagraph = JSONImportHelper.HtValue<Hashtable>(jsonDocProps, JSONDocumentPropertiesProperty.DefaultParagraphProperties);
 			ParagraphFormattingBase pfp = documentModel.DefaultParagraphProperties.GetInfoForModification();
 			ParagraphFormattingExporter.RestoreInfo(jsonParagraph, pfp);
