@@ -48,6 +48,7 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
 
             LayoutItem lblMessageItem = RuntimeHelpers.DialogsHelper.CreateItem(group.Items, "", new System.Web.UI.Control[] { lblNotInDictionary, lblRepeatedWord });
             lblMessageItem.ShowCaption = DefaultBoolean.False;
+            lblMessageItem.ColSpan = 2;
             lblMessageItem.Width = System.Web.UI.WebControls.Unit.Percentage(100);
 
             MisspelledMemo = RuntimeHelpers.DialogsHelper.CreateEditor<ASPxMemo>(group.Items, "MisspelledMemo", memoCssClass, LayoutItemCaptionLocation.NotSet, 1, true, false, Editors);
@@ -82,6 +83,7 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
 
             LayoutItem suggestionsItem = RuntimeHelpers.DialogsHelper.CreateItem(group.Items, "", new System.Web.UI.Control[] { labelSuggestions });
             suggestionsItem.ShowCaption = DefaultBoolean.False;
+            suggestionsItem.ColSpan = 2;
             suggestionsItem.Width = System.Web.UI.WebControls.Unit.Percentage(100);
 
             // Unlike the memo, the list box is created with null in place of Editors.
