@@ -18,6 +18,7 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
         protected override void PopulateContentGroup(LayoutGroup group) {
             #region #SplitTableCells
             ASPxSpinEdit spnColumnsNumber = RuntimeHelpers.DialogsHelper.CreateSpinEdit(group.Items, "SpnColumnsNumber", "dxre-dialogEditor", true, Editors, null, 1, LayoutItemCaptionLocation.NotSet, true, null);
+            spnColumnsNumber.ClientInstanceName = GetClientInstanceName("SpnColumnsNumber");
             // A minimum of 1 stops a split into zero columns. The spin edit rejects lower values.
             spnColumnsNumber.MinValue = 1;
             ASPxSpinEdit spnRowsNumber = RuntimeHelpers.DialogsHelper.CreateSpinEdit(group.Items, "SpnRowsNumber", "dxre-dialogEditor", true, Editors, null, 1, LayoutItemCaptionLocation.NotSet, true, null);
