@@ -23,13 +23,13 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 				return new Tuple<CharacterFormattingInfo, CharacterFormattingOptions.Mask>(run.CharacterProperties.Info.Info, run.CharacterProperties.Info.Options.Value);
 			}
 			/// <summary>
-			/// At the input position only the mask is replaced. Its current formatting info is
-			/// passed back as it is, so Item1 is not used here.
+			/// At the input position both the formatting info and the mask are replaced, from
+			/// Item1 and Item2 of the pair.
 			/// </summary>
 			public override void ModifyInputPositionCore(DevExpress.XtraRichEdit.Model.InputPosition pos) {
 				CharacterFormattingOptions newOptions = pos.CharacterFormatting.GetOptionsForModification();
 				newOptions.Value = NewValue.Item2;
-				pos.CharacterFormatting.ReplaceInfo(pos.CharacterFormatting.Info, newOptions);
+				pos.CharacterFormatting.ReplaceInfo(NewValue.Item1, newOptions);
 			}
 			public override void ModifyTextRun(DevExpress.XtraRichEdit.Model.TextRunBase run, DevExpress.XtraRichEdit.Model.RunIndex runIndex) {
 				// Options are set on the object returned by GetOptionsForModification and then put
