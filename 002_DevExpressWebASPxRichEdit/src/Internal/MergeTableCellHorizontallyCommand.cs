@@ -50,9 +50,12 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 			int rowIndex = JSONImportHelper.HtValue<int>(jsonClientTableInfo, JSONEnumClientTableRowInfo.RowIndex);			
 			Hashtable jsonClientTableCellInfo = JSONImportHelper.HtValue<Hashtable>(jsonClientTableInfo, JSONEnumClientTableRowInfo.Cells);
 			int cellIndex = JSONImportHelper.HtValue<int>(jsonClientTableCellInfo, JSONEnumClientTableCellInfo.CellIndex);
-			// Permission is checked only on the cell at cellIndex, not on the neighbour that is
+			bool rightDirection = JSONImportHelper.HtBool(jsonClientTableCellInfo, JSONEnumClientTableCellInfo.RightDirection);
+			int neighbourIndex = rightDirection ? cellIndex + 1 : cellIndex - 1;
+			// Permission is checked on the cell at cellIndex and on the neighbour that is
 			// removed.
-			return PermissionChecker.CanModifyTableCell(PieceTable, table, rowIndex, cellIndex);
+			return PermissionChecker.CanModifyTableCell(PieceTable, table, rowIndex, cellIndex) &&
+				PermissionChecker.CanModifyTableCell(PieceTable, table, rowIndex, neighbourIndex);
 		}
 		Table GetTable() {
 			return TableExporter.GetTableByPositionInfo(JSONImportHelper.HtValue<Hashtable>(ServerParameters, JSONEnumClientTableInfo.TablePosition), PieceTable);

@@ -325,6 +325,16 @@ namespace Enterprise.Tests.RichEditTests
             Assert.Throws<AuthenticationException>(() => editor.Run(CommandType.ChangePageColor, P(JSONModelPropertyProperty.PageColor, -1)));
             Assert.Equal("free xpart, locked part", editor.Text);
             Assert.Equal(1, editor.Model.LastExecutedEditCommandId);
+
+            var tableEditor = new CommandEditor("after");
+            var table = tableEditor.Main.InsertTable(new DocumentLogPosition(0), 1, 2);
+            tableEditor.Main.RangePermissions.Add(new RangePermission(tableEditor.Main, new DocumentLogPosition(0), new DocumentLogPosition(0)));
+            tableEditor.Model.ProtectionProperties.EnforceProtection = true;
+            var cellInfo = P(JSONEnumClientTableCellInfo.CellIndex, 0, JSONEnumClientTableCellInfo.RightDirection, 1);
+            Assert.Throws<AuthenticationException>(() => tableEditor.Run(CommandType.MergeTableCellHorizontally, P(
+                JSONEnumClientTableInfo.TablePosition, P(JSONEnumClientTablePosition.ParagraphStartPosition, 0, JSONEnumClientTablePosition.NestedLevel, 0),
+                JSONEnumClientTableInfo.Rows, P(JSONEnumClientTableRowInfo.RowIndex, 0, JSONEnumClientTableRowInfo.Cells, cellInfo))));
+            Assert.Equal(2, table.Rows[0].Cells.Count);
         }
 
         [Fact]
