@@ -41,21 +41,25 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 	public static class RichEditSpellCheckerCustomDictionaries {
 		static Dictionary<Guid, SpellCheckerCustomDictionary> DictionaryOfCustomDictionaries = new Dictionary<Guid, SpellCheckerCustomDictionary>();
 		public static SpellCheckerCustomDictionary GetDictionary(Guid guid) {
-			if(!DictionaryOfCustomDictionaries.ContainsKey(guid))
-				return null;
-			return DictionaryOfCustomDictionaries[guid];
+			lock(DictionaryOfCustomDictionaries) {
+				if(!DictionaryOfCustomDictionaries.ContainsKey(guid))
+					return null;
+				return DictionaryOfCustomDictionaries[guid];
+			}
 		}
 		/// <summary>
 		/// The same dictionary instance always gets the same GUID, so a session's key stays stable.
 		/// The reverse lookup is a linear scan.
 		/// </summary>
 		public static Guid CreateNewOrReuseExistingGuid(SpellCheckerCustomDictionary dictionary) {
-			if(!DictionaryOfCustomDictionaries.ContainsValue(dictionary)) {
-				Guid guid = GenerateNewGuid();
-				DictionaryOfCustomDictionaries.Add(guid, dictionary);
-				return guid;
-			} else
-				return DictionaryOfCustomDictionaries.FirstOrDefault(d => d.Value.Equals(dictionary)).Key;
+			lock(DictionaryOfCustomDictionaries) {
+				if(!DictionaryOfCustomDictionaries.ContainsValue(dictionary)) {
+					Guid guid = GenerateNewGuid();
+					DictionaryOfCustomDictionaries.Add(guid, dictionary);
+					return guid;
+				} else
+					return DictionaryOfCustomDictionaries.FirstOrDefault(d => d.Value.Equals(dictionary)).Key;
+			}
 		}
 		static Guid GenerateNewGuid() {
 			Guid guid;
