@@ -22,6 +22,8 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 			if(dictionaryFromSession == null) {
 				StoreDictionaryInSession();
 				dictionaryFromSession = Session[WebDictionary.GetCacheKey()] as SpellCheckerCustomDictionary;
+				if(dictionaryFromSession == null)
+					return Guid.Empty;
 			}
 			return RichEditSpellCheckerCustomDictionaries.CreateNewOrReuseExistingGuid(dictionaryFromSession);
 		}
