@@ -302,9 +302,9 @@ namespace Ralvenor.VoyagerLibrary.WebForms.Base
                                    "" :
                                    HttpContext.Current.Request.ApplicationPath : "";
             if (replaceMode == TildeReplaceMode.FullRootedUrl && appPath != null)
-                appPath = HttpContext.Current.Request.Url.Scheme + @"://" +
+                appPath = (HttpContext.Current.Request.Url.Scheme + @"://" +
                           HttpContext.Current.Request.Url.Authority.TrimEnd('/') + @"/" +
-                          appPath.TrimStart('/');
+                          appPath.TrimStart('/')).TrimEnd('/');
             // Every "~" in the path is replaced, not only the leading one.
             return postProcessReplaceTilde(path.Replace("~", appPath));
         }
