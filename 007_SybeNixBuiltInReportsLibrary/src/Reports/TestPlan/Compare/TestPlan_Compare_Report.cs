@@ -241,7 +241,7 @@ namespace SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Compare {
                 // A result missing from the newer run yields null here and falls to the else
                 // branch. That branch plots 0 minus the older share, so 20% that vanished shows as
                 // -20%.
-                var testResultEvaluation1 = info1?.Grid.DistinctTestResultsTable.AsEnumerable().FirstOrDefault(x => (x["Result"] as string) == reihenfolge);
+                var testResultEvaluation1 = info1?.Grid.DistinctTestResultsTable.AsEnumerable().FirstOrDefault(x => ((x["Result"] as string) ?? TestResult.GetEmpty(project).Name) == reihenfolge);
                 if (testResultEvaluation1 != null) {
                     var result1 = (testResultEvaluation1["Result"] as string) ?? TestResult.GetEmpty(project).Name;
                     var percent1 = ConvertHelper.ToDouble(testResultEvaluation1["Percent"], NumberStyles.Number | NumberStyles.AllowExponent);
