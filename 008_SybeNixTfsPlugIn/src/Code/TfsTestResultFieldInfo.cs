@@ -181,12 +181,12 @@ namespace SybeNix.TfsPlugIn.Code
 				xmlAttribute.InnerText = _orderPosition.ToString(CultureInfo.InvariantCulture);
 				itemNode.Attributes?.Append(xmlAttribute);
 				xmlAttribute = itemNode.OwnerDocument.CreateAttribute("fieldDefinition_ID");
-				// ID and name come from the resolved definition, so a field missing on the server
-				// cannot be saved here.
-				xmlAttribute.InnerText = FieldDefinition.ID.ToString(CultureInfo.InvariantCulture);
+				// ID and name come from the resolved definition, or from the stored values when the
+				// field is missing on the server.
+				xmlAttribute.InnerText = (FieldDefinition?.ID ?? _fieldDefinitionID).ToString(CultureInfo.InvariantCulture);
 				itemNode.Attributes?.Append(xmlAttribute);
 				xmlAttribute = itemNode.OwnerDocument.CreateAttribute("fieldDefinition_Name");
-				xmlAttribute.InnerText = FieldDefinition.Name;
+				xmlAttribute.InnerText = FieldDefinition?.Name ?? _fieldDefinitionName;
 				itemNode.Attributes?.Append(xmlAttribute);
 				}
 			}

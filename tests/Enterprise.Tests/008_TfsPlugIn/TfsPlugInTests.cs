@@ -262,6 +262,11 @@ namespace Enterprise.Tests.TfsPlugInTests
             Assert.Equal(new[] { true, true, true, false }, reloaded.Select(i => i.IsVisible));
             Assert.Equal(new[] { false, false, false, true }, reloaded.Select(i => i.IsReadOnly));
             Assert.Equal("ann", reloaded[3].DefaultValue);
+
+            const string fieldGoneFromTheServer = "<configuration><item heightInLines=\"2\" isReadOnly=\"False\" isVisible=\"True\" defaultValue=\"\" orderPosition=\"0\" fieldDefinition_ID=\"999\" fieldDefinition_Name=\"Gone\" /></configuration>";
+            reloaded.LoadFromXml(fieldGoneFromTheServer);
+            Assert.Null(reloaded[0].FieldDefinition);
+            Assert.Equal(fieldGoneFromTheServer, reloaded.SaveToXml());
         }
 
         [Fact]
