@@ -16,11 +16,11 @@ namespace BugTrackerApi.JiraConnect {
         public event getAvailableActionsCompletedEventHandler getAvailableActionsCompleted {
             // Delegate += builds a new combined delegate. Adding the same handler twice makes it
             // run twice per completion.
-            add { this.ar += value; }
+            add { this.getAvailableActionsCompletedHandlers += value; }
             // Removal takes off the last matching occurrence only. Removing a handler that was
             // never added leaves the list unchanged, and removing the last one sets the field to
             // null, so a raiser must check for null.
-            remove { this.ar -= value; }
+            remove { this.getAvailableActionsCompletedHandlers -= value; }
         }
         
         /// <summary>
@@ -28,23 +28,23 @@ namespace BugTrackerApi.JiraConnect {
         /// other's handlers, so a new event needs a field of its own.
         /// </summary>
         public event getSubTaskIssueTypesCompletedEventHandler getSubTaskIssueTypesCompleted {
-            add { this.at += value; }
-            remove { this.at -= value; }
+            add { this.getSubTaskIssueTypesCompletedHandlers += value; }
+            remove { this.getSubTaskIssueTypesCompletedHandlers -= value; }
         }
         
         public event createProjectCompletedEventHandler createProjectCompleted {
-            add { this.au += value; }
-            remove { this.au -= value; }
+            add { this.createProjectCompletedHandlers += value; }
+            remove { this.createProjectCompletedHandlers -= value; }
         }
         
         public event updateProjectCompletedEventHandler updateProjectCompleted {
-            add { this.av += value; }
-            remove { this.av -= value; }
+            add { this.updateProjectCompletedHandlers += value; }
+            remove { this.updateProjectCompletedHandlers -= value; }
         }
         
         public event getProjectByKeyCompletedEventHandler getProjectByKeyCompleted {
-            add { this.aw += value; }
-            remove { this.aw -= value; }
+            add { this.getProjectByKeyCompletedHandlers += value; }
+            remove { this.getProjectByKeyCompletedHandlers -= value; }
         }
         
         /// <summary>
@@ -52,58 +52,58 @@ namespace BugTrackerApi.JiraConnect {
         /// separate fields. Handlers for one are not told when the other call completes.
         /// </summary>
         public event removeAllRoleActorsByProjectCompletedEventHandler removeAllRoleActorsByProjectCompleted {
-            add { this.ax += value; }
-            remove { this.ax -= value; }
+            add { this.removeAllRoleActorsByProjectCompletedHandlers += value; }
+            remove { this.removeAllRoleActorsByProjectCompletedHandlers -= value; }
         }
         
         public event getPrioritiesCompletedEventHandler getPrioritiesCompleted {
-            add { this.ay += value; }
-            remove { this.ay -= value; }
+            add { this.getPrioritiesCompletedHandlers += value; }
+            remove { this.getPrioritiesCompletedHandlers -= value; }
         }
         
         public event getResolutionsCompletedEventHandler getResolutionsCompleted {
-            add { this.az += value; }
-            remove { this.az -= value; }
+            add { this.getResolutionsCompletedHandlers += value; }
+            remove { this.getResolutionsCompletedHandlers -= value; }
         }
         
         public event getIssueTypesCompletedEventHandler getIssueTypesCompleted {
-            add { this.ba += value; }
-            remove { this.ba -= value; }
+            add { this.getIssueTypesCompletedHandlers += value; }
+            remove { this.getIssueTypesCompletedHandlers -= value; }
         }
         
         public event getStatusesCompletedEventHandler getStatusesCompleted {
-            add { this.bb += value; }
-            remove { this.bb -= value; }
+            add { this.getStatusesCompletedHandlers += value; }
+            remove { this.getStatusesCompletedHandlers -= value; }
         }
         
         public event getIssueTypesForProjectCompletedEventHandler getIssueTypesForProjectCompleted {
-            add { this.bc += value; }
-            remove { this.bc -= value; }
+            add { this.getIssueTypesForProjectCompletedHandlers += value; }
+            remove { this.getIssueTypesForProjectCompletedHandlers -= value; }
         }
         
         public event getProjectRolesCompletedEventHandler getProjectRolesCompleted {
-            add { this.bd += value; }
-            remove { this.bd -= value; }
+            add { this.getProjectRolesCompletedHandlers += value; }
+            remove { this.getProjectRolesCompletedHandlers -= value; }
         }
         
         public event getProjectRoleCompletedEventHandler getProjectRoleCompleted {
-            add { this.be += value; }
-            remove { this.be -= value; }
+            add { this.getProjectRoleCompletedHandlers += value; }
+            remove { this.getProjectRoleCompletedHandlers -= value; }
         }
         
         public event getProjectRoleActorsCompletedEventHandler getProjectRoleActorsCompleted {
-            add { this.bf += value; }
-            remove { this.bf -= value; }
+            add { this.getProjectRoleActorsCompletedHandlers += value; }
+            remove { this.getProjectRoleActorsCompletedHandlers -= value; }
         }
         
         public event getDefaultRoleActorsCompletedEventHandler getDefaultRoleActorsCompleted {
-            add { this.bg += value; }
-            remove { this.bg -= value; }
+            add { this.getDefaultRoleActorsCompletedHandlers += value; }
+            remove { this.getDefaultRoleActorsCompletedHandlers -= value; }
         }
         
         public event removeAllRoleActorsByNameAndTypeCompletedEventHandler removeAllRoleActorsByNameAndTypeCompleted {
-            add { this.bh += value; }
-            remove { this.bh -= value; }
+            add { this.removeAllRoleActorsByNameAndTypeCompletedHandlers += value; }
+            remove { this.removeAllRoleActorsByNameAndTypeCompletedHandlers -= value; }
         }
         
         /// <summary>
@@ -111,53 +111,53 @@ namespace BugTrackerApi.JiraConnect {
         /// Subscribing to one never covers the others.
         /// </summary>
         public event deleteProjectRoleCompletedEventHandler deleteProjectRoleCompleted {
-            add { this.bj += value; }
-            remove { this.bj -= value; }
+            add { this.deleteProjectRoleCompletedHandlers += value; }
+            remove { this.deleteProjectRoleCompletedHandlers -= value; }
         }
         
         public event updateProjectRoleCompletedEventHandler updateProjectRoleCompleted {
-            add { this.bk += value; }
-            remove { this.bk -= value; }
+            add { this.updateProjectRoleCompletedHandlers += value; }
+            remove { this.updateProjectRoleCompletedHandlers -= value; }
         }
         
         public event createProjectRoleCompletedEventHandler createProjectRoleCompleted {
-            add { this.bl += value; }
-            remove { this.bl -= value; }
+            add { this.createProjectRoleCompletedHandlers += value; }
+            remove { this.createProjectRoleCompletedHandlers -= value; }
         }
         
         public event isProjectRoleNameUniqueCompletedEventHandler isProjectRoleNameUniqueCompleted {
-            add { this.bm += value; }
-            remove { this.bm -= value; }
+            add { this.isProjectRoleNameUniqueCompletedHandlers += value; }
+            remove { this.isProjectRoleNameUniqueCompletedHandlers -= value; }
         }
         
         public event addActorsToProjectRoleCompletedEventHandler addActorsToProjectRoleCompleted {
-            add { this.bn += value; }
-            remove { this.bn -= value; }
+            add { this.addActorsToProjectRoleCompletedHandlers += value; }
+            remove { this.addActorsToProjectRoleCompletedHandlers -= value; }
         }
         
         public event removeActorsFromProjectRoleCompletedEventHandler removeActorsFromProjectRoleCompleted {
-            add { this.bo += value; }
-            remove { this.bo -= value; }
+            add { this.removeActorsFromProjectRoleCompletedHandlers += value; }
+            remove { this.removeActorsFromProjectRoleCompletedHandlers -= value; }
         }
         
         public event addDefaultActorsToProjectRoleCompletedEventHandler addDefaultActorsToProjectRoleCompleted {
-            add { this.bp += value; }
-            remove { this.bp -= value; }
+            add { this.addDefaultActorsToProjectRoleCompletedHandlers += value; }
+            remove { this.addDefaultActorsToProjectRoleCompletedHandlers -= value; }
         }
         
         public event removeDefaultActorsFromProjectRoleCompletedEventHandler removeDefaultActorsFromProjectRoleCompleted {
-            add { this.bq += value; }
-            remove { this.bq -= value; }
+            add { this.removeDefaultActorsFromProjectRoleCompletedHandlers += value; }
+            remove { this.removeDefaultActorsFromProjectRoleCompletedHandlers -= value; }
         }
         
         public event getAssociatedNotificationSchemesCompletedEventHandler getAssociatedNotificationSchemesCompleted {
-            add { this.br += value; }
-            remove { this.br -= value; }
+            add { this.getAssociatedNotificationSchemesCompletedHandlers += value; }
+            remove { this.getAssociatedNotificationSchemesCompletedHandlers -= value; }
         }
         
         public event getAssociatedPermissionSchemesCompletedEventHandler getAssociatedPermissionSchemesCompleted {
-            add { this.bs += value; }
-            remove { this.bs -= value; }
+            add { this.getAssociatedPermissionSchemesCompletedHandlers += value; }
+            remove { this.getAssociatedPermissionSchemesCompletedHandlers -= value; }
         }
         
         /// <summary>
@@ -165,8 +165,8 @@ namespace BugTrackerApi.JiraConnect {
         /// thread raises the event follows plain delegate field semantics.
         /// </summary>
         public event deleteProjectCompletedEventHandler deleteProjectCompleted {
-            add { this.bt += value; }
-            remove { this.bt -= value; }
+            add { this.deleteProjectCompletedHandlers += value; }
+            remove { this.deleteProjectCompletedHandlers -= value; }
         }
     }
 }

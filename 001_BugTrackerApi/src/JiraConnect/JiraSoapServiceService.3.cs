@@ -20,30 +20,30 @@ namespace BugTrackerApi.JiraConnect
                 // Delegate.Combine builds a new chain rather than changing the old one, so a copy
                 // of the field taken earlier still holds the handlers it had then. Adding the same
                 // handler twice puts it in the chain twice, and it runs twice per completion.
-                this.bu = ((getProjectByIdCompletedEventHandler)(System.Delegate.Combine(this.bu, value)));
+                this.getProjectByIdCompletedHandlers = ((getProjectByIdCompletedEventHandler)(System.Delegate.Combine(this.getProjectByIdCompletedHandlers, value)));
             }
             remove
             {
                 // Delegate.Remove drops only the last occurrence of the handler, so a handler
                 // added twice must be removed twice. Removing a handler that was never added
                 // leaves the chain unchanged and throws nothing.
-                this.bu = ((getProjectByIdCompletedEventHandler)(System.Delegate.Remove(this.bu, value)));
+                this.getProjectByIdCompletedHandlers = ((getProjectByIdCompletedEventHandler)(System.Delegate.Remove(this.getProjectByIdCompletedHandlers, value)));
             }
         }
 
         /// <summary>
-        /// Same pattern as above: the field bv holds the chain, Combine appends and Remove drops
+        /// Same pattern as above: the field getCustomFieldsCompletedHandlers holds the chain, Combine appends and Remove drops
         /// the last matching handler.
         /// </summary>
         public event getCustomFieldsCompletedEventHandler getCustomFieldsCompleted
         {
             add
             {
-                this.bv = ((getCustomFieldsCompletedEventHandler)(System.Delegate.Combine(this.bv, value)));
+                this.getCustomFieldsCompletedHandlers = ((getCustomFieldsCompletedEventHandler)(System.Delegate.Combine(this.getCustomFieldsCompletedHandlers, value)));
             }
             remove
             {
-                this.bv = ((getCustomFieldsCompletedEventHandler)(System.Delegate.Remove(this.bv, value)));
+                this.getCustomFieldsCompletedHandlers = ((getCustomFieldsCompletedEventHandler)(System.Delegate.Remove(this.getCustomFieldsCompletedHandlers, value)));
             }
         }
 
@@ -51,11 +51,11 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.bw = ((getCommentsCompletedEventHandler)(System.Delegate.Combine(this.bw, value)));
+                this.getCommentsCompletedHandlers = ((getCommentsCompletedEventHandler)(System.Delegate.Combine(this.getCommentsCompletedHandlers, value)));
             }
             remove
             {
-                this.bw = ((getCommentsCompletedEventHandler)(System.Delegate.Remove(this.bw, value)));
+                this.getCommentsCompletedHandlers = ((getCommentsCompletedEventHandler)(System.Delegate.Remove(this.getCommentsCompletedHandlers, value)));
             }
         }
 
@@ -63,18 +63,17 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.bx = ((getFavouriteFiltersCompletedEventHandler)(System.Delegate.Combine(this.bx, value)));
+                this.getFavouriteFiltersCompletedHandlers = ((getFavouriteFiltersCompletedEventHandler)(System.Delegate.Combine(this.getFavouriteFiltersCompletedHandlers, value)));
             }
             remove
             {
-                this.bx = ((getFavouriteFiltersCompletedEventHandler)(System.Delegate.Remove(this.bx, value)));
+                this.getFavouriteFiltersCompletedHandlers = ((getFavouriteFiltersCompletedEventHandler)(System.Delegate.Remove(this.getFavouriteFiltersCompletedHandlers, value)));
             }
         }
 
         /// <summary>
-        /// The field names skip some letters in their sequence, here by, between bx and bz, and
-        /// later ch; each event must keep its own field, because two events sharing one field would
-        /// fire each other's handlers.
+        /// Each event must keep its own field, because two events sharing one field would fire
+        /// each other's handlers.
         /// </summary>
         public event releaseVersionCompletedEventHandler releaseVersionCompleted
         {
@@ -84,11 +83,11 @@ namespace BugTrackerApi.JiraConnect
                 // Delegate.Combine returns System.Delegate. Combine throws if the two delegates
                 // are of different types, so the field and the event must keep the same handler
                 // type.
-                this.bz = ((releaseVersionCompletedEventHandler)(System.Delegate.Combine(this.bz, value)));
+                this.releaseVersionCompletedHandlers = ((releaseVersionCompletedEventHandler)(System.Delegate.Combine(this.releaseVersionCompletedHandlers, value)));
             }
             remove
             {
-                this.bz = ((releaseVersionCompletedEventHandler)(System.Delegate.Remove(this.bz, value)));
+                this.releaseVersionCompletedHandlers = ((releaseVersionCompletedEventHandler)(System.Delegate.Remove(this.releaseVersionCompletedHandlers, value)));
             }
         }
 
@@ -96,11 +95,11 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.ca = ((archiveVersionCompletedEventHandler)(System.Delegate.Combine(this.ca, value)));
+                this.archiveVersionCompletedHandlers = ((archiveVersionCompletedEventHandler)(System.Delegate.Combine(this.archiveVersionCompletedHandlers, value)));
             }
             remove
             {
-                this.ca = ((archiveVersionCompletedEventHandler)(System.Delegate.Remove(this.ca, value)));
+                this.archiveVersionCompletedHandlers = ((archiveVersionCompletedEventHandler)(System.Delegate.Remove(this.archiveVersionCompletedHandlers, value)));
             }
         }
 
@@ -108,11 +107,11 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.cb = ((getFieldsForEditCompletedEventHandler)(System.Delegate.Combine(this.cb, value)));
+                this.getFieldsForEditCompletedHandlers = ((getFieldsForEditCompletedEventHandler)(System.Delegate.Combine(this.getFieldsForEditCompletedHandlers, value)));
             }
             remove
             {
-                this.cb = ((getFieldsForEditCompletedEventHandler)(System.Delegate.Remove(this.cb, value)));
+                this.getFieldsForEditCompletedHandlers = ((getFieldsForEditCompletedEventHandler)(System.Delegate.Remove(this.getFieldsForEditCompletedHandlers, value)));
             }
         }
 
@@ -120,11 +119,11 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.cd = ((getSubTaskIssueTypesForProjectCompletedEventHandler)(System.Delegate.Combine(this.cd, value)));
+                this.getSubTaskIssueTypesForProjectCompletedHandlers = ((getSubTaskIssueTypesForProjectCompletedEventHandler)(System.Delegate.Combine(this.getSubTaskIssueTypesForProjectCompletedHandlers, value)));
             }
             remove
             {
-                this.cd = ((getSubTaskIssueTypesForProjectCompletedEventHandler)(System.Delegate.Remove(this.cd, value)));
+                this.getSubTaskIssueTypesForProjectCompletedHandlers = ((getSubTaskIssueTypesForProjectCompletedEventHandler)(System.Delegate.Remove(this.getSubTaskIssueTypesForProjectCompletedHandlers, value)));
             }
         }
 
@@ -132,11 +131,11 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.ce = ((addUserToGroupCompletedEventHandler)(System.Delegate.Combine(this.ce, value)));
+                this.addUserToGroupCompletedHandlers = ((addUserToGroupCompletedEventHandler)(System.Delegate.Combine(this.addUserToGroupCompletedHandlers, value)));
             }
             remove
             {
-                this.ce = ((addUserToGroupCompletedEventHandler)(System.Delegate.Remove(this.ce, value)));
+                this.addUserToGroupCompletedHandlers = ((addUserToGroupCompletedEventHandler)(System.Delegate.Remove(this.addUserToGroupCompletedHandlers, value)));
             }
         }
 
@@ -144,11 +143,11 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.cf = ((removeUserFromGroupCompletedEventHandler)(System.Delegate.Combine(this.cf, value)));
+                this.removeUserFromGroupCompletedHandlers = ((removeUserFromGroupCompletedEventHandler)(System.Delegate.Combine(this.removeUserFromGroupCompletedHandlers, value)));
             }
             remove
             {
-                this.cf = ((removeUserFromGroupCompletedEventHandler)(System.Delegate.Remove(this.cf, value)));
+                this.removeUserFromGroupCompletedHandlers = ((removeUserFromGroupCompletedEventHandler)(System.Delegate.Remove(this.removeUserFromGroupCompletedHandlers, value)));
             }
         }
 
@@ -156,27 +155,27 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.cg = ((getSecurityLevelCompletedEventHandler)(System.Delegate.Combine(this.cg, value)));
+                this.getSecurityLevelCompletedHandlers = ((getSecurityLevelCompletedEventHandler)(System.Delegate.Combine(this.getSecurityLevelCompletedHandlers, value)));
             }
             remove
             {
-                this.cg = ((getSecurityLevelCompletedEventHandler)(System.Delegate.Remove(this.cg, value)));
+                this.getSecurityLevelCompletedHandlers = ((getSecurityLevelCompletedEventHandler)(System.Delegate.Remove(this.getSecurityLevelCompletedHandlers, value)));
             }
         }
 
         /// <summary>
-        /// Handlers for logoutCompleted are kept in ci like any other chain; subscribing does not
+        /// Handlers for logoutCompleted are kept in logoutCompletedHandlers like any other chain; subscribing does not
         /// start a logout, it only registers for the notification.
         /// </summary>
         public event logoutCompletedEventHandler logoutCompleted
         {
             add
             {
-                this.ci = ((logoutCompletedEventHandler)(System.Delegate.Combine(this.ci, value)));
+                this.logoutCompletedHandlers = ((logoutCompletedEventHandler)(System.Delegate.Combine(this.logoutCompletedHandlers, value)));
             }
             remove
             {
-                this.ci = ((logoutCompletedEventHandler)(System.Delegate.Remove(this.ci, value)));
+                this.logoutCompletedHandlers = ((logoutCompletedEventHandler)(System.Delegate.Remove(this.logoutCompletedHandlers, value)));
             }
         }
 
@@ -184,11 +183,11 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.cj = ((addCommentCompletedEventHandler)(System.Delegate.Combine(this.cj, value)));
+                this.addCommentCompletedHandlers = ((addCommentCompletedEventHandler)(System.Delegate.Combine(this.addCommentCompletedHandlers, value)));
             }
             remove
             {
-                this.cj = ((addCommentCompletedEventHandler)(System.Delegate.Remove(this.cj, value)));
+                this.addCommentCompletedHandlers = ((addCommentCompletedEventHandler)(System.Delegate.Remove(this.addCommentCompletedHandlers, value)));
             }
         }
 
@@ -196,11 +195,11 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.ck = ((getProjectWithSchemesByIdCompletedEventHandler)(System.Delegate.Combine(this.ck, value)));
+                this.getProjectWithSchemesByIdCompletedHandlers = ((getProjectWithSchemesByIdCompletedEventHandler)(System.Delegate.Combine(this.getProjectWithSchemesByIdCompletedHandlers, value)));
             }
             remove
             {
-                this.ck = ((getProjectWithSchemesByIdCompletedEventHandler)(System.Delegate.Remove(this.ck, value)));
+                this.getProjectWithSchemesByIdCompletedHandlers = ((getProjectWithSchemesByIdCompletedEventHandler)(System.Delegate.Remove(this.getProjectWithSchemesByIdCompletedHandlers, value)));
             }
         }
 
@@ -208,11 +207,11 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.cl = ((getSecurityLevelsCompletedEventHandler)(System.Delegate.Combine(this.cl, value)));
+                this.getSecurityLevelsCompletedHandlers = ((getSecurityLevelsCompletedEventHandler)(System.Delegate.Combine(this.getSecurityLevelsCompletedHandlers, value)));
             }
             remove
             {
-                this.cl = ((getSecurityLevelsCompletedEventHandler)(System.Delegate.Remove(this.cl, value)));
+                this.getSecurityLevelsCompletedHandlers = ((getSecurityLevelsCompletedEventHandler)(System.Delegate.Remove(this.getSecurityLevelsCompletedHandlers, value)));
             }
         }
 
@@ -220,16 +219,16 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.cm = ((getProjectAvatarsCompletedEventHandler)(System.Delegate.Combine(this.cm, value)));
+                this.getProjectAvatarsCompletedHandlers = ((getProjectAvatarsCompletedEventHandler)(System.Delegate.Combine(this.getProjectAvatarsCompletedHandlers, value)));
             }
             remove
             {
-                this.cm = ((getProjectAvatarsCompletedEventHandler)(System.Delegate.Remove(this.cm, value)));
+                this.getProjectAvatarsCompletedHandlers = ((getProjectAvatarsCompletedEventHandler)(System.Delegate.Remove(this.getProjectAvatarsCompletedHandlers, value)));
             }
         }
 
         /// <summary>
-        /// setProjectAvatarCompleted and getProjectAvatarCompleted use separate fields, cn and co,
+        /// setProjectAvatarCompleted and getProjectAvatarCompleted use separate fields, setProjectAvatarCompletedHandlers and getProjectAvatarCompletedHandlers,
         /// so a handler for one never receives the other's completion even though the operations
         /// are related.
         /// </summary>
@@ -237,11 +236,11 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.cn = ((setProjectAvatarCompletedEventHandler)(System.Delegate.Combine(this.cn, value)));
+                this.setProjectAvatarCompletedHandlers = ((setProjectAvatarCompletedEventHandler)(System.Delegate.Combine(this.setProjectAvatarCompletedHandlers, value)));
             }
             remove
             {
-                this.cn = ((setProjectAvatarCompletedEventHandler)(System.Delegate.Remove(this.cn, value)));
+                this.setProjectAvatarCompletedHandlers = ((setProjectAvatarCompletedEventHandler)(System.Delegate.Remove(this.setProjectAvatarCompletedHandlers, value)));
             }
         }
 
@@ -249,11 +248,11 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.co = ((getProjectAvatarCompletedEventHandler)(System.Delegate.Combine(this.co, value)));
+                this.getProjectAvatarCompletedHandlers = ((getProjectAvatarCompletedEventHandler)(System.Delegate.Combine(this.getProjectAvatarCompletedHandlers, value)));
             }
             remove
             {
-                this.co = ((getProjectAvatarCompletedEventHandler)(System.Delegate.Remove(this.co, value)));
+                this.getProjectAvatarCompletedHandlers = ((getProjectAvatarCompletedEventHandler)(System.Delegate.Remove(this.getProjectAvatarCompletedHandlers, value)));
             }
         }
 
@@ -261,11 +260,11 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.cp = ((deleteProjectAvatarCompletedEventHandler)(System.Delegate.Combine(this.cp, value)));
+                this.deleteProjectAvatarCompletedHandlers = ((deleteProjectAvatarCompletedEventHandler)(System.Delegate.Combine(this.deleteProjectAvatarCompletedHandlers, value)));
             }
             remove
             {
-                this.cp = ((deleteProjectAvatarCompletedEventHandler)(System.Delegate.Remove(this.cp, value)));
+                this.deleteProjectAvatarCompletedHandlers = ((deleteProjectAvatarCompletedEventHandler)(System.Delegate.Remove(this.deleteProjectAvatarCompletedHandlers, value)));
             }
         }
 
@@ -273,11 +272,11 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.cq = ((getNotificationSchemesCompletedEventHandler)(System.Delegate.Combine(this.cq, value)));
+                this.getNotificationSchemesCompletedHandlers = ((getNotificationSchemesCompletedEventHandler)(System.Delegate.Combine(this.getNotificationSchemesCompletedHandlers, value)));
             }
             remove
             {
-                this.cq = ((getNotificationSchemesCompletedEventHandler)(System.Delegate.Remove(this.cq, value)));
+                this.getNotificationSchemesCompletedHandlers = ((getNotificationSchemesCompletedEventHandler)(System.Delegate.Remove(this.getNotificationSchemesCompletedHandlers, value)));
             }
         }
 
@@ -285,11 +284,11 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.cr = ((getPermissionSchemesCompletedEventHandler)(System.Delegate.Combine(this.cr, value)));
+                this.getPermissionSchemesCompletedHandlers = ((getPermissionSchemesCompletedEventHandler)(System.Delegate.Combine(this.getPermissionSchemesCompletedHandlers, value)));
             }
             remove
             {
-                this.cr = ((getPermissionSchemesCompletedEventHandler)(System.Delegate.Remove(this.cr, value)));
+                this.getPermissionSchemesCompletedHandlers = ((getPermissionSchemesCompletedEventHandler)(System.Delegate.Remove(this.getPermissionSchemesCompletedHandlers, value)));
             }
         }
 
@@ -297,11 +296,11 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.cs = ((getAllPermissionsCompletedEventHandler)(System.Delegate.Combine(this.cs, value)));
+                this.getAllPermissionsCompletedHandlers = ((getAllPermissionsCompletedEventHandler)(System.Delegate.Combine(this.getAllPermissionsCompletedHandlers, value)));
             }
             remove
             {
-                this.cs = ((getAllPermissionsCompletedEventHandler)(System.Delegate.Remove(this.cs, value)));
+                this.getAllPermissionsCompletedHandlers = ((getAllPermissionsCompletedEventHandler)(System.Delegate.Remove(this.getAllPermissionsCompletedHandlers, value)));
             }
         }
 
@@ -309,27 +308,27 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.ct = ((createPermissionSchemeCompletedEventHandler)(System.Delegate.Combine(this.ct, value)));
+                this.createPermissionSchemeCompletedHandlers = ((createPermissionSchemeCompletedEventHandler)(System.Delegate.Combine(this.createPermissionSchemeCompletedHandlers, value)));
             }
             remove
             {
-                this.ct = ((createPermissionSchemeCompletedEventHandler)(System.Delegate.Remove(this.ct, value)));
+                this.createPermissionSchemeCompletedHandlers = ((createPermissionSchemeCompletedEventHandler)(System.Delegate.Remove(this.createPermissionSchemeCompletedHandlers, value)));
             }
         }
 
         /// <summary>
         /// addPermissionToCompleted and deletePermissionFromCompleted are paired operations, but
-        /// their chains in cu and cv are independent; to watch both, subscribe to each.
+        /// their chains in addPermissionToCompletedHandlers and deletePermissionFromCompletedHandlers are independent; to watch both, subscribe to each.
         /// </summary>
         public event addPermissionToCompletedEventHandler addPermissionToCompleted
         {
             add
             {
-                this.cu = ((addPermissionToCompletedEventHandler)(System.Delegate.Combine(this.cu, value)));
+                this.addPermissionToCompletedHandlers = ((addPermissionToCompletedEventHandler)(System.Delegate.Combine(this.addPermissionToCompletedHandlers, value)));
             }
             remove
             {
-                this.cu = ((addPermissionToCompletedEventHandler)(System.Delegate.Remove(this.cu, value)));
+                this.addPermissionToCompletedHandlers = ((addPermissionToCompletedEventHandler)(System.Delegate.Remove(this.addPermissionToCompletedHandlers, value)));
             }
         }
 
@@ -337,11 +336,11 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.cv = ((deletePermissionFromCompletedEventHandler)(System.Delegate.Combine(this.cv, value)));
+                this.deletePermissionFromCompletedHandlers = ((deletePermissionFromCompletedEventHandler)(System.Delegate.Combine(this.deletePermissionFromCompletedHandlers, value)));
             }
             remove
             {
-                this.cv = ((deletePermissionFromCompletedEventHandler)(System.Delegate.Remove(this.cv, value)));
+                this.deletePermissionFromCompletedHandlers = ((deletePermissionFromCompletedEventHandler)(System.Delegate.Remove(this.deletePermissionFromCompletedHandlers, value)));
             }
         }
 
@@ -349,11 +348,11 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.cw = ((deletePermissionSchemeCompletedEventHandler)(System.Delegate.Combine(this.cw, value)));
+                this.deletePermissionSchemeCompletedHandlers = ((deletePermissionSchemeCompletedEventHandler)(System.Delegate.Combine(this.deletePermissionSchemeCompletedHandlers, value)));
             }
             remove
             {
-                this.cw = ((deletePermissionSchemeCompletedEventHandler)(System.Delegate.Remove(this.cw, value)));
+                this.deletePermissionSchemeCompletedHandlers = ((deletePermissionSchemeCompletedEventHandler)(System.Delegate.Remove(this.deletePermissionSchemeCompletedHandlers, value)));
             }
         }
 
@@ -361,16 +360,16 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.cx = ((createIssueWithSecurityLevelCompletedEventHandler)(System.Delegate.Combine(this.cx, value)));
+                this.createIssueWithSecurityLevelCompletedHandlers = ((createIssueWithSecurityLevelCompletedEventHandler)(System.Delegate.Combine(this.createIssueWithSecurityLevelCompletedHandlers, value)));
             }
             remove
             {
-                this.cx = ((createIssueWithSecurityLevelCompletedEventHandler)(System.Delegate.Remove(this.cx, value)));
+                this.createIssueWithSecurityLevelCompletedHandlers = ((createIssueWithSecurityLevelCompletedEventHandler)(System.Delegate.Remove(this.createIssueWithSecurityLevelCompletedHandlers, value)));
             }
         }
 
         /// <summary>
-        /// Last event in this part of the class; the chain is kept in cy. A new event added here
+        /// Last event in this part of the class; the chain is kept in addAttachmentsToIssueCompletedHandlers. A new event added here
         /// needs its own private field of the matching handler type and the same Combine and Remove
         /// accessors.
         /// </summary>
@@ -378,11 +377,11 @@ namespace BugTrackerApi.JiraConnect
         {
             add
             {
-                this.cy = ((addAttachmentsToIssueCompletedEventHandler)(System.Delegate.Combine(this.cy, value)));
+                this.addAttachmentsToIssueCompletedHandlers = ((addAttachmentsToIssueCompletedEventHandler)(System.Delegate.Combine(this.addAttachmentsToIssueCompletedHandlers, value)));
             }
             remove
             {
-                this.cy = ((addAttachmentsToIssueCompletedEventHandler)(System.Delegate.Remove(this.cy, value)));
+                this.addAttachmentsToIssueCompletedHandlers = ((addAttachmentsToIssueCompletedEventHandler)(System.Delegate.Remove(this.addAttachmentsToIssueCompletedHandlers, value)));
             }
         }
     }

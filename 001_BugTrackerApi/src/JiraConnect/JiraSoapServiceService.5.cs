@@ -181,10 +181,10 @@ namespace BugTrackerApi.JiraConnect
 
         private void OngetAvailableActionsOperationCompleted(object arg)
         {
-            if ((this.ar != null))
+            if ((this.getAvailableActionsCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ar(this, new getAvailableActionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAvailableActionsCompletedHandlers(this, new getAvailableActionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -217,10 +217,10 @@ namespace BugTrackerApi.JiraConnect
 
         private void OngetSubTaskIssueTypesOperationCompleted(object arg)
         {
-            if ((this.at != null))
+            if ((this.getSubTaskIssueTypesCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.at(this, new getSubTaskIssueTypesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSubTaskIssueTypesCompletedHandlers(this, new getSubTaskIssueTypesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -258,10 +258,10 @@ namespace BugTrackerApi.JiraConnect
 
         private void OncreateProjectOperationCompleted(object arg)
         {
-            if ((this.au != null))
+            if ((this.createProjectCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.au(this, new createProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createProjectCompletedHandlers(this, new createProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -292,10 +292,10 @@ namespace BugTrackerApi.JiraConnect
 
         private void OnupdateProjectOperationCompleted(object arg)
         {
-            if ((this.av != null))
+            if ((this.updateProjectCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.av(this, new updateProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateProjectCompletedHandlers(this, new updateProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -326,10 +326,10 @@ namespace BugTrackerApi.JiraConnect
 
         private void OngetProjectByKeyOperationCompleted(object arg)
         {
-            if ((this.aw != null))
+            if ((this.getProjectByKeyCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aw(this, new getProjectByKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProjectByKeyCompletedHandlers(this, new getProjectByKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -362,10 +362,10 @@ namespace BugTrackerApi.JiraConnect
 
         private void OnremoveAllRoleActorsByProjectOperationCompleted(object arg)
         {
-            if ((this.ax != null))
+            if ((this.removeAllRoleActorsByProjectCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ax(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.removeAllRoleActorsByProjectCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -399,10 +399,10 @@ namespace BugTrackerApi.JiraConnect
 
         private void OngetPrioritiesOperationCompleted(object arg)
         {
-            if ((this.ay != null))
+            if ((this.getPrioritiesCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ay(this, new getPrioritiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPrioritiesCompletedHandlers(this, new getPrioritiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -431,10 +431,10 @@ namespace BugTrackerApi.JiraConnect
 
         private void OngetResolutionsOperationCompleted(object arg)
         {
-            if ((this.az != null))
+            if ((this.getResolutionsCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.az(this, new getResolutionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getResolutionsCompletedHandlers(this, new getResolutionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -464,10 +464,10 @@ namespace BugTrackerApi.JiraConnect
 
         private void OngetIssueTypesOperationCompleted(object arg)
         {
-            if ((this.ba != null))
+            if ((this.getIssueTypesCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ba(this, new getIssueTypesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getIssueTypesCompletedHandlers(this, new getIssueTypesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -496,10 +496,10 @@ namespace BugTrackerApi.JiraConnect
 
         private void OngetStatusesOperationCompleted(object arg)
         {
-            if ((this.bb != null))
+            if ((this.getStatusesCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bb(this, new getStatusesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getStatusesCompletedHandlers(this, new getStatusesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -530,10 +530,10 @@ namespace BugTrackerApi.JiraConnect
 
         private void OngetIssueTypesForProjectOperationCompleted(object arg)
         {
-            if ((this.bc != null))
+            if ((this.getIssueTypesForProjectCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bc(this, new getIssueTypesForProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getIssueTypesForProjectCompletedHandlers(this, new getIssueTypesForProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -565,10 +565,10 @@ namespace BugTrackerApi.JiraConnect
 
         private void OngetProjectRolesOperationCompleted(object arg)
         {
-            if ((this.bd != null))
+            if ((this.getProjectRolesCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bd(this, new getProjectRolesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProjectRolesCompletedHandlers(this, new getProjectRolesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -601,10 +601,10 @@ namespace BugTrackerApi.JiraConnect
 
         private void OngetProjectRoleOperationCompleted(object arg)
         {
-            if ((this.be != null))
+            if ((this.getProjectRoleCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.be(this, new getProjectRoleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProjectRoleCompletedHandlers(this, new getProjectRoleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -638,10 +638,10 @@ namespace BugTrackerApi.JiraConnect
 
         private void OngetProjectRoleActorsOperationCompleted(object arg)
         {
-            if ((this.bf != null))
+            if ((this.getProjectRoleActorsCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bf(this, new getProjectRoleActorsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProjectRoleActorsCompletedHandlers(this, new getProjectRoleActorsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -672,10 +672,10 @@ namespace BugTrackerApi.JiraConnect
 
         private void OngetDefaultRoleActorsOperationCompleted(object arg)
         {
-            if ((this.bg != null))
+            if ((this.getDefaultRoleActorsCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bg(this, new getDefaultRoleActorsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDefaultRoleActorsCompletedHandlers(this, new getDefaultRoleActorsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -704,10 +704,10 @@ namespace BugTrackerApi.JiraConnect
 
         private void OnremoveAllRoleActorsByNameAndTypeOperationCompleted(object arg)
         {
-            if ((this.bh != null))
+            if ((this.removeAllRoleActorsByNameAndTypeCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bh(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.removeAllRoleActorsByNameAndTypeCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -738,10 +738,10 @@ namespace BugTrackerApi.JiraConnect
 
         private void OndeleteProjectRoleOperationCompleted(object arg)
         {
-            if ((this.bj != null))
+            if ((this.deleteProjectRoleCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bj(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteProjectRoleCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -770,10 +770,10 @@ namespace BugTrackerApi.JiraConnect
 
         private void OnupdateProjectRoleOperationCompleted(object arg)
         {
-            if ((this.bk != null))
+            if ((this.updateProjectRoleCompletedHandlers != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bk(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateProjectRoleCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

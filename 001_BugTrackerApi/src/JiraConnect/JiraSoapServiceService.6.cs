@@ -60,13 +60,13 @@ namespace BugTrackerApi.JiraConnect {
         private void OngetProjectWithSchemesByIdOperationCompleted(object arg) {
             // With no subscriber, the result is dropped, and so is any error the call raised,
             // because nothing here rethrows it.
-            if ((this.ck != null)) {
+            if ((this.getProjectWithSchemesByIdCompletedHandlers != null)) {
                 // The argument is always the InvokeCompletedEventArgs that the base class builds
                 // for this operation, so the cast does not fail.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The typed args read the return value from Results[0]. If Error is set, reading
                 // that value throws, so handlers should check Error and Cancelled first.
-                this.ck(this, new getProjectWithSchemesByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProjectWithSchemesByIdCompletedHandlers(this, new getProjectWithSchemesByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -101,9 +101,9 @@ namespace BugTrackerApi.JiraConnect {
         
         private void OngetSecurityLevelsOperationCompleted(object arg) {
             // When no handler is attached, both the result and any error are dropped.
-            if ((this.cl != null)) {
+            if ((this.getSecurityLevelsCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cl(this, new getSecurityLevelsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSecurityLevelsCompletedHandlers(this, new getSecurityLevelsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -139,9 +139,9 @@ namespace BugTrackerApi.JiraConnect {
         /// Runs for each completed getProjectAvatars call, including failed or cancelled ones.
         /// </summary>
         private void OngetProjectAvatarsOperationCompleted(object arg) {
-            if ((this.cm != null)) {
+            if ((this.getProjectAvatarsCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cm(this, new getProjectAvatarsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProjectAvatarsCompletedHandlers(this, new getProjectAvatarsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -180,10 +180,10 @@ namespace BugTrackerApi.JiraConnect {
         /// For void operations there is no Results, so the plain AsyncCompletedEventArgs is used.
         /// </summary>
         private void OnsetProjectAvatarOperationCompleted(object arg) {
-            if ((this.cn != null)) {
+            if ((this.setProjectAvatarCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Handlers learn whether the call succeeded only from Error and Cancelled.
-                this.cn(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setProjectAvatarCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -212,9 +212,9 @@ namespace BugTrackerApi.JiraConnect {
         }
         
         private void OngetProjectAvatarOperationCompleted(object arg) {
-            if ((this.co != null)) {
+            if ((this.getProjectAvatarCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.co(this, new getProjectAvatarCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProjectAvatarCompletedHandlers(this, new getProjectAvatarCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -247,9 +247,9 @@ namespace BugTrackerApi.JiraConnect {
         /// Subscribers get no result, only the error, cancellation flag and userState.
         /// </summary>
         private void OndeleteProjectAvatarOperationCompleted(object arg) {
-            if ((this.cp != null)) {
+            if ((this.deleteProjectAvatarCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cp(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteProjectAvatarCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -279,9 +279,9 @@ namespace BugTrackerApi.JiraConnect {
         }
         
         private void OngetNotificationSchemesOperationCompleted(object arg) {
-            if ((this.cq != null)) {
+            if ((this.getNotificationSchemesCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cq(this, new getNotificationSchemesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getNotificationSchemesCompletedHandlers(this, new getNotificationSchemesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -310,9 +310,9 @@ namespace BugTrackerApi.JiraConnect {
         }
         
         private void OngetPermissionSchemesOperationCompleted(object arg) {
-            if ((this.cr != null)) {
+            if ((this.getPermissionSchemesCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cr(this, new getPermissionSchemesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPermissionSchemesCompletedHandlers(this, new getPermissionSchemesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -341,9 +341,9 @@ namespace BugTrackerApi.JiraConnect {
         }
         
         private void OngetAllPermissionsOperationCompleted(object arg) {
-            if ((this.cs != null)) {
+            if ((this.getAllPermissionsCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cs(this, new getAllPermissionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAllPermissionsCompletedHandlers(this, new getAllPermissionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -377,9 +377,9 @@ namespace BugTrackerApi.JiraConnect {
         }
         
         private void OncreatePermissionSchemeOperationCompleted(object arg) {
-            if ((this.ct != null)) {
+            if ((this.createPermissionSchemeCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ct(this, new createPermissionSchemeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createPermissionSchemeCompletedHandlers(this, new createPermissionSchemeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -417,9 +417,9 @@ namespace BugTrackerApi.JiraConnect {
         }
         
         private void OnaddPermissionToOperationCompleted(object arg) {
-            if ((this.cu != null)) {
+            if ((this.addPermissionToCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cu(this, new addPermissionToCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addPermissionToCompletedHandlers(this, new addPermissionToCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -454,9 +454,9 @@ namespace BugTrackerApi.JiraConnect {
         }
         
         private void OndeletePermissionFromOperationCompleted(object arg) {
-            if ((this.cv != null)) {
+            if ((this.deletePermissionFromCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cv(this, new deletePermissionFromCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deletePermissionFromCompletedHandlers(this, new deletePermissionFromCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -484,9 +484,9 @@ namespace BugTrackerApi.JiraConnect {
         }
         
         private void OndeletePermissionSchemeOperationCompleted(object arg) {
-            if ((this.cw != null)) {
+            if ((this.deletePermissionSchemeCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cw(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deletePermissionSchemeCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -519,9 +519,9 @@ namespace BugTrackerApi.JiraConnect {
         }
         
         private void OncreateIssueWithSecurityLevelOperationCompleted(object arg) {
-            if ((this.cx != null)) {
+            if ((this.createIssueWithSecurityLevelCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cx(this, new createIssueWithSecurityLevelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createIssueWithSecurityLevelCompletedHandlers(this, new createIssueWithSecurityLevelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -568,9 +568,9 @@ namespace BugTrackerApi.JiraConnect {
         /// The typed args expose the bool result. Reading it when Error is set throws.
         /// </summary>
         private void OnaddAttachmentsToIssueOperationCompleted(object arg) {
-            if ((this.cy != null)) {
+            if ((this.addAttachmentsToIssueCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cy(this, new addAttachmentsToIssueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addAttachmentsToIssueCompletedHandlers(this, new addAttachmentsToIssueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

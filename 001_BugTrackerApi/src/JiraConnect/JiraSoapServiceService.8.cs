@@ -43,13 +43,13 @@ namespace BugTrackerApi.JiraConnect {
         }
 
         private void OndeleteUserOperationCompleted(object arg) {
-            if ((this.dz != null)) {
+            if ((this.deleteUserCompletedHandlers != null)) {
                 // arg is always the InvokeCompletedEventArgs that InvokeAsync hands to this
                 // callback, so the cast holds. deleteUser returns nothing, so Results are dropped
                 // and only Error, Cancelled and UserState are passed on. A server fault arrives in
                 // Error, not as a thrown exception.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dz(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteUserCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -86,11 +86,11 @@ namespace BugTrackerApi.JiraConnect {
         }
 
         private void OnupdateGroupOperationCompleted(object arg) {
-            if ((this.ea != null)) {
+            if ((this.updateGroupCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results are passed on as well here, since updateGroup has a return value; void
                 // operations pass only Error, Cancelled and UserState.
-                this.ea(this, new updateGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateGroupCompletedHandlers(this, new updateGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -120,9 +120,9 @@ namespace BugTrackerApi.JiraConnect {
         }
 
         private void OndeleteGroupOperationCompleted(object arg) {
-            if ((this.eb != null)) {
+            if ((this.deleteGroupCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eb(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteGroupCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -148,9 +148,9 @@ namespace BugTrackerApi.JiraConnect {
         }
 
         private void OnrefreshCustomFieldsOperationCompleted(object arg) {
-            if ((this.ec != null)) {
+            if ((this.refreshCustomFieldsCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ec(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.refreshCustomFieldsCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -180,9 +180,9 @@ namespace BugTrackerApi.JiraConnect {
         }
 
         private void OngetSavedFiltersOperationCompleted(object arg) {
-            if ((this.ed != null)) {
+            if ((this.getSavedFiltersCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ed(this, new getSavedFiltersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSavedFiltersCompletedHandlers(this, new getSavedFiltersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -220,9 +220,9 @@ namespace BugTrackerApi.JiraConnect {
         }
 
         private void OnaddBase64EncodedAttachmentsToIssueOperationCompleted(object arg) {
-            if ((this.ee != null)) {
+            if ((this.addBase64EncodedAttachmentsToIssueCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ee(this, new addBase64EncodedAttachmentsToIssueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addBase64EncodedAttachmentsToIssueCompletedHandlers(this, new addBase64EncodedAttachmentsToIssueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -254,9 +254,9 @@ namespace BugTrackerApi.JiraConnect {
         }
 
         private void OncreateProjectFromObjectOperationCompleted(object arg) {
-            if ((this.ef != null)) {
+            if ((this.createProjectFromObjectCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ef(this, new createProjectFromObjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createProjectFromObjectCompletedHandlers(this, new createProjectFromObjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -284,9 +284,9 @@ namespace BugTrackerApi.JiraConnect {
         }
 
         private void OngetSecuritySchemesOperationCompleted(object arg) {
-            if ((this.eg != null)) {
+            if ((this.getSecuritySchemesCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eg(this, new getSecuritySchemesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSecuritySchemesCompletedHandlers(this, new getSecuritySchemesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -318,9 +318,9 @@ namespace BugTrackerApi.JiraConnect {
         }
 
         private void OnaddVersionOperationCompleted(object arg) {
-            if ((this.eh != null)) {
+            if ((this.addVersionCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eh(this, new addVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addVersionCompletedHandlers(this, new addVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -350,9 +350,9 @@ namespace BugTrackerApi.JiraConnect {
         }
 
         private void OngetIssuesFromFilterOperationCompleted(object arg) {
-            if ((this.ei != null)) {
+            if ((this.getIssuesFromFilterCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ei(this, new getIssuesFromFilterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getIssuesFromFilterCompletedHandlers(this, new getIssuesFromFilterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -388,9 +388,9 @@ namespace BugTrackerApi.JiraConnect {
         }
 
         private void OngetIssuesFromFilterWithLimitOperationCompleted(object arg) {
-            if ((this.ej != null)) {
+            if ((this.getIssuesFromFilterWithLimitCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ej(this, new getIssuesFromFilterWithLimitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getIssuesFromFilterWithLimitCompletedHandlers(this, new getIssuesFromFilterWithLimitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -424,9 +424,9 @@ namespace BugTrackerApi.JiraConnect {
         }
 
         private void OngetIssuesFromTextSearchWithLimitOperationCompleted(object arg) {
-            if ((this.ek != null)) {
+            if ((this.getIssuesFromTextSearchWithLimitCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ek(this, new getIssuesFromTextSearchWithLimitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getIssuesFromTextSearchWithLimitCompletedHandlers(this, new getIssuesFromTextSearchWithLimitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -454,9 +454,9 @@ namespace BugTrackerApi.JiraConnect {
         }
 
         private void OngetProjectsNoSchemesOperationCompleted(object arg) {
-            if ((this.el != null)) {
+            if ((this.getProjectsNoSchemesCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.el(this, new getProjectsNoSchemesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProjectsNoSchemesCompletedHandlers(this, new getProjectsNoSchemesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -490,9 +490,9 @@ namespace BugTrackerApi.JiraConnect {
         }
 
         private void OnsetNewProjectAvatarOperationCompleted(object arg) {
-            if ((this.em != null)) {
+            if ((this.setNewProjectAvatarCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.em(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setNewProjectAvatarCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

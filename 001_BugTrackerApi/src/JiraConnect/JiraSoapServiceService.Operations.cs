@@ -3,131 +3,131 @@
 // events whose accessors or completion callbacks use them.
 namespace BugTrackerApi.JiraConnect {
     public partial class JiraSoapServiceService : System.Web.Services.Protocols.SoapHttpClientProtocol {
-        private getAvailableActionsCompletedEventHandler ar;
-        private getSubTaskIssueTypesCompletedEventHandler at;
-        private createProjectCompletedEventHandler au;
-        private updateProjectCompletedEventHandler av;
-        private getProjectByKeyCompletedEventHandler aw;
-        private removeAllRoleActorsByProjectCompletedEventHandler ax;
-        private getPrioritiesCompletedEventHandler ay;
-        private getResolutionsCompletedEventHandler az;
-        private getIssueTypesCompletedEventHandler ba;
-        private getStatusesCompletedEventHandler bb;
-        private getIssueTypesForProjectCompletedEventHandler bc;
-        private getProjectRolesCompletedEventHandler bd;
-        private getProjectRoleCompletedEventHandler be;
-        private getProjectRoleActorsCompletedEventHandler bf;
-        private getDefaultRoleActorsCompletedEventHandler bg;
-        private removeAllRoleActorsByNameAndTypeCompletedEventHandler bh;
-        private deleteProjectRoleCompletedEventHandler bj;
-        private updateProjectRoleCompletedEventHandler bk;
-        private createProjectRoleCompletedEventHandler bl;
-        private isProjectRoleNameUniqueCompletedEventHandler bm;
-        private addActorsToProjectRoleCompletedEventHandler bn;
-        private removeActorsFromProjectRoleCompletedEventHandler bo;
-        private addDefaultActorsToProjectRoleCompletedEventHandler bp;
-        private removeDefaultActorsFromProjectRoleCompletedEventHandler bq;
-        private getAssociatedNotificationSchemesCompletedEventHandler br;
-        private getAssociatedPermissionSchemesCompletedEventHandler bs;
-        private deleteProjectCompletedEventHandler bt;
-        private getProjectByIdCompletedEventHandler bu;
-        private getCustomFieldsCompletedEventHandler bv;
-        private getCommentsCompletedEventHandler bw;
-        private getFavouriteFiltersCompletedEventHandler bx;
-        private releaseVersionCompletedEventHandler bz;
-        private archiveVersionCompletedEventHandler ca;
-        private getFieldsForEditCompletedEventHandler cb;
-        private getSubTaskIssueTypesForProjectCompletedEventHandler cd;
-        private addUserToGroupCompletedEventHandler ce;
-        private removeUserFromGroupCompletedEventHandler cf;
-        private getSecurityLevelCompletedEventHandler cg;
-        private logoutCompletedEventHandler ci;
-        private addCommentCompletedEventHandler cj;
-        private getProjectWithSchemesByIdCompletedEventHandler ck;
-        private getSecurityLevelsCompletedEventHandler cl;
-        private getProjectAvatarsCompletedEventHandler cm;
-        private setProjectAvatarCompletedEventHandler cn;
-        private getProjectAvatarCompletedEventHandler co;
-        private deleteProjectAvatarCompletedEventHandler cp;
-        private getNotificationSchemesCompletedEventHandler cq;
-        private getPermissionSchemesCompletedEventHandler cr;
-        private getAllPermissionsCompletedEventHandler cs;
-        private createPermissionSchemeCompletedEventHandler ct;
-        private addPermissionToCompletedEventHandler cu;
-        private deletePermissionFromCompletedEventHandler cv;
-        private deletePermissionSchemeCompletedEventHandler cw;
-        private createIssueWithSecurityLevelCompletedEventHandler cx;
-        private addAttachmentsToIssueCompletedEventHandler cy;
-        private deleteUserCompletedEventHandler dz;
-        private updateGroupCompletedEventHandler ea;
-        private deleteGroupCompletedEventHandler eb;
-        private refreshCustomFieldsCompletedEventHandler ec;
-        private getSavedFiltersCompletedEventHandler ed;
-        private addBase64EncodedAttachmentsToIssueCompletedEventHandler ee;
-        private createProjectFromObjectCompletedEventHandler ef;
-        private getSecuritySchemesCompletedEventHandler eg;
-        private addVersionCompletedEventHandler eh;
-        private getIssuesFromFilterCompletedEventHandler ei;
-        private getIssuesFromFilterWithLimitCompletedEventHandler ej;
-        private getIssuesFromTextSearchWithLimitCompletedEventHandler ek;
-        private getProjectsNoSchemesCompletedEventHandler el;
-        private setNewProjectAvatarCompletedEventHandler em;
+        private getAvailableActionsCompletedEventHandler getAvailableActionsCompletedHandlers;
+        private getSubTaskIssueTypesCompletedEventHandler getSubTaskIssueTypesCompletedHandlers;
+        private createProjectCompletedEventHandler createProjectCompletedHandlers;
+        private updateProjectCompletedEventHandler updateProjectCompletedHandlers;
+        private getProjectByKeyCompletedEventHandler getProjectByKeyCompletedHandlers;
+        private removeAllRoleActorsByProjectCompletedEventHandler removeAllRoleActorsByProjectCompletedHandlers;
+        private getPrioritiesCompletedEventHandler getPrioritiesCompletedHandlers;
+        private getResolutionsCompletedEventHandler getResolutionsCompletedHandlers;
+        private getIssueTypesCompletedEventHandler getIssueTypesCompletedHandlers;
+        private getStatusesCompletedEventHandler getStatusesCompletedHandlers;
+        private getIssueTypesForProjectCompletedEventHandler getIssueTypesForProjectCompletedHandlers;
+        private getProjectRolesCompletedEventHandler getProjectRolesCompletedHandlers;
+        private getProjectRoleCompletedEventHandler getProjectRoleCompletedHandlers;
+        private getProjectRoleActorsCompletedEventHandler getProjectRoleActorsCompletedHandlers;
+        private getDefaultRoleActorsCompletedEventHandler getDefaultRoleActorsCompletedHandlers;
+        private removeAllRoleActorsByNameAndTypeCompletedEventHandler removeAllRoleActorsByNameAndTypeCompletedHandlers;
+        private deleteProjectRoleCompletedEventHandler deleteProjectRoleCompletedHandlers;
+        private updateProjectRoleCompletedEventHandler updateProjectRoleCompletedHandlers;
+        private createProjectRoleCompletedEventHandler createProjectRoleCompletedHandlers;
+        private isProjectRoleNameUniqueCompletedEventHandler isProjectRoleNameUniqueCompletedHandlers;
+        private addActorsToProjectRoleCompletedEventHandler addActorsToProjectRoleCompletedHandlers;
+        private removeActorsFromProjectRoleCompletedEventHandler removeActorsFromProjectRoleCompletedHandlers;
+        private addDefaultActorsToProjectRoleCompletedEventHandler addDefaultActorsToProjectRoleCompletedHandlers;
+        private removeDefaultActorsFromProjectRoleCompletedEventHandler removeDefaultActorsFromProjectRoleCompletedHandlers;
+        private getAssociatedNotificationSchemesCompletedEventHandler getAssociatedNotificationSchemesCompletedHandlers;
+        private getAssociatedPermissionSchemesCompletedEventHandler getAssociatedPermissionSchemesCompletedHandlers;
+        private deleteProjectCompletedEventHandler deleteProjectCompletedHandlers;
+        private getProjectByIdCompletedEventHandler getProjectByIdCompletedHandlers;
+        private getCustomFieldsCompletedEventHandler getCustomFieldsCompletedHandlers;
+        private getCommentsCompletedEventHandler getCommentsCompletedHandlers;
+        private getFavouriteFiltersCompletedEventHandler getFavouriteFiltersCompletedHandlers;
+        private releaseVersionCompletedEventHandler releaseVersionCompletedHandlers;
+        private archiveVersionCompletedEventHandler archiveVersionCompletedHandlers;
+        private getFieldsForEditCompletedEventHandler getFieldsForEditCompletedHandlers;
+        private getSubTaskIssueTypesForProjectCompletedEventHandler getSubTaskIssueTypesForProjectCompletedHandlers;
+        private addUserToGroupCompletedEventHandler addUserToGroupCompletedHandlers;
+        private removeUserFromGroupCompletedEventHandler removeUserFromGroupCompletedHandlers;
+        private getSecurityLevelCompletedEventHandler getSecurityLevelCompletedHandlers;
+        private logoutCompletedEventHandler logoutCompletedHandlers;
+        private addCommentCompletedEventHandler addCommentCompletedHandlers;
+        private getProjectWithSchemesByIdCompletedEventHandler getProjectWithSchemesByIdCompletedHandlers;
+        private getSecurityLevelsCompletedEventHandler getSecurityLevelsCompletedHandlers;
+        private getProjectAvatarsCompletedEventHandler getProjectAvatarsCompletedHandlers;
+        private setProjectAvatarCompletedEventHandler setProjectAvatarCompletedHandlers;
+        private getProjectAvatarCompletedEventHandler getProjectAvatarCompletedHandlers;
+        private deleteProjectAvatarCompletedEventHandler deleteProjectAvatarCompletedHandlers;
+        private getNotificationSchemesCompletedEventHandler getNotificationSchemesCompletedHandlers;
+        private getPermissionSchemesCompletedEventHandler getPermissionSchemesCompletedHandlers;
+        private getAllPermissionsCompletedEventHandler getAllPermissionsCompletedHandlers;
+        private createPermissionSchemeCompletedEventHandler createPermissionSchemeCompletedHandlers;
+        private addPermissionToCompletedEventHandler addPermissionToCompletedHandlers;
+        private deletePermissionFromCompletedEventHandler deletePermissionFromCompletedHandlers;
+        private deletePermissionSchemeCompletedEventHandler deletePermissionSchemeCompletedHandlers;
+        private createIssueWithSecurityLevelCompletedEventHandler createIssueWithSecurityLevelCompletedHandlers;
+        private addAttachmentsToIssueCompletedEventHandler addAttachmentsToIssueCompletedHandlers;
+        private deleteUserCompletedEventHandler deleteUserCompletedHandlers;
+        private updateGroupCompletedEventHandler updateGroupCompletedHandlers;
+        private deleteGroupCompletedEventHandler deleteGroupCompletedHandlers;
+        private refreshCustomFieldsCompletedEventHandler refreshCustomFieldsCompletedHandlers;
+        private getSavedFiltersCompletedEventHandler getSavedFiltersCompletedHandlers;
+        private addBase64EncodedAttachmentsToIssueCompletedEventHandler addBase64EncodedAttachmentsToIssueCompletedHandlers;
+        private createProjectFromObjectCompletedEventHandler createProjectFromObjectCompletedHandlers;
+        private getSecuritySchemesCompletedEventHandler getSecuritySchemesCompletedHandlers;
+        private addVersionCompletedEventHandler addVersionCompletedHandlers;
+        private getIssuesFromFilterCompletedEventHandler getIssuesFromFilterCompletedHandlers;
+        private getIssuesFromFilterWithLimitCompletedEventHandler getIssuesFromFilterWithLimitCompletedHandlers;
+        private getIssuesFromTextSearchWithLimitCompletedEventHandler getIssuesFromTextSearchWithLimitCompletedHandlers;
+        private getProjectsNoSchemesCompletedEventHandler getProjectsNoSchemesCompletedHandlers;
+        private setNewProjectAvatarCompletedEventHandler setNewProjectAvatarCompletedHandlers;
         public event getIssuesFromJqlSearchCompletedEventHandler getIssuesFromJqlSearchCompleted;
         public event deleteUserCompletedEventHandler deleteUserCompleted {
-            add { this.dz += value; }
-            remove { this.dz -= value; }
+            add { this.deleteUserCompletedHandlers += value; }
+            remove { this.deleteUserCompletedHandlers -= value; }
         }
         public event updateGroupCompletedEventHandler updateGroupCompleted {
-            add { this.ea += value; }
-            remove { this.ea -= value; }
+            add { this.updateGroupCompletedHandlers += value; }
+            remove { this.updateGroupCompletedHandlers -= value; }
         }
         public event deleteGroupCompletedEventHandler deleteGroupCompleted {
-            add { this.eb += value; }
-            remove { this.eb -= value; }
+            add { this.deleteGroupCompletedHandlers += value; }
+            remove { this.deleteGroupCompletedHandlers -= value; }
         }
         public event refreshCustomFieldsCompletedEventHandler refreshCustomFieldsCompleted {
-            add { this.ec += value; }
-            remove { this.ec -= value; }
+            add { this.refreshCustomFieldsCompletedHandlers += value; }
+            remove { this.refreshCustomFieldsCompletedHandlers -= value; }
         }
         public event getSavedFiltersCompletedEventHandler getSavedFiltersCompleted {
-            add { this.ed += value; }
-            remove { this.ed -= value; }
+            add { this.getSavedFiltersCompletedHandlers += value; }
+            remove { this.getSavedFiltersCompletedHandlers -= value; }
         }
         public event addBase64EncodedAttachmentsToIssueCompletedEventHandler addBase64EncodedAttachmentsToIssueCompleted {
-            add { this.ee += value; }
-            remove { this.ee -= value; }
+            add { this.addBase64EncodedAttachmentsToIssueCompletedHandlers += value; }
+            remove { this.addBase64EncodedAttachmentsToIssueCompletedHandlers -= value; }
         }
         public event createProjectFromObjectCompletedEventHandler createProjectFromObjectCompleted {
-            add { this.ef += value; }
-            remove { this.ef -= value; }
+            add { this.createProjectFromObjectCompletedHandlers += value; }
+            remove { this.createProjectFromObjectCompletedHandlers -= value; }
         }
         public event getSecuritySchemesCompletedEventHandler getSecuritySchemesCompleted {
-            add { this.eg += value; }
-            remove { this.eg -= value; }
+            add { this.getSecuritySchemesCompletedHandlers += value; }
+            remove { this.getSecuritySchemesCompletedHandlers -= value; }
         }
         public event addVersionCompletedEventHandler addVersionCompleted {
-            add { this.eh += value; }
-            remove { this.eh -= value; }
+            add { this.addVersionCompletedHandlers += value; }
+            remove { this.addVersionCompletedHandlers -= value; }
         }
         public event getIssuesFromFilterCompletedEventHandler getIssuesFromFilterCompleted {
-            add { this.ei += value; }
-            remove { this.ei -= value; }
+            add { this.getIssuesFromFilterCompletedHandlers += value; }
+            remove { this.getIssuesFromFilterCompletedHandlers -= value; }
         }
         public event getIssuesFromFilterWithLimitCompletedEventHandler getIssuesFromFilterWithLimitCompleted {
-            add { this.ej += value; }
-            remove { this.ej -= value; }
+            add { this.getIssuesFromFilterWithLimitCompletedHandlers += value; }
+            remove { this.getIssuesFromFilterWithLimitCompletedHandlers -= value; }
         }
         public event getIssuesFromTextSearchWithLimitCompletedEventHandler getIssuesFromTextSearchWithLimitCompleted {
-            add { this.ek += value; }
-            remove { this.ek -= value; }
+            add { this.getIssuesFromTextSearchWithLimitCompletedHandlers += value; }
+            remove { this.getIssuesFromTextSearchWithLimitCompletedHandlers -= value; }
         }
         public event getProjectsNoSchemesCompletedEventHandler getProjectsNoSchemesCompleted {
-            add { this.el += value; }
-            remove { this.el -= value; }
+            add { this.getProjectsNoSchemesCompletedHandlers += value; }
+            remove { this.getProjectsNoSchemesCompletedHandlers -= value; }
         }
         public event setNewProjectAvatarCompletedEventHandler setNewProjectAvatarCompleted {
-            add { this.em += value; }
-            remove { this.em -= value; }
+            add { this.setNewProjectAvatarCompletedHandlers += value; }
+            remove { this.setNewProjectAvatarCompletedHandlers -= value; }
         }
         public void createProjectRoleAsync(string in0, RemoteProjectRole in1, object userState) {
             if ((this.createProjectRoleOperationCompleted == null)) {
@@ -136,9 +136,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("createProjectRole", new object[] { in0, in1 }, this.createProjectRoleOperationCompleted, userState);
         }
         private void OncreateProjectRoleOperationCompleted(object arg) {
-            if ((this.bl != null)) {
+            if ((this.createProjectRoleCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bl(this, new createProjectRoleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createProjectRoleCompletedHandlers(this, new createProjectRoleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -382,9 +382,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("isProjectRoleNameUnique", new object[] { in0, in1 }, this.isProjectRoleNameUniqueOperationCompleted, userState);
         }
         private void OnisProjectRoleNameUniqueOperationCompleted(object arg) {
-            if ((this.bm != null)) {
+            if ((this.isProjectRoleNameUniqueCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bm(this, new isProjectRoleNameUniqueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.isProjectRoleNameUniqueCompletedHandlers(this, new isProjectRoleNameUniqueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -401,9 +401,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("addActorsToProjectRole", new object[] { in0, in1, in2, in3, in4 }, this.addActorsToProjectRoleOperationCompleted, userState);
         }
         private void OnaddActorsToProjectRoleOperationCompleted(object arg) {
-            if ((this.bn != null)) {
+            if ((this.addActorsToProjectRoleCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bn(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addActorsToProjectRoleCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -420,9 +420,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("removeActorsFromProjectRole", new object[] { in0, in1, in2, in3, in4 }, this.removeActorsFromProjectRoleOperationCompleted, userState);
         }
         private void OnremoveActorsFromProjectRoleOperationCompleted(object arg) {
-            if ((this.bo != null)) {
+            if ((this.removeActorsFromProjectRoleCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bo(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.removeActorsFromProjectRoleCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -439,9 +439,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("addDefaultActorsToProjectRole", new object[] { in0, in1, in2, in3 }, this.addDefaultActorsToProjectRoleOperationCompleted, userState);
         }
         private void OnaddDefaultActorsToProjectRoleOperationCompleted(object arg) {
-            if ((this.bp != null)) {
+            if ((this.addDefaultActorsToProjectRoleCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bp(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addDefaultActorsToProjectRoleCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -458,9 +458,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("removeDefaultActorsFromProjectRole", new object[] { in0, in1, in2, in3 }, this.removeDefaultActorsFromProjectRoleOperationCompleted, userState);
         }
         private void OnremoveDefaultActorsFromProjectRoleOperationCompleted(object arg) {
-            if ((this.bq != null)) {
+            if ((this.removeDefaultActorsFromProjectRoleCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bq(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.removeDefaultActorsFromProjectRoleCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -479,9 +479,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("getAssociatedNotificationSchemes", new object[] { in0, in1 }, this.getAssociatedNotificationSchemesOperationCompleted, userState);
         }
         private void OngetAssociatedNotificationSchemesOperationCompleted(object arg) {
-            if ((this.br != null)) {
+            if ((this.getAssociatedNotificationSchemesCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.br(this, new getAssociatedNotificationSchemesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAssociatedNotificationSchemesCompletedHandlers(this, new getAssociatedNotificationSchemesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -500,9 +500,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("getAssociatedPermissionSchemes", new object[] { in0, in1 }, this.getAssociatedPermissionSchemesOperationCompleted, userState);
         }
         private void OngetAssociatedPermissionSchemesOperationCompleted(object arg) {
-            if ((this.bs != null)) {
+            if ((this.getAssociatedPermissionSchemesCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bs(this, new getAssociatedPermissionSchemesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAssociatedPermissionSchemesCompletedHandlers(this, new getAssociatedPermissionSchemesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -519,9 +519,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("deleteProject", new object[] { in0, in1 }, this.deleteProjectOperationCompleted, userState);
         }
         private void OndeleteProjectOperationCompleted(object arg) {
-            if ((this.bt != null)) {
+            if ((this.deleteProjectCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bt(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteProjectCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -540,9 +540,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("getProjectById", new object[] { in0, in1 }, this.getProjectByIdOperationCompleted, userState);
         }
         private void OngetProjectByIdOperationCompleted(object arg) {
-            if ((this.bu != null)) {
+            if ((this.getProjectByIdCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bu(this, new getProjectByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProjectByIdCompletedHandlers(this, new getProjectByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -561,9 +561,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("getCustomFields", new object[] { in0 }, this.getCustomFieldsOperationCompleted, userState);
         }
         private void OngetCustomFieldsOperationCompleted(object arg) {
-            if ((this.bv != null)) {
+            if ((this.getCustomFieldsCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bv(this, new getCustomFieldsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getCustomFieldsCompletedHandlers(this, new getCustomFieldsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -582,9 +582,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("getComments", new object[] { in0, in1 }, this.getCommentsOperationCompleted, userState);
         }
         private void OngetCommentsOperationCompleted(object arg) {
-            if ((this.bw != null)) {
+            if ((this.getCommentsCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bw(this, new getCommentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getCommentsCompletedHandlers(this, new getCommentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -603,9 +603,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("getFavouriteFilters", new object[] { in0 }, this.getFavouriteFiltersOperationCompleted, userState);
         }
         private void OngetFavouriteFiltersOperationCompleted(object arg) {
-            if ((this.bx != null)) {
+            if ((this.getFavouriteFiltersCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bx(this, new getFavouriteFiltersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFavouriteFiltersCompletedHandlers(this, new getFavouriteFiltersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -622,9 +622,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("releaseVersion", new object[] { in0, in1, in2 }, this.releaseVersionOperationCompleted, userState);
         }
         private void OnreleaseVersionOperationCompleted(object arg) {
-            if ((this.bz != null)) {
+            if ((this.releaseVersionCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bz(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.releaseVersionCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -641,9 +641,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("archiveVersion", new object[] { in0, in1, in2, in3 }, this.archiveVersionOperationCompleted, userState);
         }
         private void OnarchiveVersionOperationCompleted(object arg) {
-            if ((this.ca != null)) {
+            if ((this.archiveVersionCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ca(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.archiveVersionCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -662,9 +662,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("getFieldsForEdit", new object[] { in0, in1 }, this.getFieldsForEditOperationCompleted, userState);
         }
         private void OngetFieldsForEditOperationCompleted(object arg) {
-            if ((this.cb != null)) {
+            if ((this.getFieldsForEditCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cb(this, new getFieldsForEditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFieldsForEditCompletedHandlers(this, new getFieldsForEditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -683,9 +683,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("getSubTaskIssueTypesForProject", new object[] { in0, in1 }, this.getSubTaskIssueTypesForProjectOperationCompleted, userState);
         }
         private void OngetSubTaskIssueTypesForProjectOperationCompleted(object arg) {
-            if ((this.cd != null)) {
+            if ((this.getSubTaskIssueTypesForProjectCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cd(this, new getSubTaskIssueTypesForProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSubTaskIssueTypesForProjectCompletedHandlers(this, new getSubTaskIssueTypesForProjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -702,9 +702,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("addUserToGroup", new object[] { in0, in1, in2 }, this.addUserToGroupOperationCompleted, userState);
         }
         private void OnaddUserToGroupOperationCompleted(object arg) {
-            if ((this.ce != null)) {
+            if ((this.addUserToGroupCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ce(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addUserToGroupCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -721,9 +721,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("removeUserFromGroup", new object[] { in0, in1, in2 }, this.removeUserFromGroupOperationCompleted, userState);
         }
         private void OnremoveUserFromGroupOperationCompleted(object arg) {
-            if ((this.cf != null)) {
+            if ((this.removeUserFromGroupCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cf(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.removeUserFromGroupCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -742,9 +742,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("getSecurityLevel", new object[] { in0, in1 }, this.getSecurityLevelOperationCompleted, userState);
         }
         private void OngetSecurityLevelOperationCompleted(object arg) {
-            if ((this.cg != null)) {
+            if ((this.getSecurityLevelCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cg(this, new getSecurityLevelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSecurityLevelCompletedHandlers(this, new getSecurityLevelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -763,9 +763,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("logout", new object[] { in0 }, this.logoutOperationCompleted, userState);
         }
         private void OnlogoutOperationCompleted(object arg) {
-            if ((this.ci != null)) {
+            if ((this.logoutCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ci(this, new logoutCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.logoutCompletedHandlers(this, new logoutCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://soap.rpc.jira.atlassian.com", ResponseNamespace="http://jira.atlassian.com/rpc/soap/jirasoapservice-v2")]
@@ -782,9 +782,9 @@ namespace BugTrackerApi.JiraConnect {
             this.InvokeAsync("addComment", new object[] { in0, in1, in2 }, this.addCommentOperationCompleted, userState);
         }
         private void OnaddCommentOperationCompleted(object arg) {
-            if ((this.cj != null)) {
+            if ((this.addCommentCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cj(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addCommentCompletedHandlers(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }
