@@ -28,7 +28,7 @@ namespace DevExpress.XtraRichEdit.Layout { class NamespaceMarker { } }
 namespace DevExpress.XtraRichEdit.Layout.Export { class NamespaceMarker { } }
 namespace DevExpress.XtraRichEdit.Model.History.FloatingObjects { class NamespaceMarker { } }
 namespace DevExpress.XtraRichEdit.Services { class NamespaceMarker { } }
-// Namespaces that the Internal/ command files import (step 3).
+// Namespaces that the Internal/ command files import.
 namespace DevExpress.Services { class NamespaceMarker { } }
 namespace DevExpress.CommonNativeMethods { class NamespaceMarker { } }
 namespace DevExpress.Office.Export { class NamespaceMarker { } }

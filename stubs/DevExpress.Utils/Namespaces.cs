@@ -11,9 +11,9 @@ namespace DevExpress.Data.Export { class NamespaceMarker { } }
 namespace DevExpress.Export { class NamespaceMarker { } }
 namespace DevExpress.Export.Xl { class NamespaceMarker { } }
 namespace DevExpress.Internal { class NamespaceMarker { } }
-// Namespaces that the Internal/ command files import (step 3).
+// Namespaces that the Internal/ command files import.
 namespace DevExpress.Utils.About { class NamespaceMarker { } }
 namespace DevExpress.Utils.Serializing { class NamespaceMarker { } }
-// Namespaces that Internal/RichEditResponse.cs imports (step 4).
+// Namespaces that Internal/RichEditResponse.cs imports.
 namespace DevExpress.Utils.Diagnostics { class NamespaceMarker { } }
 namespace DevExpress.Utils.Services.Internal { class NamespaceMarker { } }
