@@ -59,9 +59,9 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 			CharacterFormattingInfo inputPositionProperties = new CharacterFormattingInfo();
 			System.Collections.Hashtable parameters = (System.Collections.Hashtable)stateObject.Value;
 			CharacterFormattingInfoExporter.FromHashtable(parameters, this.Manager.WorkSession.FontInfoCache, inputPositionProperties, DocumentModel);
-			// The mask of values in use comes from the same hashtable under key "17", separately
+			// The mask of values in use comes from the same hashtable under the UseValue key, separately
 			// from the values read by FromHashtable. A missing entry makes this cast throw.
-			DevExpress.XtraRichEdit.Model.CharacterFormattingOptions.Mask useValue = (DevExpress.XtraRichEdit.Model.CharacterFormattingOptions.Mask)parameters[17.ToString()];
+			DevExpress.XtraRichEdit.Model.CharacterFormattingOptions.Mask useValue = (DevExpress.XtraRichEdit.Model.CharacterFormattingOptions.Mask)parameters[JSONImportHelper.StringKey(JSONCharacterFormattingProperty.UseValue)];
 			RunCharacterPropertiesModifier modifier = new RunCharacterPropertiesModifier(new Tuple<CharacterFormattingInfo, CharacterFormattingOptions.Mask>(inputPositionProperties, useValue));
 			PieceTable.ApplyCharacterFormatting(stateObject.Position, stateObject.Length, modifier);
 		}
