@@ -163,9 +163,9 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 		/// through the "as" cast.
 		/// </summary>
 		public static WebRichEditCommand Create(CommandManager commandManager, Hashtable parameters) {
-			// The command type is stored under key "0". The unboxing cast throws unless the boxed
+			// The command type is stored under the CommandType key. The unboxing cast throws unless the boxed
 			// value is the enum or its underlying integer type.
-			CommandType type = (CommandType)parameters[0.ToString()];
+			CommandType type = (CommandType)parameters[JSONImportHelper.StringKey(JSONCommandParametersProperty.CommandType)];
 			Type webRichEditcommand;
 			if(CommandsDictionary.TryGetValue(type, out webRichEditcommand))
 				return Activator.CreateInstance(webRichEditcommand, new object[] { commandManager, parameters }) as WebRichEditCommand;
