@@ -61,13 +61,13 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
                     }
                 }
                 Hashtable imageInfo = new Hashtable();
-                imageInfo.Add(3, cacheKey);
-                imageInfo.Add(4, widthTwips);
-                imageInfo.Add(5, heightTwips);
+                imageInfo.Add((int)JSONInlinePictureCommandsImageInfo.ImageCacheId, cacheKey);
+                imageInfo.Add((int)JSONInlinePictureCommandsImageInfo.OriginalWidth, widthTwips);
+                imageInfo.Add((int)JSONInlinePictureCommandsImageInfo.OriginalHeight, heightTwips);
                 if(ServiceManager.RemoteStateStorageModeOn) {
                     OfficeImage img = officeImage ?? DocumentModel.ImageCache.GetImageByKey(WorkSession.EmptyImageCacheID);
                     string imgBytes = Convert.ToBase64String(img.GetImageBytes(OfficeImageFormat.Png));
-                    imageInfo.Add(8, imgBytes);
+                    imageInfo.Add((int)JSONInlinePictureCommandsImageInfo.Base64Encoded, imgBytes);
                 }
                 loadedImages.Add(image.HtString(JSONInlinePictureCommandsImageInfo.Guid, true), imageInfo);
             }
