@@ -185,11 +185,9 @@ namespace SybeNix.TfsPlugIn.Code
         /// </summary>
         public void CopyFrom(TfsNewWorkItemInfo source)
         {
-            TfsNewWorkItemInfo tnwii = source;
-
-            _projectID = tnwii._projectID;
-            _projectName = tnwii._projectName;
-            _workItemTypeName = tnwii._workItemTypeName;
+            _projectID = source._projectID;
+            _projectName = source._projectName;
+            _workItemTypeName = source._workItemTypeName;
 
             // reset
             _project = null;

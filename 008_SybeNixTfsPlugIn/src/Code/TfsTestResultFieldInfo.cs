@@ -193,14 +193,13 @@ namespace SybeNix.TfsPlugIn.Code
 
 		public void CopyFrom(TfsTestResultFieldInfo source)
 			{
-			var sourceElement = source;
-			_fieldDefinitionID = sourceElement._fieldDefinitionID;
-			_fieldDefinitionName = sourceElement._fieldDefinitionName;
-			_orderPosition = sourceElement._orderPosition;
-			_heightInLines = sourceElement._heightInLines;
-			_isReadOnly = sourceElement._isReadOnly;
-			_isVisible = sourceElement._isVisible;
-			_defaultValue = sourceElement._defaultValue;
+			_fieldDefinitionID = source._fieldDefinitionID;
+			_fieldDefinitionName = source._fieldDefinitionName;
+			_orderPosition = source._orderPosition;
+			_heightInLines = source._heightInLines;
+			_isReadOnly = source._isReadOnly;
+			_isVisible = source._isVisible;
+			_defaultValue = source._defaultValue;
 			// Only the stored ID and name are copied; the clone resolves its own definition when
 			// first read.
 			_fieldDefinition = null;

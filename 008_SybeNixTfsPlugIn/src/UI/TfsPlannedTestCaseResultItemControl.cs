@@ -87,8 +87,7 @@ namespace SybeNix.TfsPlugIn.UI
 			// new items to be created. Otherwise the whole control is disabled.
 			if (item == null)
 			{
-				TfsConnectPlugInModule module = _associatedModule;
-				ProjectPropertyGridProvider settings = (ProjectPropertyGridProvider)module.FactorPropertyGridProvider(_ptcri.Project);
+				ProjectPropertyGridProvider settings = (ProjectPropertyGridProvider)_associatedModule.FactorPropertyGridProvider(_ptcri.Project);
 				Enabled = settings.TfsCanAddNewItemsThroughTestWizard;
 			}
 			else
