@@ -92,7 +92,7 @@ namespace SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Compare {
         }
 
         private void CreateParameters(Project project, DataSourceTypedParameters parameters, DashboardFillInformation info) {
-            var testrun = project.TestPlanManager.GetTestPlanByID(parameters.ElementID);
+            var testPlan = project.TestPlanManager.GetTestPlanByID(parameters.ElementID);
             // Creates exactly two int parameters, testlauf1 and testlauf2. Their names are looked
             // up by string elsewhere, so renaming them here breaks the header and both charts.
             for (int i = 1; i < 3; i++) {
@@ -104,7 +104,7 @@ namespace SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Compare {
                 p.LookUpSettings = new StaticListLookUpSettings();
                 // The choices offered are only the runs of the test plan given by
                 // parameters.ElementID.
-                foreach (TestRun item in testrun.TestRuns) {
+                foreach (TestRun item in testPlan.TestRuns) {
                     ((StaticListLookUpSettings)p.LookUpSettings).LookUpValues.Add(new LookUpValue(item.ID, item.Name));
                 }
                 Parameters.Add(p);
@@ -305,12 +305,12 @@ namespace SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Compare {
 
             // In the header, testlauf1 and testlauf2 are shown in the order the user chose them,
             // unlike the charts, which sort the runs by creation date.
-            var testRunProject = project.TestRunManager.GetTestRunByID(Convert.ToInt32(Parameters["testlauf1"].Value));
-            var testRunThread = project.TestRunManager.GetTestRunByID(Convert.ToInt32(Parameters["testlauf2"].Value));
-            if (testRunProject != null)
-                labelTestrun1.Text = testRunProject.Name;
-            if (testRunThread != null)
-                labelTestrun2.Text = testRunThread.Name;
+            var testRun1 = project.TestRunManager.GetTestRunByID(Convert.ToInt32(Parameters["testlauf1"].Value));
+            var testRun2 = project.TestRunManager.GetTestRunByID(Convert.ToInt32(Parameters["testlauf2"].Value));
+            if (testRun1 != null)
+                labelTestrun1.Text = testRun1.Name;
+            if (testRun2 != null)
+                labelTestrun2.Text = testRun2.Name;
             labelTestPlan.Text = testPlan.Name;
             labelProject.Text = project.Name;
         }
