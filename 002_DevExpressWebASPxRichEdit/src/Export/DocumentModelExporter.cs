@@ -73,8 +73,8 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
         /// The keys are the strings "0" and "1", to match the way the imported JSON names its
         /// fields.
         /// </summary>
-        static String ID_KEY = 0.ToString();
-        static String BASE64_KEY = 1.ToString();
+        static String ID_KEY = JSONImportHelper.StringKey(JSONCachedImageProperty.Id);
+        static String BASE64_KEY = JSONImportHelper.StringKey(JSONCachedImageProperty.Base64EncodedImage);
         #endregion
 
         /// <summary>

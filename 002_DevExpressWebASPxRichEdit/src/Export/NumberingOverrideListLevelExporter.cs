@@ -10,8 +10,8 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
             System.Collections.Hashtable hashTable = NumberingListLevelExporter.ToHashtable(listLevel, webCaches);
             // Hashtable.Add throws if the base table already holds key 3 or 4, so the base
             // exporter must leave those keys free.
-            hashTable.Add(3, listLevel.NewStart);
-            hashTable.Add(4, ExportHelper.BoolToInt(listLevel.OverrideStart));
+            hashTable.Add((int)JSONNumberingOverrideListLevelProperty.NewStart, listLevel.NewStart);
+            hashTable.Add((int)JSONNumberingOverrideListLevelProperty.OverrideStart, ExportHelper.BoolToInt(listLevel.OverrideStart));
             return hashTable;
         }
     }

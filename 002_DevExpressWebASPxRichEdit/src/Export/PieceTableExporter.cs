@@ -26,20 +26,20 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
         public static Hashtable ToHashtable(PieceTable pieceTable, WebCaches webCaches, int startPosition, int length, int maxChunkLength) {
             Hashtable result = new Hashtable();
             if(startPosition == 0) {
-                result[0] = pieceTable.Bookmarks.ToArrayList(bookmark => { return BookmarkExporter.ToHashtable(bookmark); });
-                result[1] = pieceTable.Fields.ToArrayList(field => { return FieldExporter.ToHashtable(field); });
+                result[(int)JSONEnumLoadPieceTable.Bookmarks] = pieceTable.Bookmarks.ToArrayList(bookmark => { return BookmarkExporter.ToHashtable(bookmark); });
+                result[(int)JSONEnumLoadPieceTable.Fields] = pieceTable.Fields.ToArrayList(field => { return FieldExporter.ToHashtable(field); });
                 // The second OrderBy is stable, so tables end up sorted by Index, and tables with
                 // the same Index stay in NestedLevel order.
-                result[2] = pieceTable.Tables.OrderBy(t => t.NestedLevel).OrderBy(t => t.Index)
+                result[(int)JSONEnumLoadPieceTable.Tables] = pieceTable.Tables.OrderBy(t => t.NestedLevel).OrderBy(t => t.Index)
                     .ToArrayList(table => { return TableExporter.ToHashtable(table, webCaches.TableRowPropertiesCache, webCaches.TableCellPropertiesCache); });
-                result[5] = pieceTable.RangePermissions.ToArrayList(rangePermission => { return RangePermissionExporter.ToHashtable(rangePermission); });
+                result[(int)JSONEnumLoadPieceTable.RangePermissions] = pieceTable.RangePermissions.ToArrayList(rangePermission => { return RangePermissionExporter.ToHashtable(rangePermission); });
             }
             // Chunks and paragraphs are exported for the same window of startPosition and length;
             // for example, a start of 1000 and a length of 500 covers log positions 1000 up to
             // 1500.
             DocumentLogPosition logPosStart = new DocumentLogPosition(startPosition);
-            result[3] = new ChunkCollector(webCaches.CharacterFormattingExporter, pieceTable, logPosStart, length, maxChunkLength, webCaches.AdditionalPieceTables).Chunks;
-            result[4] = ParagraphsExporter.ToHashtableList(webCaches.ParagraphFormattingExporter, pieceTable, logPosStart, length);
+            result[(int)JSONEnumLoadPieceTable.Chunks] = new ChunkCollector(webCaches.CharacterFormattingExporter, pieceTable, logPosStart, length, maxChunkLength, webCaches.AdditionalPieceTables).Chunks;
+            result[(int)JSONEnumLoadPieceTable.Paragraphs] = ParagraphsExporter.ToHashtableList(webCaches.ParagraphFormattingExporter, pieceTable, logPosStart, length);
             return result;
         }
         /// <summary>
@@ -105,10 +105,10 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
     }
     public static class RangePermissionExporter {
         public static Hashtable ToHashtable(RangePermission rangePermission) {
-            // The literal keys 0 to 3 must match the JSONRangePermissionProperty keys that
+            // The keys 0 to 3 are the JSONRangePermissionProperty keys that
             // FromHashtable reads: Start, Length, UserName and Group.
-            return new Hashtable() {  { 0, rangePermission.Start.ToInt() },   { 1, rangePermission.Length },  { 2, rangePermission.UserName },
-                { 3, rangePermission.Group } };
+            return new Hashtable() {  { (int)JSONRangePermissionProperty.Start, rangePermission.Start.ToInt() },   { (int)JSONRangePermissionProperty.Length, rangePermission.Length },  { (int)JSONRangePermissionProperty.UserName, rangePermission.UserName },
+                { (int)JSONRangePermissionProperty.Group, rangePermission.Group } };
         }
         public static void FromHashtable(Hashtable hashtable, PieceTable pieceTable) {
             int start = hashtable.HtValue<int>(JSONRangePermissionProperty.Start);

@@ -68,7 +68,7 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
                 FontSource = JSONImportHelper.HtValue<RichEditBaseValueSource>(source, JSONRichEditBehaviorOptionsProperty.FontSource),
                 ForeColorSource = JSONImportHelper.HtValue<RichEditBaseValueSource>(source, JSONRichEditBehaviorOptionsProperty.ForeColorSource),
                 MaxZoomFactor = useStrings && (string)maxZoomFactor == "Inf" ? float.PositiveInfinity : System.Convert.ToSingle(maxZoomFactor),
-                MinZoomFactor = System.Convert.ToSingle(source[8.ToString()]),
+                MinZoomFactor = System.Convert.ToSingle(source[JSONImportHelper.StringKey(JSONRichEditBehaviorOptionsProperty.MinZoomFactor)]),
                 OfficeScrolling = JSONImportHelper.HtValue<DocumentCapability>(source, JSONRichEditBehaviorOptionsProperty.OfficeScrolling),
                 Open = JSONImportHelper.HtValue<DocumentCapability>(source, JSONRichEditBehaviorOptionsProperty.Open),
                 OvertypeAllowed = JSONImportHelper.HtBool(source, JSONRichEditBehaviorOptionsProperty.OvertypeAllowed),
