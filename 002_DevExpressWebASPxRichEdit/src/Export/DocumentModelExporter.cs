@@ -43,12 +43,12 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
             // Otherwise the standard list templates are sent, and the main piece table is queued
             // with a 0..262144 range and 4096.
             if (loadWholeContent)
-                webCaches.AdditionalPieceTables.Add(new LoadPieceTableParameters(null, documentModel.MainPieceTable, 4096));
+                webCaches.AdditionalPieceTables.Add(new LoadPieceTableParameters(null, documentModel.MainPieceTable, ChunkCollector.DefaultChunkLength));
             else {
                 jsonDocumentModel.Add((int)JSONDocumentModelProperty.AbstractNumberingListTemplates, ExportHelper.ToArrayList<AbstractNumberingList>(commandManager.WorkSession.NumberingListTemplates, delegate(AbstractNumberingList list) {
                     return AbstractNumberingListExporter.ToHashtable(list, webCaches);
                 }));
-                webCaches.AdditionalPieceTables.Add(new LoadPieceTableParameters(null, documentModel.MainPieceTable, 0, 262144, 4096));
+                webCaches.AdditionalPieceTables.Add(new LoadPieceTableParameters(null, documentModel.MainPieceTable, 0, ChunkCollector.DefaultRequestLength, ChunkCollector.DefaultChunkLength));
             }
             return jsonDocumentModel;
         }

@@ -19,7 +19,7 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
 		/// <summary>
 		/// The default maxDataLength is 262144, which is 256 × 1024.
 		/// </summary>
-		public LoadPieceTableParameters(PieceTable parentPieceTable, PieceTable pieceTable, int startPosition, int maxDataLength = 262144, int maxChunkLength = 4096) {
+		public LoadPieceTableParameters(PieceTable parentPieceTable, PieceTable pieceTable, int startPosition, int maxDataLength = ChunkCollector.DefaultRequestLength, int maxChunkLength = ChunkCollector.DefaultChunkLength) {
 			this.parentPieceTable = parentPieceTable;
 			this.PieceTable = pieceTable;
 			this.startPosition = startPosition;
@@ -30,7 +30,7 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
 		/// Sends the whole piece table from position 0. For example, an end position of 99 gives a
 		/// maxDataLength of 100.
 		/// </summary>
-		public LoadPieceTableParameters(PieceTable parentPieceTable, PieceTable pieceTable, int maxChunkLength = 4096)
+		public LoadPieceTableParameters(PieceTable parentPieceTable, PieceTable pieceTable, int maxChunkLength = ChunkCollector.DefaultChunkLength)
 			: this(parentPieceTable, pieceTable, 0, (pieceTable.DocumentEndLogPosition).ToInt() + 1, maxChunkLength) {
 		}
 		public Hashtable ToHashtable(WebCaches webCaches) {
