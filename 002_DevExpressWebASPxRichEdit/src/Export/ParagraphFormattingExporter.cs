@@ -7,7 +7,7 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
 		}
 		public static void RestoreInfo(Hashtable source, ParagraphFormattingBase property) {
 			ParagraphFormattingInfo info = property.GetInfoForModification();
-			IColorProvider colorProvider = (IColorProvider)(object)property.DocumentModel;
+			IColorProvider colorProvider = property.DocumentModel;
 			ParagraphFormattingInfoExporter.FromHashtable(source, info, colorProvider);
 			ParagraphFormattingOptions options = property.GetOptionsForModification();
 			// The whole option mask is replaced by the client's value, so any flag the table
