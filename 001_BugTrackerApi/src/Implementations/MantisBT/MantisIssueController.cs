@@ -102,19 +102,19 @@ namespace BugTrackerApi.Implementations.MantisBT
             // state are always overwritten, with a fixed id when the setting is missing. Category,
             // versions, build, platform and the text fields keep their existing value when the
             // setting is empty.
-            id.priority = new ObjectRef { id = string.IsNullOrEmpty(idPriority) ? ConvertHelper.ToString((Int32)10) : idPriority };
+            id.priority = new ObjectRef { id = string.IsNullOrEmpty(idPriority) ? ConvertHelper.ToString(10) : idPriority };
             var idSeverity = BugTrackerHelper.GetAdvancedSettingValue(advancedSettings, "Mantis-Severity");
-            id.severity = new ObjectRef { id = string.IsNullOrEmpty(idSeverity) ? ConvertHelper.ToString((Int32)60) : idSeverity };
+            id.severity = new ObjectRef { id = string.IsNullOrEmpty(idSeverity) ? ConvertHelper.ToString(60) : idSeverity };
             var idStatus = BugTrackerHelper.GetAdvancedSettingValue(advancedSettings, "Mantis-Status");
-            id.status = new ObjectRef { id = string.IsNullOrEmpty(idStatus) ? ConvertHelper.ToString((Int32)10) : idStatus };
+            id.status = new ObjectRef { id = string.IsNullOrEmpty(idStatus) ? ConvertHelper.ToString(10) : idStatus };
             var idReproducibility = BugTrackerHelper.GetAdvancedSettingValue(advancedSettings, "Mantis-Reproducibility");
-            id.reproducibility = new ObjectRef { id = string.IsNullOrEmpty(idReproducibility) ? ConvertHelper.ToString((Int32)100) : idReproducibility };
+            id.reproducibility = new ObjectRef { id = string.IsNullOrEmpty(idReproducibility) ? ConvertHelper.ToString(100) : idReproducibility };
             var idResolution = BugTrackerHelper.GetAdvancedSettingValue(advancedSettings, "Mantis-Resolution");
-            id.resolution = new ObjectRef { id = string.IsNullOrEmpty(idResolution) ? ConvertHelper.ToString((Int32)10) : idResolution };
+            id.resolution = new ObjectRef { id = string.IsNullOrEmpty(idResolution) ? ConvertHelper.ToString(10) : idResolution };
             var idProjection = BugTrackerHelper.GetAdvancedSettingValue(advancedSettings, "Mantis-Projection");
-            id.projection = new ObjectRef { id = string.IsNullOrEmpty(idProjection) ? ConvertHelper.ToString((Int32)10) : idProjection };
+            id.projection = new ObjectRef { id = string.IsNullOrEmpty(idProjection) ? ConvertHelper.ToString(10) : idProjection };
             var idEta = BugTrackerHelper.GetAdvancedSettingValue(advancedSettings, "Mantis-Eta");
-            id.eta = new ObjectRef { id = string.IsNullOrEmpty(idEta) ? ConvertHelper.ToString((Int32)10) : idEta };
+            id.eta = new ObjectRef { id = string.IsNullOrEmpty(idEta) ? ConvertHelper.ToString(10) : idEta };
             var idSponsorshipTotal = BugTrackerHelper.GetAdvancedSettingValue(advancedSettings, "Mantis-Sponsorship");
             if (!string.IsNullOrEmpty(idSponsorshipTotal))
             {
@@ -186,7 +186,7 @@ namespace BugTrackerApi.Implementations.MantisBT
             }
 
             var idViewState = BugTrackerHelper.GetAdvancedSettingValue(advancedSettings, "Mantis-ViewState");
-            id.view_state = string.IsNullOrEmpty(idViewState) ? new ObjectRef { id = ConvertHelper.ToString((Int32)10) } : new ObjectRef { id = idViewState };
+            id.view_state = string.IsNullOrEmpty(idViewState) ? new ObjectRef { id = ConvertHelper.ToString(10) } : new ObjectRef { id = idViewState };
         }
 
         /// <summary>
