@@ -108,10 +108,10 @@ namespace DevExpress.Web.ASPxRichEdit.Export {
 			int tableRowPropertiesIndex = JSONImportHelper.HtValue<int>(jsonRow, JSONEnumTableRow.TableRowPropertiesIndex);
 			// The index must refer to an entry already in this request's cache; the result is not
 			// checked for null, so an unknown index fails in the next call.
-			TableRowPropertiesExporter tablePropertiesException = rowPropsCache.GetItemByIndex(tableRowPropertiesIndex);
+			TableRowPropertiesExporter rowPropertiesExporter = rowPropsCache.GetItemByIndex(tableRowPropertiesIndex);
 			
 			Hashtable htRowProps = new Hashtable();
-			tablePropertiesException.FillHashtable(htRowProps);
+			rowPropertiesExporter.FillHashtable(htRowProps);
 			// Cached row properties are applied after the cells are built, overwriting any row
 			// property set above that the cached entry also contains.
 			TableRowPropertiesExporter.FromHashtable(htRowProps, row.Properties);

@@ -81,8 +81,8 @@ namespace DevExpress.Web.ASPxRichEdit.Import {
 		/// A run type not listed here adds no run, and its text stays in the buffer without a run.
 		/// </summary>
 		void InsertRun(Hashtable jsonRun, DocumentLogPosition runLogPos, Paragraph paragraph) {
-			WebRunType rtInt = JSONImportHelper.HtValue<WebRunType>(jsonRun, JSONRunBaseProperty.Type);
-			switch (rtInt) {
+			WebRunType runType = JSONImportHelper.HtValue<WebRunType>(jsonRun, JSONRunBaseProperty.Type);
+			switch (runType) {
 				case WebRunType.TextRun:
 					ApplyRunProperties(jsonRun, new TextRun(paragraph));
 					break;

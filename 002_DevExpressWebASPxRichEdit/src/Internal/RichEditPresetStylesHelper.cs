@@ -170,15 +170,15 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 		static void AddLinkedStylesToDocumentModel(DocumentModel documentModel, List<string> existingParagraphStyles) {
 			ParagraphStyle normalStyle = documentModel.ParagraphStyles.DefaultItem;
 			string heading1Name;
-			string heading1CharStyleName;
+			string heading1StyleName;
 			ParagraphStyle heading1Style;
 			heading1Name = "Heading 1";
 			// The paragraph style is named in lower case, for example "heading 1". The capitalised
 			// form is kept only to build the name of the linked character style. The skip check
 			// below therefore compares the lower-case name.
-			heading1CharStyleName = heading1Name.ToLower();
-			if (!existingParagraphStyles.Contains(heading1CharStyleName)) {
-				heading1Style = new ParagraphStyle(documentModel, normalStyle, heading1CharStyleName);
+			heading1StyleName = heading1Name.ToLower();
+			if (!existingParagraphStyles.Contains(heading1StyleName)) {
+				heading1Style = new ParagraphStyle(documentModel, normalStyle, heading1StyleName);
 				heading1Style.Primary = true;
 				// SpacingBefore is given in points and converted to model units, so it is
 				// independent of the model's internal unit. SpacingAfter is zero, so the heading
@@ -198,12 +198,12 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 				AddLinkedStyleToDocumentModel(documentModel, heading1Style, heading1Name);
 			}
 			string heading2Name;
-			string heading2CharStyleName;
+			string heading2StyleName;
 			ParagraphStyle heading2Style;
 			heading2Name = "Heading 2";
-			heading2CharStyleName = heading2Name.ToLower();
-			if (!existingParagraphStyles.Contains(heading2CharStyleName)) {
-				heading2Style = new ParagraphStyle(documentModel, normalStyle, heading2CharStyleName);
+			heading2StyleName = heading2Name.ToLower();
+			if (!existingParagraphStyles.Contains(heading2StyleName)) {
+				heading2Style = new ParagraphStyle(documentModel, normalStyle, heading2StyleName);
 				heading2Style.Primary = true;
 				heading2Style.ParagraphProperties.SpacingBefore = documentModel.UnitConverter.PointsToModelUnits(2);
 				heading2Style.ParagraphProperties.SpacingAfter = 0;
@@ -215,12 +215,12 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 				AddLinkedStyleToDocumentModel(documentModel, heading2Style, heading2Name);
 			}
 			string heading3Name;
-			string heading3CharStyleName;
+			string heading3StyleName;
 			ParagraphStyle heading3Style;
 			heading3Name = "Heading 3";
-			heading3CharStyleName = heading3Name.ToLower();
-			if (!existingParagraphStyles.Contains(heading3CharStyleName)) {
-				heading3Style = new ParagraphStyle(documentModel, normalStyle, heading3CharStyleName);
+			heading3StyleName = heading3Name.ToLower();
+			if (!existingParagraphStyles.Contains(heading3StyleName)) {
+				heading3Style = new ParagraphStyle(documentModel, normalStyle, heading3StyleName);
 				// Headings 3 to 9 are marked semihidden instead of primary.
 				// AddLinkedStyleToDocumentModel copies the Semihidden and Hidden flags to the
 				// linked character style.
@@ -235,12 +235,12 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 				AddLinkedStyleToDocumentModel(documentModel, heading3Style, heading3Name);
 			}
 			string heading4Name;
-			string heading4CharStyleName;
+			string heading4StyleName;
 			ParagraphStyle heading4Style;
 			heading4Name = "Heading 4";
-			heading4CharStyleName = heading4Name.ToLower();
-			if (!existingParagraphStyles.Contains(heading4CharStyleName)) {
-				heading4Style = new ParagraphStyle(documentModel, normalStyle, heading4CharStyleName);
+			heading4StyleName = heading4Name.ToLower();
+			if (!existingParagraphStyles.Contains(heading4StyleName)) {
+				heading4Style = new ParagraphStyle(documentModel, normalStyle, heading4StyleName);
 				heading4Style.SemihiddenCore = true;
 				heading4Style.ParagraphProperties.SpacingBefore = documentModel.UnitConverter.PointsToModelUnits(2);
 				heading4Style.ParagraphProperties.SpacingAfter = 0;
@@ -254,12 +254,12 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 				AddLinkedStyleToDocumentModel(documentModel, heading4Style, heading4Name);
 			}
 			string heading5Name;
-			string heading5CharStyleName;
+			string heading5StyleName;
 			ParagraphStyle heading5Style;
 			heading5Name = "Heading 5";
-			heading5CharStyleName = heading5Name.ToLower();
-			if (!existingParagraphStyles.Contains(heading5CharStyleName)) {
-				heading5Style = new ParagraphStyle(documentModel, normalStyle, heading5CharStyleName);
+			heading5StyleName = heading5Name.ToLower();
+			if (!existingParagraphStyles.Contains(heading5StyleName)) {
+				heading5Style = new ParagraphStyle(documentModel, normalStyle, heading5StyleName);
 				heading5Style.SemihiddenCore = true;
 				heading5Style.ParagraphProperties.SpacingBefore = documentModel.UnitConverter.PointsToModelUnits(2);
 				heading5Style.ParagraphProperties.SpacingAfter = 0;
@@ -270,12 +270,12 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 				AddLinkedStyleToDocumentModel(documentModel, heading5Style, heading5Name);
 			}
 			string heading6Name;
-			string heading6CharStyleName;
+			string heading6StyleName;
 			ParagraphStyle heading6Style;
 			heading6Name = "Heading 6";
-			heading6CharStyleName = heading6Name.ToLower();
-			if (!existingParagraphStyles.Contains(heading6CharStyleName)) {
-				heading6Style = new ParagraphStyle(documentModel, normalStyle, heading6CharStyleName);
+			heading6StyleName = heading6Name.ToLower();
+			if (!existingParagraphStyles.Contains(heading6StyleName)) {
+				heading6Style = new ParagraphStyle(documentModel, normalStyle, heading6StyleName);
 				heading6Style.SemihiddenCore = true;
 				heading6Style.ParagraphProperties.SpacingBefore = documentModel.UnitConverter.PointsToModelUnits(2);
 				heading6Style.ParagraphProperties.SpacingAfter = 0;
@@ -286,12 +286,12 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 				AddLinkedStyleToDocumentModel(documentModel, heading6Style, heading6Name);
 			}
 			string heading7Name;
-			string heading7CharStyleName;
+			string heading7StyleName;
 			ParagraphStyle heading7Style;
 			heading7Name = "Heading 7";
-			heading7CharStyleName = heading7Name.ToLower();
-			if (!existingParagraphStyles.Contains(heading7CharStyleName)) {
-				heading7Style = new ParagraphStyle(documentModel, normalStyle, heading7CharStyleName);
+			heading7StyleName = heading7Name.ToLower();
+			if (!existingParagraphStyles.Contains(heading7StyleName)) {
+				heading7Style = new ParagraphStyle(documentModel, normalStyle, heading7StyleName);
 				heading7Style.SemihiddenCore = true;
 				heading7Style.ParagraphProperties.SpacingBefore = documentModel.UnitConverter.PointsToModelUnits(2);
 				heading7Style.ParagraphProperties.SpacingAfter = 0;
@@ -303,12 +303,12 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 				AddLinkedStyleToDocumentModel(documentModel, heading7Style, heading7Name);
 			}
 			string heading8Name;
-			string heading8CharStyleName;
+			string heading8StyleName;
 			ParagraphStyle heading8Style;
 			heading8Name = "Heading 8";
-			heading8CharStyleName = heading8Name.ToLower();
-			if (!existingParagraphStyles.Contains(heading8CharStyleName)) {
-				heading8Style = new ParagraphStyle(documentModel, normalStyle, heading8CharStyleName);
+			heading8StyleName = heading8Name.ToLower();
+			if (!existingParagraphStyles.Contains(heading8StyleName)) {
+				heading8Style = new ParagraphStyle(documentModel, normalStyle, heading8StyleName);
 				heading8Style.SemihiddenCore = true;
 				heading8Style.ParagraphProperties.SpacingBefore = documentModel.UnitConverter.PointsToModelUnits(2);
 				heading8Style.ParagraphProperties.SpacingAfter = 0;
@@ -321,12 +321,12 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 				AddLinkedStyleToDocumentModel(documentModel, heading8Style, heading8Name);
 			}
 			string heading9Name;
-			string heading9CharStyleName;
+			string heading9StyleName;
 			ParagraphStyle heading9Style;
 			heading9Name = "Heading 9";
-			heading9CharStyleName = heading9Name.ToLower();
-			if (!existingParagraphStyles.Contains(heading9CharStyleName)) {
-				heading9Style = new ParagraphStyle(documentModel, normalStyle, heading9CharStyleName);
+			heading9StyleName = heading9Name.ToLower();
+			if (!existingParagraphStyles.Contains(heading9StyleName)) {
+				heading9Style = new ParagraphStyle(documentModel, normalStyle, heading9StyleName);
 				heading9Style.SemihiddenCore = true;
 				heading9Style.ParagraphProperties.SpacingBefore = documentModel.UnitConverter.PointsToModelUnits(2);
 				heading9Style.ParagraphProperties.SpacingAfter = 0;
