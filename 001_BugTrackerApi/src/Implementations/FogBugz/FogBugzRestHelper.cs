@@ -109,14 +109,14 @@ namespace BugTrackerApi.Implementations.FogBugz
             request.UserAgent = UserAgent;
 
             // The XML is sent as UTF-8 bytes even though the content type says form-encoded.
-            byte[] encoding = new UTF8Encoding().GetBytes( xml.InnerXml );
+            byte[] xmlBytes = new UTF8Encoding().GetBytes( xml.InnerXml );
             // ContentLength must equal the byte count, not the character count, because UTF-8 may
             // use several bytes per character.
-            request.ContentLength = encoding.Length;
+            request.ContentLength = xmlBytes.Length;
 
             using( Stream requestStream = request.GetRequestStream() )
             {
-                requestStream.Write( encoding, 0, encoding.Length );
+                requestStream.Write( xmlBytes, 0, xmlBytes.Length );
                 requestStream.Flush();
                 requestStream.Close();
             }
@@ -180,12 +180,12 @@ namespace BugTrackerApi.Implementations.FogBugz
             request.ContentType = "application/x-www-form-urlencoded";
             request.UserAgent = UserAgent;
 
-            byte[] encoding = new UTF8Encoding().GetBytes( xml.InnerXml );
-            request.ContentLength = encoding.Length;
+            byte[] xmlBytes = new UTF8Encoding().GetBytes( xml.InnerXml );
+            request.ContentLength = xmlBytes.Length;
 
             using( Stream requestStream = request.GetRequestStream() )
             {
-                requestStream.Write( encoding, 0, encoding.Length );
+                requestStream.Write( xmlBytes, 0, xmlBytes.Length );
                 requestStream.Flush();
                 requestStream.Close();
             }

@@ -263,16 +263,16 @@ namespace BugTrackerApi.Implementations.JiraSoap
             if (issueTypes == null)
                 return null;
 
-            RemoteIssueType statusType = issueTypes.FirstOrDefault(s => s.id != null && s.id == jiraIssue.type);
+            RemoteIssueType issueType = issueTypes.FirstOrDefault(s => s.id != null && s.id == jiraIssue.type);
 
-            if (statusType == null)
+            if (issueType == null)
                 return null;
 
             return new ZbtIssueField
                 {
                     Name = "Jira-IssueType",
-                    Value = statusType.name,
-                    ID = statusType.id
+                    Value = issueType.name,
+                    ID = issueType.id
                 };
         }
 

@@ -190,10 +190,10 @@ namespace BugTrackerApi.Implementations.Redmine
                 {
                     var responseStream = response.GetResponseStream();
                     if (responseStream != null)
-                        using (var streamReader = new MemoryStream())
+                        using (var memoryStream = new MemoryStream())
                         {
-                            responseStream.CopyTo(streamReader);
-                            return streamReader.ToArray();
+                            responseStream.CopyTo(memoryStream);
+                            return memoryStream.ToArray();
                         }
                 }
             }
@@ -208,10 +208,10 @@ namespace BugTrackerApi.Implementations.Redmine
                 
                 var responseStream = httpWebResponse.GetResponseStream();
                 if (responseStream != null)
-                    using (var streamReader = new MemoryStream())
+                    using (var memoryStream = new MemoryStream())
                     {
-                        responseStream.CopyTo(streamReader);
-                        return streamReader.ToArray();
+                        responseStream.CopyTo(memoryStream);
+                        return memoryStream.ToArray();
                     }
             }
 
