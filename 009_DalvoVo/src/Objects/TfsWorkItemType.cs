@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Workitem = Microsoft.TeamFoundation.WorkItemTracking.Client.WorkItemType;
+using WorkItemType = Microsoft.TeamFoundation.WorkItemTracking.Client.WorkItemType;
 using DalvoVo.Base;
 
 namespace DalvoVo
@@ -9,9 +9,9 @@ namespace DalvoVo
     /// </summary>
     public class TfsWorkItemType : BaseTfsObject
     {
-        private readonly Workitem _workItemType;
+        private readonly WorkItemType _workItemType;
 
-        internal TfsWorkItemType(Workitem workItemType)
+        internal TfsWorkItemType(WorkItemType workItemType)
         {
             _workItemType = workItemType;
         }
@@ -80,7 +80,7 @@ namespace DalvoVo
         /// Exposes the raw type so the TfsWorkItem(TfsWorkItemType) constructor can build a work
         /// item from it.
         /// </summary>
-        public Workitem WorkItemType
+        public WorkItemType WorkItemType
         {
             get
             {
@@ -103,7 +103,7 @@ namespace DalvoVo
         {
             if (null != collection)
             {
-                foreach (Workitem wi in collection)
+                foreach (WorkItemType wi in collection)
                 {
                     Add(new TfsWorkItemType(wi));
                 }
