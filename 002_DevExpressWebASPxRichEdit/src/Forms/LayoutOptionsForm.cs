@@ -363,7 +363,7 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
 				ASPxButton textWrapButton = new ASPxButton();
 				// A shared GroupName makes the seven preset buttons act as one group.
 				textWrapButton.GroupName = "presetGroup";
-				((ImageProperties)textWrapButton.Image).CopyFrom(RichEdit.Images.GetImageProperties(RichEdit.Page, tetOptions[i]));
+				textWrapButton.Image.CopyFrom(RichEdit.Images.GetImageProperties(RichEdit.Page, tetOptions[i]));
 				// Strips the five-character "Large" suffix, so "TextWrapSquareLarge" becomes
 				// "TextWrapSquare" after the prefix. The full name is still used for the image
 				// lookup above.
