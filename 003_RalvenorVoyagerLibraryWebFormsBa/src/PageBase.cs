@@ -171,8 +171,7 @@ namespace Ralvenor.VoyagerLibrary.WebForms.Base
             get { return ErrorTextControl.InnerHtml; }
             set
             {
-                var val = value;
-                ErrorTextControl.InnerHtml = val;
+                ErrorTextControl.InnerHtml = value;
                 // The control is hidden whenever the text is empty, so setting "" clears and hides
                 // the message area; a null value makes this line throw.
                 ErrorTextControl.Visible = ErrorTextControl.InnerHtml.Length > 0;

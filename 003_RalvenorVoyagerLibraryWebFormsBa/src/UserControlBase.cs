@@ -19,8 +19,7 @@ namespace Ralvenor.VoyagerLibrary.WebForms.Base
             get { return ErrorTextControl.InnerHtml; }
             set
             {
-                var val = value;
-                ErrorTextControl.InnerHtml = val;
+                ErrorTextControl.InnerHtml = value;
                 ErrorTextControl.Visible = ErrorTextControl.InnerHtml.Length > 0;
             }
         }
