@@ -515,7 +515,7 @@ namespace Ralvenor.VoyagerLibrary.WebForms.Base
         [PublicAPI]
         public Control FindControlExtended( string id, FindControlMode mode )
         {
-            // #34687 Nesting MasterPages
+            // Nesting MasterPages
             return this.FindControlExtended(Master ?? (Control)this, id, mode);
         }
 
@@ -566,7 +566,7 @@ namespace Ralvenor.VoyagerLibrary.WebForms.Base
         public T FindControlExtended<T>(FindControlMode mode)
             where T : Control
         {
-            // #34687 Nesting MasterPages
+            // Nesting MasterPages
             return FindControlExtended<T>(Master ?? (Control)this, mode);
         }
 
