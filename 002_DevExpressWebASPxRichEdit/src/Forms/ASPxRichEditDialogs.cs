@@ -61,20 +61,20 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
 		}
 		protected override void PopulateBottomItemControls(List<Control> controls) {
 			ASPxButton btnFindNext = CreateDialogButton ("BtnNext", ASPxRichEditStringId.FindReplace_Next);
-			ASPxButton btnFind = CreateDialogButton ("BtnPrevious", ASPxRichEditStringId.FindReplace_Previous);
+			ASPxButton btnFindPrevious = CreateDialogButton ("BtnPrevious", ASPxRichEditStringId.FindReplace_Previous);
 			ASPxButton btnReplace = CreateDialogButton ("BtnReplace", ASPxRichEditStringId.FindReplace_Replace);
 			ASPxButton btnReplaceAll = CreateDialogButton ("BtnReplaceAll", ASPxRichEditStringId.FindReplace_ReplaceAll);
 			// All four buttons start disabled on the client and stay so until client script
 			// enables them.
 			btnFindNext.ClientEnabled = false;
-			btnFind.ClientEnabled = false;
+			btnFindPrevious.ClientEnabled = false;
 			btnReplace.ClientEnabled = false;
 			btnReplaceAll.ClientEnabled = false;
 			// Buttons are added in this order, Replace All first and Next last; changing it
 			// changes their order in the bottom row.
 			controls.Add(btnReplaceAll);
 			controls.Add(btnReplace);
-			controls.Add(btnFind);
+			controls.Add(btnFindPrevious);
 			controls.Add(btnFindNext);
 		}
 		protected override void Localize() {
