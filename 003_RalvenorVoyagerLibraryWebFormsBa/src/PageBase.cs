@@ -171,8 +171,7 @@ namespace Ralvenor.VoyagerLibrary.WebForms.Base
             get { return ErrorTextControl.InnerHtml; }
             set
             {
-                var val = value;
-                ErrorTextControl.InnerHtml = val;
+                ErrorTextControl.InnerHtml = value;
                 // The control is hidden whenever the text is empty, so setting "" clears and hides
                 // the message area; a null value makes this line throw.
                 ErrorTextControl.Visible = ErrorTextControl.InnerHtml.Length > 0;
@@ -516,7 +515,7 @@ namespace Ralvenor.VoyagerLibrary.WebForms.Base
         [PublicAPI]
         public Control FindControlExtended( string id, FindControlMode mode )
         {
-            // #34687 Nesting MasterPages
+            // Nesting MasterPages
             return this.FindControlExtended(Master ?? (Control)this, id, mode);
         }
 
@@ -567,7 +566,7 @@ namespace Ralvenor.VoyagerLibrary.WebForms.Base
         public T FindControlExtended<T>(FindControlMode mode)
             where T : Control
         {
-            // #34687 Nesting MasterPages
+            // Nesting MasterPages
             return FindControlExtended<T>(Master ?? (Control)this, mode);
         }
 
