@@ -3,13 +3,14 @@ namespace VelbeLio
     public static class OrderPositionStoreInformationExtensions
     {
         /// <summary>
-        /// Builds a new instance holding the callback, mode and user value, so that changing the
-        /// copy leaves the caller's object untouched.
+        /// Builds a new instance holding the thread pool manager, callback, mode and user value, so
+        /// that changing the copy leaves the caller's object untouched.
         /// </summary>
         private static OrderPositionStoreInformation Clone(this OrderPositionStoreInformation information)
         {
             return new OrderPositionStoreInformation()
             {
+                ThreadPoolManager = information.ThreadPoolManager,
                 PostExecuteCallback = information.PostExecuteCallback,
                 AsynchronousMode = information.AsynchronousMode,
                 UserValue = information.UserValue

@@ -23,6 +23,7 @@ namespace Enterprise.Tests.VelbeLioTests
 
             var withCallback = information.CloneSetPostExecuteCallback("other");
             Assert.Equal("other", withCallback.PostExecuteCallback);
+            Assert.Equal("pool", withCallback.ThreadPoolManager);
             Assert.Equal(AsynchronousMode.Asynchronous, withCallback.AsynchronousMode);
             Assert.Equal("user", withCallback.UserValue);
 
@@ -42,6 +43,7 @@ namespace Enterprise.Tests.VelbeLioTests
 
             var synchronous = information.CloneSetAsynchronousMode(AsynchronousMode.Synchronous);
             Assert.Equal(AsynchronousMode.Synchronous, synchronous.AsynchronousMode);
+            Assert.Equal("pool", synchronous.ThreadPoolManager);
             Assert.Null(synchronous.UserValue);
             Assert.Equal("callback", synchronous.PostExecuteCallback);
 
