@@ -348,6 +348,29 @@ namespace Enterprise.Tests.TfsPlugInTests
         }
 
         [Fact]
+        public void ResultItem_NumberAndEmptyDateFields_LoadAndStoreAsTheyAre()
+        {
+            _project.DynamicSettings["Tfs-FieldInfos"] = "<configuration>" +
+                "<item heightInLines=\"1\" isReadOnly=\"False\" isVisible=\"True\" defaultValue=\"\" orderPosition=\"0\" fieldDefinition_ID=\"10003\" fieldDefinition_Name=\"Remaining Work\" />" +
+                "<item heightInLines=\"1\" isReadOnly=\"False\" isVisible=\"True\" defaultValue=\"\" orderPosition=\"1\" fieldDefinition_ID=\"10004\" fieldDefinition_Name=\"Due Date\" />" +
+                "</configuration>";
+            TestCase testCase = linkedTestCase(1, entail: false, onParent: false);
+            var item = new PlannedTestCaseResultItem(new PlannedTestCase(testCase));
+            ITfsPlannedTestCaseResultItemCommunication communication = _connect.GetPlannedTestCaseResultItemCommunication();
+            Control control = communication.GetPlannedTestCaseResultItemTfsEditControl(item);
+            communication.NotifyLoaded(item, control);
+
+            Assert.Equal("1.5", editor(control, "Remaining Work").Text);
+            Assert.False(((DateTimePicker)editor(control, "Due Date")).Checked);
+
+            communication.NotifyStored(item, control);
+
+            ITfsWorkItem stored = _connect.GetWorkItemByID(1);
+            Assert.Equal(1.5, stored.GetFieldByName("Remaining Work").Value);
+            Assert.Null(stored.GetFieldByName("Due Date").Value);
+        }
+
+        [Fact]
         public void ResultItem_FollowsAnEntailedLinkOfItsParent()
         {
             TestCase testCase = linkedTestCase(2, entail: true, onParent: true);

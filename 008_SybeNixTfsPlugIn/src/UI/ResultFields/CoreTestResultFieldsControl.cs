@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using Ralvenor.VoyagerLibrary.Common;
 using Ralvenor.VoyagerLibrary.WinForms.Base;
@@ -255,8 +256,8 @@ namespace SybeNix.TfsPlugIn.UI.ResultFields
 				}
 				case TfsFieldType.DateTime:
 				{
-					// The checkbox allows an empty date. An unchecked picker is stored as
-					// DateTime.MinValue.
+					// The checkbox allows an empty date. An unchecked picker is stored as no
+					// value.
 					control = new DateTimePicker { Enabled = !info.IsReadOnly, ShowCheckBox = true };
 					((DateTimePicker)control).ValueChanged += (object sender, EventArgs e) =>
 						{
@@ -350,12 +351,12 @@ namespace SybeNix.TfsPlugIn.UI.ResultFields
 					if (info.FieldDefinition.AllowedValues != null && info.FieldDefinition.AllowedValues.Length > 0)
 					{
 						ComboBox comboBox = (ComboBox)control;
-						comboBox.Text = field.Value as string;
+						comboBox.Text = Convert.ToString(field.Value, CultureInfo.InvariantCulture);
 					}
 					else
 					{
 						TextBox textBox = (TextBox)control;
-						textBox.Text = field.Value as string;
+						textBox.Text = Convert.ToString(field.Value, CultureInfo.InvariantCulture);
 					}
 					break;
 				}
@@ -363,9 +364,8 @@ namespace SybeNix.TfsPlugIn.UI.ResultFields
 				{
 					DateTimePicker dateTimePicker = (DateTimePicker)control;
 					dateTimePicker.Value = ConvertHelper.ToDateTime(field.Value, new DateTime(2000, 1, 1));
-					// Checked mirrors the store rule: a date not above DateTime.MinValue means no
-					// date.
-					dateTimePicker.Checked = dateTimePicker.Value > DateTime.MinValue;
+					// Checked mirrors the store rule: an empty field means no date.
+					dateTimePicker.Checked = field.Value != null;
 					break;
 				}
 				default:
@@ -414,7 +414,7 @@ namespace SybeNix.TfsPlugIn.UI.ResultFields
 				case TfsFieldType.DateTime:
 				{
 					DateTimePicker dateTimePicker = (DateTimePicker)control;
-					newValue = dateTimePicker.Checked ? dateTimePicker.Value : DateTime.MinValue;
+					newValue = dateTimePicker.Checked ? (object)dateTimePicker.Value : null;
 					break;
 				}
 				default:
